@@ -5,7 +5,6 @@ using System.IO;
 using System.Security.Permissions;
 using System.Security.Policy;
 
-using _sytaNia;
 using System.Runtime.CompilerServices;
 
 namespace mentor.Consumers

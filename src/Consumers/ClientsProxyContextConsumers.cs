@@ -1,4 +1,3 @@
-using mentor.Enums;
 using mentor.Mappers;
 using mentor.Pools;
 using mentor.Resolver;

@@ -1,13 +1,5 @@
-using mentor.BankManageQuery;
-using mentor.DAL;
-using mentor.DataManage;
-using mentor.Entities;
-using mentor.Plugin;
-using mentor.Template;
-using mentor.UI;
 using mentor.Wrappers;
 using mentor.Workers;
-using mentor.WR2;
 
 
 using System;
@@ -33,7 +25,6 @@ using System.Windows.Forms;
 
 
 using System.Xml.Serialization;
-using System.Data.OleDb;
 
 
 

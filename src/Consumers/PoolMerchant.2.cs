@@ -10,6 +10,8 @@ namespace mentor.Consumers
 {
 	internal partial class PoolMerchant : Form
 	{
+		private static PoolMerchant m_ExpressionExpression;
+
 		/// <summary>
 		/// Constructing directly also claims the shared slot when it is empty. Only
 		/// InterruptExpression hooks FormClosed, so a form that got the slot here stays in it after
@@ -148,12 +150,12 @@ namespace mentor.Consumers
 			issuerClient.Text = ExceptionAlgo.m_AdvisorAlgo;
 			// Checked takes the saved flag directly, so true ticks the box and false clears it.
 			valState.Checked = ExceptionAlgo.accountAlgo;
-			m_MethodState.Value = ExceptionAlgo._AdapterAlgo;
-			instanceState.Value = ExceptionAlgo._WriterAlgo;
-			m_ReaderState.Value = ExceptionAlgo.interceptorAlgo;
-			m_DispatcherState.Value = ExceptionAlgo.productAlgo;
-			m_InvocationState.Value = ExceptionAlgo.m_ProducerAlgo;
-			collectionState.Value = ExceptionAlgo._CustomerAlgo;
+			m_MethodState.Value = (decimal)ExceptionAlgo._AdapterAlgo;
+			instanceState.Value = (decimal)ExceptionAlgo._WriterAlgo;
+			m_ReaderState.Value = (decimal)ExceptionAlgo.interceptorAlgo;
+			m_DispatcherState.Value = (decimal)ExceptionAlgo.productAlgo;
+			m_InvocationState.Value = (decimal)ExceptionAlgo.m_ProducerAlgo;
+			collectionState.Value = (decimal)ExceptionAlgo._CustomerAlgo;
 			m_ModelState.Text = ExceptionAlgo.exporterAlgo;
 			regState.Text = ExceptionAlgo._CollectionAlgo;
 			attrState.Text = ExceptionAlgo.m_InvocationAlgo;
@@ -207,6 +209,207 @@ namespace mentor.Consumers
 			_ResolverExpression.Text = ProcessParser.globalAlgo;
 			ruleExpression.Text = ProcessParser.schemaAlgo;
 			_ComposerExpression.Text = ExceptionAlgo.attrAlgo;
+		}
+
+		/// <summary>
+		/// Writes every control back into the saved settings, the reverse of CalcExpression, and
+		/// closes the dialog.
+		/// </summary>
+		internal void MapExpression(object sender, EventArgs e)
+		{
+			ExceptionAlgo.m_ProcessAlgo = m_ServerState.Text;
+			ExceptionAlgo.mockAlgo = m_ExceptionState.Text;
+			ExceptionAlgo.m_MessageAlgo = m_AuthenticationState.Text;
+			ExceptionAlgo._ImporterAlgo = iteratorState.Text;
+			ExceptionAlgo.pageAlgo = m_UtilsState.Text;
+			ExceptionAlgo._CallbackAlgo = _StrategyState.Text;
+			ExceptionAlgo.m_HelperAlgo = m_ObjectState.Text;
+			ExceptionAlgo.m_ConfigurationAlgo = _SchemaState.Text;
+			ExceptionAlgo.registryAlgo = _GlobalState.Text;
+			ExceptionAlgo.broadcasterAlgo = _RecordState.Text;
+			ExceptionAlgo._WorkerAlgo = decoratorState.Text;
+			ExceptionAlgo.m_ProxyAlgo = tokenState.Text;
+			ExceptionAlgo._ComparatorAlgo = m_InitializerState.Text;
+			ExceptionAlgo.m_FieldAlgo = m_FactoryState.Text;
+			ExceptionAlgo.poolAlgo = m_ProcessorState.Text;
+			ExceptionAlgo.singletonAlgo = m_TagState.Text;
+			ExceptionAlgo._AnnotationAlgo = _PredicateState.Text;
+			ExceptionAlgo.m_ProcAlgo = _TaskState.Text;
+			ExceptionAlgo._ResolverTemplate = consumerState.Text;
+			ExceptionAlgo._ListenerTemplate = _WrapperState.Text;
+			ExceptionAlgo.m_VisitorTemplate = m_AlgoState.Text;
+			ExceptionAlgo.m_InterpreterTemplate = _CodeState.Text;
+			ExceptionAlgo._IssuerTemplate = _ContainerState.Text;
+			ExceptionAlgo.contextTemplate = m_ErrorState.Text;
+			ExceptionAlgo.managerTemplate = parserState.Text;
+			ExceptionAlgo.getterAlgo = stateState.Text;
+			ExceptionAlgo._QueueAlgo = (int)_ComposerState.Value;
+			ExceptionAlgo.propertyTemplate = _ResolverState.Text;
+			ExceptionAlgo._MapperTemplate = _AnnotationClient.Text;
+			ExceptionAlgo.m_DescriptorTemplate = _ReponseState.Text;
+			ExceptionAlgo.stubTemplate = _SerializerState.Text;
+			ExceptionAlgo._SerializerTemplate = observerState.Text;
+			ExceptionAlgo.m_ObserverTemplate = _StubState.Text;
+			ExceptionAlgo.paramTemplate = managerState.Text;
+			ExceptionAlgo.ruleTemplate = m_VisitorState.Text;
+			ExceptionAlgo.infoTemplate = _ListenerState.Text;
+			ExceptionAlgo.m_ReponseTemplate = m_InterpreterState.Text;
+			ExceptionAlgo._DatabaseTemplate = m_ContextState.Text;
+			ExceptionAlgo.bridgeTemplate = _PoolClient.Text;
+			ExceptionAlgo.mappingTemplate = (int)_ComparatorClient.Value;
+			ExceptionAlgo._MerchantTemplate = m_ReaderClient.Text;
+			ExceptionAlgo._ClientTemplate = _InvocationClient.Text;
+			ExceptionAlgo.stateTemplate = _BroadcasterClient.Text;
+			ExceptionAlgo.m_ExpressionTemplate = pageClient.Text;
+			ExceptionAlgo.tagTemplate = m_CallbackClient.Text;
+			ExceptionAlgo.classTemplate = importerClient.Text;
+			ExceptionAlgo.processorTemplate = _ServiceClient.Text;
+			ExceptionAlgo.containerTemplate = m_MethodClient.Text;
+			ExceptionAlgo._CodeTemplate = _InstanceClient.Text;
+			ExceptionAlgo._ErrorTemplate = m_AdvisorClient.Text;
+			ExceptionAlgo._PrototypeTemplate = modelClient.Text;
+			ExceptionAlgo._ComposerTemplate = m_ExporterClient.Text;
+			ExceptionAlgo.repositoryTemplate = (int)interceptorClient.Value;
+			ExceptionAlgo.templateTemplate = tokenizerClient.Text;
+			ExceptionAlgo.m_AttributeTemplate = eventClient.Text;
+			ExceptionAlgo._IdentifierTemplate = _AdapterClient.Text;
+			ExceptionAlgo.m_DicTemplate = _SpecificationClient.Text;
+			ExceptionAlgo.valueTemplate = _RequestClient.Text;
+			ExceptionAlgo.m_WrapperTemplate = facadeClient.Text;
+			ExceptionAlgo.taskTemplate = _BaseClient.Text;
+			ExceptionAlgo.consumerTemplate = objectClient.Text;
+			ExceptionAlgo.rulesTemplate = globalClient.Text;
+			ExceptionAlgo.candidateTemplate = schemaClient.Text;
+			ExceptionAlgo.m_SetterTemplate = testsClient.Text;
+			ExceptionAlgo.m_ParserTemplate = definitionClient.Text;
+			ExceptionAlgo.algoTemplate = (int)_InitializerClient.Value;
+			ExceptionAlgo._FacadeAlgo = configState.Text;
+			ExceptionAlgo.m_SpecificationAlgo = _ThreadState.Text;
+			ExceptionAlgo.requestAlgo = m_WriterState.Text;
+			ExceptionAlgo.serverAlgo = _ObserverExpression.Text;
+			ExceptionAlgo.m_ParamsAlgo = productState.Text;
+			ExceptionAlgo._StatusAlgo = _InterceptorState.Text;
+			ExceptionAlgo.filterAlgo = m_StatusState.Text;
+			ExceptionAlgo._RegAlgo = _FieldState.Text;
+			ExceptionAlgo.methodAlgo = interpreterClient.Text;
+			ExceptionAlgo.m_AdvisorAlgo = issuerClient.Text;
+			ExceptionAlgo.accountAlgo = valState.Checked;
+			ExceptionAlgo._AdapterAlgo = (float)m_MethodState.Value;
+			ExceptionAlgo._WriterAlgo = (float)instanceState.Value;
+			ExceptionAlgo.interceptorAlgo = (float)m_ReaderState.Value;
+			ExceptionAlgo.productAlgo = (float)m_DispatcherState.Value;
+			ExceptionAlgo.m_ProducerAlgo = (float)m_InvocationState.Value;
+			ExceptionAlgo._CustomerAlgo = (float)collectionState.Value;
+			ExceptionAlgo.exporterAlgo = m_ModelState.Text;
+			ExceptionAlgo._CollectionAlgo = regState.Text;
+			ExceptionAlgo.m_InvocationAlgo = attrState.Text;
+			ExceptionAlgo._DispatcherAlgo = m_ServiceState.Text;
+			ExceptionAlgo.m_ReaderAlgo = m_AccountState.Text;
+			ExceptionAlgo.m_InstanceAlgo = m_AdvisorState.Text;
+			ThreadManagerAdapter.m_ContextList.m_TagValue = _PredicateClient.Text;
+			ThreadManagerAdapter.m_ContextList.classValue = _WatcherClient.Text;
+			ThreadManagerAdapter.m_ContextList.m_ProcessorValue = m_CandidateClient.Text;
+			ThreadManagerAdapter.m_ContextList._ContainerValue = taskClient.Text;
+			ThreadManagerAdapter.m_ContextList._CodeValue = valueClient.Text;
+			ThreadManagerAdapter.m_ContextList._ErrorValue = m_SystemClient.Text;
+			ThreadManagerAdapter.m_ContextList.m_PrototypeValue = m_RulesClient.Text;
+			ThreadManagerAdapter.m_ContextList.m_ParserValue = m_WrapperClient.Text;
+			ThreadManagerAdapter.m_ContextList.m_AlgoValue = m_SetterClient.Text;
+			ThreadManagerAdapter.m_ContextList.templateValue = _ConsumerClient.Text;
+			ExceptionAlgo._ModelAlgo = m_AdapterState.Text;
+			ExceptionAlgo.m_ServiceAlgo = filterState.Text;
+			ProcessParser.rulesAlgo = m_QueueState.Text;
+			ProcessParser.m_CandidateAlgo = _MerchantClient.Text;
+			ProcessParser.m_SetterAlgo = _ParamClient.Text;
+			ProcessParser.predicateAlgo = repositoryClient.Text;
+			ProcessParser._SystemAlgo = _ReponseExpression.Text;
+			ProcessParser.watcherAlgo = observerClient.Text;
+			ProcessParser.m_RoleAlgo = composerClient.Text;
+			ProcessParser.threadAlgo = serializerClient.Text;
+			ProcessParser.m_PublisherAlgo = databaseClient.Text;
+			ProcessParser.configAlgo = m_StubClient.Text;
+			ProcessParser.m_ValAlgo = _ReponseClient.Text;
+			ProcessParser._StructAlgo = m_StubExpression.Text;
+			ProcessParser._RefAlgo = _DescriptorClient.Text;
+			ProcessParser._ItemAlgo = m_InfoClient.Text;
+			ProcessParser._UtilsAlgo = m_MapperClient.Text;
+			ProcessParser.m_CreatorAlgo = ruleClient.Text;
+			ProcessParser.tokenAlgo = m_SingletonState.Text;
+			ProcessParser.m_IteratorAlgo = propertyClient.Text;
+			ProcessParser.decoratorAlgo = _ClientExpression.Text;
+			ProcessParser._InitializerAlgo = _MappingClient.Text;
+			ProcessParser._FactoryAlgo = m_PropertyExpression.ForeColor;
+			ProcessParser.definitionAlgo = m_BridgeExpression.ForeColor;
+			ProcessParser.m_EventAlgo = contextExpression.ForeColor;
+			ProcessParser.tokenizerAlgo = m_InterpreterExpression.ForeColor;
+			ProcessParser.objectAlgo = m_ListenerExpression.ForeColor;
+			ProcessParser._PrinterAlgo = mappingExpression.Text;
+			ProcessParser.recordAlgo = m_ManagerExpression.Text;
+			ProcessParser.parameterAlgo = m_IssuerExpression.Text;
+			ProcessParser.indexerAlgo = m_VisitorExpression.Text;
+			ProcessParser.globalAlgo = _ResolverExpression.Text;
+			ProcessParser.schemaAlgo = ruleExpression.Text;
+			ExceptionAlgo.attrAlgo = _ComposerExpression.Text;
+			Close();
+		}
+
+		internal void SearchExpression(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		private void LoginExpression(object sender, EventArgs e)
+		{
+			mapperExpression.Color = m_PropertyExpression.ForeColor;
+			if (mapperExpression.ShowDialog() == DialogResult.OK)
+			{
+				m_PropertyExpression.ForeColor = mapperExpression.Color;
+			}
+		}
+
+		private void PatchExpression(object sender, EventArgs e)
+		{
+			mapperExpression.Color = m_BridgeExpression.ForeColor;
+			if (mapperExpression.ShowDialog() == DialogResult.OK)
+			{
+				m_BridgeExpression.ForeColor = mapperExpression.Color;
+			}
+		}
+
+		private void IncludeExpression(object sender, EventArgs e)
+		{
+			mapperExpression.Color = contextExpression.ForeColor;
+			if (mapperExpression.ShowDialog() == DialogResult.OK)
+			{
+				contextExpression.ForeColor = mapperExpression.Color;
+			}
+		}
+
+		private void ConnectExpression(object sender, EventArgs e)
+		{
+			mapperExpression.Color = m_InterpreterExpression.ForeColor;
+			if (mapperExpression.ShowDialog() == DialogResult.OK)
+			{
+				m_InterpreterExpression.ForeColor = mapperExpression.Color;
+			}
+		}
+
+		private void ResetExpression(object sender, EventArgs e)
+		{
+			mapperExpression.Color = m_ListenerExpression.ForeColor;
+			if (mapperExpression.ShowDialog() == DialogResult.OK)
+			{
+				m_ListenerExpression.ForeColor = mapperExpression.Color;
+			}
+		}
+
+		/// <summary>
+		/// The keys of this group trade at the default order price, AdapterTask.serviceTask and
+		/// regTask, which the order-defaults dialog sets.
+		/// </summary>
+		private void TestExpression(object sender, EventArgs e)
+		{
+			Composer.ServiceIssuerComp.PrintClass().ShowDialog();
 		}
 	}
 }
