@@ -17,17 +17,8 @@ namespace mentor.Strategies
     /// log scale, _PrototypeListener an inverted axis, and _IdentifierListener is the pixel span
     /// the bounds are spread over.
     /// </summary>
-    class RuleMapperStrategy : UserControl
+    partial class RuleMapperStrategy : UserControl
     {
-        internal int m_ReponseListener;
-        internal int _DatabaseListener;
-        internal double containerListener;
-        internal double codeListener;
-        internal bool _PrototypeListener;
-        internal int _IdentifierListener;
-        internal bool dicListener;
-        internal int factoryListener;
-
         /// <summary>
         /// Stores a two-point annotation in repositoryIdentifier. getterParser must hold at least
         /// two points. If it holds fewer, an IndexOutOfRangeException is thrown after the new slot

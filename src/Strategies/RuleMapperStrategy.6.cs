@@ -3,7 +3,6 @@ using System.Drawing.Drawing2D;
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using static mentor.Definitions.MdAlgorithm;
 using mentor.Mappers;
 using mentor.Adapter;
 using mentor.Visitors;

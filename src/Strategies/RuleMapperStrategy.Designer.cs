@@ -6,11 +6,6 @@ namespace mentor.Strategies
     partial class RuleMapperStrategy : global::System.Windows.Forms.UserControl
     {
 
-        internal global::System.Windows.Forms.PictureBox _Visitor;
-        private global::System.ComponentModel.IContainer _Repository;
-
-
-        internal int attributeListener;
         internal Wrappers.InitializerPropertyWrapper ManageResolver(int vY, int col_ID, int min_temp, int token2counter)
         {
             int b = 0;

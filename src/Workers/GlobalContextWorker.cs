@@ -4,13 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 
-using mentor.Common;
 using mentor.Visitors;
 using mentor.Consumers;
 using mentor.Definitions;
-using mentor.Extensions;
 using mentor.Adapter;
-using mentor.AbstractMethods;
 
 namespace mentor.Workers
 {

@@ -1,0 +1,8 @@
+namespace mentor.Strategies
+{
+    struct StateMapperStrategy
+    {
+        internal bool customerList;
+        internal int m_ExporterList;
+    }
+}
