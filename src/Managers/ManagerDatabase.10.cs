@@ -345,7 +345,7 @@ namespace mentor.Managers
             {
                 // The replay time is stored before DestroyRepository and before the worker starts.
                 Visitors.AdapterContainer.m_ProcessContainer = param;
-                GetClient().DestroyRepository(true);
+                GetClient().SetBusyCursor(true);
                 GetClient()._TestsDatabase.RunWorkerAsync();
                 return;
             }
@@ -367,7 +367,7 @@ namespace mentor.Managers
             }
 
             Visitors.AdapterContainer.m_ProcessContainer = param;
-            GetClient().DestroyRepository(true);
+            GetClient().SetBusyCursor(true);
             GetClient()._TestsDatabase.RunWorkerAsync();
         }
 
@@ -497,12 +497,12 @@ namespace mentor.Managers
             // owned by the client.
             if (Visitors.AdapterContainer._AttributeCode)
             {
-                Visitors.AdapterContainer._AccountContainer[c].MdiParent = this.GetClient();
+                Visitors.AdapterContainer._AccountContainer[c].MdiParent = GetClient();
                 Visitors.AdapterContainer._AccountContainer[c].Show();
             }
             else
             {
-                Visitors.AdapterContainer._AccountContainer[c].Show(this.GetClient());
+                Visitors.AdapterContainer._AccountContainer[c].Show(GetClient());
             }
             Visitors.AdapterContainer._AccountContainer[c].BringToFront();
         }
@@ -647,7 +647,7 @@ namespace mentor.Managers
 
         private void RestartMerchant(object last, EventArgs result)
         {
-            Pools.AlgoInterpreterPool.InterruptMapper().ShowDialog();
+            Pools.AlgoInterpreterPool.DefaultInstance.ShowDialog();
         }
 
         /// <summary>
@@ -697,14 +697,14 @@ namespace mentor.Managers
         {
             // The window is set as an MDI child of the client before it is shown, then brought to
             // the front.
-            Workers.IndexerContextWorker.AddInterpreter().MdiParent = this.GetClient();
+            Workers.IndexerContextWorker.AddInterpreter().MdiParent = GetClient();
             Workers.IndexerContextWorker.AddInterpreter().Show();
             Workers.IndexerContextWorker.AddInterpreter().BringToFront();
         }
 
         private void InstantiateMerchant(object value, EventArgs connection)
         {
-            Wrappers.CallbackProperty.ResetStub().MdiParent = this.GetClient();
+            Wrappers.CallbackProperty.ResetStub().MdiParent = GetClient();
             Wrappers.CallbackProperty.ResetStub().Show();
             Wrappers.CallbackProperty.ResetStub().BringToFront();
         }

@@ -3,13 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using mentor.Composer;
-using mentor.Controllers;
-using mentor.Decorator;
 using mentor.Definitions;
-using mentor.Model;
-using mentor.Plugins;
-using mentor.Services;
-using mentor.Site;
 using mentor.Visitors;
 
 namespace mentor.Managers

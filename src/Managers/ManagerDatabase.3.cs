@@ -1,17 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using mentor.Because.Definitions;
-using mentor.Because.Patterns;
-using mentor.Because.Workers;
 using mentor.Composer;
 using mentor.Consumers;
 using mentor.Definitions;
 using mentor.Mappers;
-using mentor.Parse;
 using mentor.Pools;
-using mentor.Presentation.Properties;
-using mentor.ProtocolBuffers;
 using mentor.Resolver;
 using mentor.Serialization;
 using mentor.Visitors;

@@ -574,10 +574,24 @@ namespace mentor.Managers
             this.Close();
         }
         }
+        /// <summary>
+        /// Starts the session watchdog and the keep-alive sender for the logged-in session.
+        /// </summary>
+        private void ConcatDatabase()
+        {
+            if (!_ClientDatabase.IsBusy)
+            {
+                _ClientDatabase.RunWorkerAsync();
+            }
+            if (!templateComposer.IsBusy)
+            {
+                templateComposer.RunWorkerAsync();
+            }
+        }
         internal void StartDatabase(object item, EventArgs col)
         {
-            mentor.Consumers.ParameterReponse .OrderReponse().Show();
-        mentor.Consumers.ParameterReponse .OrderReponse().BringToFront();
+            mentor.Managers.ParameterReponse .OrderReponse().Show();
+        mentor.Managers.ParameterReponse .OrderReponse().BringToFront();
         }
         /// <summary>
         /// Opens one of three forms depending on _ConfigCode (0, 1, or anything else). Each is
@@ -690,8 +704,8 @@ namespace mentor.Managers
         }
         internal void ComputeDatabase(object i, EventArgs attr)
         {
-            mentor.Consumers.ParameterReponse.OrderReponse().Show();
-            mentor.Consumers.ParameterReponse.OrderReponse().Focus();
+            mentor.Managers.ParameterReponse.OrderReponse().Show();
+            mentor.Managers.ParameterReponse.OrderReponse().Focus();
         }
 
         /// <summary>

@@ -544,7 +544,7 @@ namespace mentor.Managers
 			{
 				InitializerVisitorDef._MethodInterpreter = mdlRunFormula2.CurrentDateTime;
 			}
-			ManagerDatabase._ProcessorRepository = GetClient().InsertRepository();
+			ManagerDatabase._ProcessorRepository = GetClient().NextContractCode();
 			// TickPlayIndex + 1 must be a valid entry. When there is no next entry, or
 			// InsertRepository returns a negative index, m_AttrContainer falls back to the current
 			// time.
@@ -599,7 +599,7 @@ namespace mentor.Managers
 			{
 				ServerMappingMapper._MethodCode = mdlRunFormula2.SYBeginDate;
 			}
-			GetClient().DestroyRepository(false);
+			GetClient().SetBusyCursor(false);
 			this.m_WriterDatabase.Enabled = true;
 			// This is the reverse of the re-enable condition: no other session and no data beyond
 			// m_ProcessContainer. In that case AwakeDatabase runs straight away.
@@ -650,7 +650,7 @@ namespace mentor.Managers
 			{
 				InitializerVisitorDef._MethodInterpreter = mdlRunFormula2.CurrentDateTime;
 			}
-			ManagerDatabase._ProcessorRepository = GetClient().InsertRepository();
+			ManagerDatabase._ProcessorRepository = GetClient().NextContractCode();
 			if (ManagerDatabase._ProcessorRepository >= 0 && ServerMappingMapper._ExporterCode[ManagerDatabase._ProcessorRepository].TickPlayIndex + 1 < ServerMappingMapper._ExporterCode[ManagerDatabase._ProcessorRepository].predicateTemplate.Count)
 			{
 				AdapterContainer.m_AttrContainer = ServerMappingMapper._ExporterCode[ManagerDatabase._ProcessorRepository].predicateTemplate[ServerMappingMapper._ExporterCode[ManagerDatabase._ProcessorRepository].TickPlayIndex + 1].ActionDateTime;
@@ -676,7 +676,7 @@ namespace mentor.Managers
 			{
 				ServerMappingMapper._MethodCode = mdlRunFormula2.SYBeginDate;
 			}
-			GetClient().DestroyRepository(false);
+			GetClient().SetBusyCursor(false);
 			this.m_WriterDatabase.Enabled = true;
 		}
 	}

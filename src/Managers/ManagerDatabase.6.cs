@@ -730,7 +730,7 @@ namespace mentor.Managers
         internal void ValidateRepository(object item, EventArgs reg)
         {
             
-            ExcludeRepository();
+            InitInstrumentList();
         }
     }
 }

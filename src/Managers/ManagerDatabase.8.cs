@@ -17,7 +17,7 @@ namespace mentor.Managers
 
             // A negative index means no contract has a tick left for the current day. -1 also
             // means the next time is taken from the last helperCode entry.
-            mentor.Managers.ManagerDatabase._ProcessorRepository = InsertRepository();
+            mentor.Managers.ManagerDatabase._ProcessorRepository = NextContractCode();
             if (mentor.Managers.ManagerDatabase._ProcessorRepository < 0)
             {
 
@@ -51,7 +51,7 @@ namespace mentor.Managers
                     return;
                 }
                 AddRepository(yArrange);
-                mentor.Managers.ManagerDatabase._ProcessorRepository = InsertRepository();
+                mentor.Managers.ManagerDatabase._ProcessorRepository = NextContractCode();
             }
 
             // When _PageCode is changed to m_CallbackCode, the wall-clock reference (milliseconds
@@ -82,7 +82,7 @@ namespace mentor.Managers
                     [mentor.Managers.ManagerDatabase._ProcessorRepository].predicateTemplate[mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Managers.ManagerDatabase._ProcessorRepository].TickPlayIndex
                     + 1].ActionDateTime;
             }
-            if (PostRepository(mdlRunFormula2.CurrentDateTime, mentor.Visitors.AdapterContainer.m_AttrContainer))
+            if (IsPeriodCrossed(mdlRunFormula2.CurrentDateTime, mentor.Visitors.AdapterContainer.m_AttrContainer))
             {
                 InstantiateRepository();
                 MessageBox.Show(mentor.Definitions.PublisherConsumer.CollectWrapper(-1445545121 ^ -1828325916 ^ 986864751), mentor.Definitions.PublisherConsumer.CollectWrapper(2058502531 ^ 2058509349),
@@ -154,7 +154,7 @@ namespace mentor.Managers
                 }
                 else
                 {
-                    mentor.Managers.ManagerDatabase._ProcessorRepository = InsertRepository();
+                    mentor.Managers.ManagerDatabase._ProcessorRepository = NextContractCode();
                     if (mentor.Managers.ManagerDatabase._ProcessorRepository < 0)
                     {
 
@@ -182,7 +182,7 @@ namespace mentor.Managers
                                 return;
                             }
                             AddRepository(yArrange);
-                            mentor.Managers.ManagerDatabase._ProcessorRepository = InsertRepository();
+                            mentor.Managers.ManagerDatabase._ProcessorRepository = NextContractCode();
                         }
                     }
 
@@ -200,7 +200,7 @@ namespace mentor.Managers
                     mentor.Visitors.AdapterContainer.m_AttrContainer = mentor.Mappers.ServerMappingMapper._ExporterCode
                         [mentor.Managers.ManagerDatabase._ProcessorRepository].predicateTemplate[mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Managers.ManagerDatabase._ProcessorRepository].TickPlayIndex
                         + 1].ActionDateTime;
-                    if (PostRepository(mdlRunFormula2.CurrentDateTime, mentor.Visitors.AdapterContainer.m_AttrContainer))
+                    if (IsPeriodCrossed(mdlRunFormula2.CurrentDateTime, mentor.Visitors.AdapterContainer.m_AttrContainer))
                     {
                         InstantiateRepository();
                         MessageBox.Show(mentor.Definitions.PublisherConsumer.CollectWrapper(-1680602337 ^ -1680533045), mentor.Definitions.PublisherConsumer.CollectWrapper(~-1265185017 ^ 1265184094),
@@ -235,7 +235,7 @@ namespace mentor.Managers
                 }
                 if (!(mentor.Managers.ManagerDatabase._ProcessorRepository < 0))
                 {
-                    CloneRepository(mentor.Managers.ManagerDatabase._ProcessorRepository);
+                    UpdateContractTick(mentor.Managers.ManagerDatabase._ProcessorRepository);
 
 
                     mentor.Consumers.AdapterTask.ReadDic(mentor.Managers.ManagerDatabase._ProcessorRepository);
@@ -246,7 +246,7 @@ namespace mentor.Managers
                         mentor.Managers.ManagerDatabase._ProcessorRepository].predicateTemplate[mentor.Mappers.ServerMappingMapper._ExporterCode[
                         mentor.Managers.ManagerDatabase._ProcessorRepository].TickPlayIndex + 1].TradeVol, false);
                     mentor.Consumers.AdapterTask.SetDic();
-                    RestartRepository(mentor.Managers.ManagerDatabase._ProcessorRepository, mentor.Mappers.ServerMappingMapper._ExporterCode[
+                    RefershSrategy(mentor.Managers.ManagerDatabase._ProcessorRepository, mentor.Mappers.ServerMappingMapper._ExporterCode[
                         mentor.Managers.ManagerDatabase._ProcessorRepository].ContractID);
                     mentor.Adapter.ThreadManagerAdapter.ComputeDic(mentor.Managers.ManagerDatabase._ProcessorRepository);
                     // TickPlayIndex marks the last tick played, so every call above reads the tick
@@ -259,7 +259,7 @@ namespace mentor.Managers
                 // _ProcessorRepository with the next one. The alert check below needs the played
                 // contract.
                 int yContract = mentor.Managers.ManagerDatabase._ProcessorRepository;
-                mentor.Managers.ManagerDatabase._ProcessorRepository = InsertRepository();
+                mentor.Managers.ManagerDatabase._ProcessorRepository = NextContractCode();
                 for (int i = 0; i < mentor.Visitors.AdapterContainer._AccountContainer.Length; i++)
                 {
                     // Only accounts that are non-null and have all three flags clear take part.
@@ -357,7 +357,7 @@ namespace mentor.Managers
                         break;
                     }
                     AddRepository(yArrange);
-                    mentor.Managers.ManagerDatabase._ProcessorRepository = InsertRepository();
+                    mentor.Managers.ManagerDatabase._ProcessorRepository = NextContractCode();
                 }
                 if (mentor.Managers.ManagerDatabase._ProcessorRepository == -1)
                 {
@@ -370,7 +370,7 @@ namespace mentor.Managers
                         [mentor.Managers.ManagerDatabase._ProcessorRepository].predicateTemplate[mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Managers.ManagerDatabase._ProcessorRepository].TickPlayIndex
                         + 1].ActionDateTime;
                 }
-                if (PostRepository(mdlRunFormula2.CurrentDateTime, mentor.Visitors.AdapterContainer.m_AttrContainer))
+                if (IsPeriodCrossed(mdlRunFormula2.CurrentDateTime, mentor.Visitors.AdapterContainer.m_AttrContainer))
                 {
                     InstantiateRepository();
                     MessageBox.Show(mentor.Definitions.PublisherConsumer.CollectWrapper(-910676134 << 4 ^ -1685854348), mentor.Definitions.PublisherConsumer.CollectWrapper(1538621723 ^ 1538628797),

@@ -507,6 +507,26 @@ namespace mentor.Managers
 			}
 			DisableRepository(PublisherConsumer.CollectWrapper(344));
 		}
+		internal void SortMerchant(object sender, EventArgs e)
+		{
+			if (regComposer.Checked)
+			{
+				ProcessParser.m_ProxyParser = false;
+				regComposer.Checked = false;
+				return;
+			}
+			DisableRepository(PublisherConsumer.CollectWrapper(464));
+		}
+		internal void AddMerchant(object sender, EventArgs e)
+		{
+			if (processComposer.Checked)
+			{
+				ProcessParser.m_ProxyParser = false;
+				processComposer.Checked = false;
+				return;
+			}
+			DisableRepository(PublisherConsumer.CollectWrapper(490));
+		}
 		internal void SetupMerchant(object sender, EventArgs e)
 		{
 			if (m_TokenComposer.Checked)

@@ -7,6 +7,30 @@ namespace mentor.Managers
     using mentor.Resolver;
     internal partial class ManagerDatabase : Form
     {
+        internal ManagerDatabase()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Returns the single main window and creates it on first use; closing it clears the
+        /// shared reference.
+        /// </summary>
+        internal static ManagerDatabase GetClient()
+        {
+            if (_AttributeRepository == null)
+            {
+                _AttributeRepository = new ManagerDatabase();
+                _AttributeRepository.FormClosed += ForgetClient;
+            }
+            return _AttributeRepository;
+        }
+
+        private static void ForgetClient(object sender, FormClosedEventArgs e)
+        {
+            _AttributeRepository = null;
+        }
+
         // Methods
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "GetWindowLong", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         private static extern int CompareDatabase(IntPtr hWnd, int nIndex);
@@ -378,5 +402,8 @@ namespace mentor.Managers
         /// The enum defaults to FormWindowState.Normal until it is assigned.
         /// </summary>
         private FormWindowState identifierRepository;
+        internal int _ParserRepository;
+        internal string algoRepository;
+        internal bool _ExpressionRepository;
     }
 }
