@@ -1,6 +1,4 @@
 using mentor.Adapter;
-using mentor.Database;
-using mentor.Enums;
 using mentor.Mappers;
 using mentor.Serialization;
 using mentor.Visitors;

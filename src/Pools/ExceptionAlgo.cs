@@ -1,12 +1,9 @@
 using mentor.Adapter;
-using mentor.Aggregations;
 using mentor.Configurations;
 using mentor.Consumers;
 using mentor.Definitions;
 using mentor.Managers;
 using mentor.Mappers;
-using mentor.Properties;
-using mentor.Proxies;
 using mentor.Visitors;
 using System;
 using System.Runtime.InteropServices;

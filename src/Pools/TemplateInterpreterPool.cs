@@ -257,7 +257,7 @@ namespace mentor.Pools
 
         void CancelDescriptor(object param, EventArgs reg)
         {
-            AlgoInterpreterPool.InterruptMapper().ShowDialog();
+            AlgoInterpreterPool.DefaultInstance.ShowDialog();
         }
         /// <summary>
         /// Closing the main window ends the message loop and closes every other open form.

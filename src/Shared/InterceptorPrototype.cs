@@ -93,7 +93,7 @@ namespace mentor.Shared
                     // The combined account shares the parameter array of the first account that
                     // had these values. The results built later share it too.
                     c_accCredentialPrototype.m_PrinterError = config.m_CreatorPrototype[i].m_PrinterError;
-                    c_accCredentialPrototype.definitionError = new System.Collections.Generic.List<mentor.Shared.struOptimizeFinish>();
+                    c_accCredentialPrototype.definitionError = new System.Collections.Generic.List<mentor.struOptimizeFinish>();
 
                     bigconfig.m_CreatorPrototype.Add(c_accCredentialPrototype);//组合账户也放到列表中
                 }
@@ -112,7 +112,7 @@ namespace mentor.Shared
                 intFidx1 = indexBegin.Value;
                 intFidx2 = indexEnd.Value;
 
-                List<mentor.Shared.struOptimizeFinish> fill_0 = new System.Collections.Generic.List<mentor.Shared.struOptimizeFinish>();
+                List<mentor.struOptimizeFinish> fill_0 = new System.Collections.Generic.List<mentor.struOptimizeFinish>();
                 // Both ends are inclusive. When beginDate lies after endDate the first index
                 // exceeds the last and nothing is added.
                 for (j = intFidx1; j <= intFidx2; j++)
@@ -128,7 +128,7 @@ namespace mentor.Shared
                 // the order within each input. Both inputs must already be sorted by exit time. On
                 // equal exit times the trade already in the combined account comes first. Example:
                 // existing exits at 1 and 3 and a new exit at 2 give 1, 2, 3.
-                List<mentor.Shared.struOptimizeFinish> w1 = new System.Collections.Generic.List<mentor.Shared.struOptimizeFinish>();
+                List<mentor.struOptimizeFinish> w1 = new System.Collections.Generic.List<mentor.struOptimizeFinish>();
                 int z = 0, intInx = 0;
                 while (true)
                 {
@@ -323,7 +323,7 @@ namespace mentor.Shared
 
                 if (output.strategyError.Count > 0)
                 {
-                    mentor.Shared.struOptimizeFinish one = output.strategyError[0];
+                    mentor.struOptimizeFinish one = output.strategyError[0];
                     mentor.Workers.TestsContextWorker wone;
 
                     // The year is taken from the first trade's exit time. When the daily series
@@ -432,7 +432,7 @@ namespace mentor.Shared
             // ratio of the mean return to that deviation.
             for (j = 0; j < strOptimizeStatistics_0.Count; j++)
             {
-                List<mentor.Shared.struOptimizeFinish> w1 = strOptimizeStatistics_0[j].strategyError;
+                List<mentor.struOptimizeFinish> w1 = strOptimizeStatistics_0[j].strategyError;
                 int iLength = w1.Count;
                 if (iLength == 0)
                 {
@@ -589,7 +589,7 @@ namespace mentor.Shared
         }
 
         //找到开始日期的下标，找不到则返回null
-        private static int? CallAttribute(System.Collections.Generic.List<mentor.Shared.struOptimizeFinish> trades, System.DateTime date)
+        private static int? CallAttribute(System.Collections.Generic.List<mentor.struOptimizeFinish> trades, System.DateTime date)
         {
             // Binary search for the first trade whose ExitDateTime is at or after the start of
             // date. trades must be sorted by ExitDateTime. Returns null for an empty list or when
@@ -650,7 +650,7 @@ namespace mentor.Shared
         }
 
         //找到结束日期的下标，找不到则返回null
-        private static int? ReflectAttribute(System.Collections.Generic.List<mentor.Shared.struOptimizeFinish> trades, System.DateTime date)
+        private static int? ReflectAttribute(System.Collections.Generic.List<mentor.struOptimizeFinish> trades, System.DateTime date)
         {
             // Binary search for the last trade whose ExitDateTime lies before the start of the day
             // after date, which takes in every trade exiting on date. Returns null when the list
@@ -1423,10 +1423,10 @@ namespace mentor.Shared
 
                 Count1 = System.BitConverter.ToInt32(s, VersionNo);
                 VersionNo += sizeof(int);
-                w1.definitionError = new System.Collections.Generic.List<mentor.Shared.struOptimizeFinish>();
+                w1.definitionError = new System.Collections.Generic.List<mentor.struOptimizeFinish>();
                 for (int j = 0; j < Count1; j++)
                 {
-                    mentor.Shared.struOptimizeFinish onestrOptimizeResult = new mentor.Shared.struOptimizeFinish();
+                    mentor.struOptimizeFinish onestrOptimizeResult = new mentor.struOptimizeFinish();
 
                     ihh8 = System.BitConverter.ToInt16(s, VersionNo);
                     VersionNo += sizeof(short);
@@ -2492,10 +2492,10 @@ namespace mentor.Shared
 
             Count3 = System.BitConverter.ToInt32(s, I);
             I += sizeof(int);
-            parameters._SchemaPrototype = new System.Collections.Generic.List<mentor.Shared.struOptimizeFinish>();
+            parameters._SchemaPrototype = new System.Collections.Generic.List<mentor.struOptimizeFinish>();
             for (i = 0; i < Count3; i++)
             {
-                mentor.Shared.struOptimizeFinish onestrOptimizeResult = new mentor.Shared.struOptimizeFinish();
+                mentor.struOptimizeFinish onestrOptimizeResult = new mentor.struOptimizeFinish();
 
                 ihh8 = System.BitConverter.ToInt16(s, I);
                 I += sizeof(short);
@@ -2748,10 +2748,10 @@ namespace mentor.Shared
 
             Count4 = System.BitConverter.ToInt32(s, I);
             I += sizeof(int);
-            parameters._SchemaPrototype = new System.Collections.Generic.List<mentor.Shared.struOptimizeFinish>();
+            parameters._SchemaPrototype = new System.Collections.Generic.List<mentor.struOptimizeFinish>();
             for (int i = 0; i < Count4; i++)
             {
-                mentor.Shared.struOptimizeFinish onestrOptimizeResult = new mentor.Shared.struOptimizeFinish();
+                mentor.struOptimizeFinish onestrOptimizeResult = new mentor.struOptimizeFinish();
 
                 ihh8 = System.BitConverter.ToInt16(s, I);
                 I += sizeof(short);
@@ -2973,10 +2973,10 @@ namespace mentor.Shared
 
             Count3 = System.BitConverter.ToInt32(s, VersionNo);
             VersionNo += sizeof(int);
-            parameters._SchemaPrototype = new System.Collections.Generic.List<mentor.Shared.struOptimizeFinish>();
+            parameters._SchemaPrototype = new System.Collections.Generic.List<mentor.struOptimizeFinish>();
             for (i1 = 0; i1 < Count3; i1++)
             {
-                mentor.Shared.struOptimizeFinish onestrOptimizeResult = new mentor.Shared.struOptimizeFinish();
+                mentor.struOptimizeFinish onestrOptimizeResult = new mentor.struOptimizeFinish();
 
                 ihh8 = System.BitConverter.ToInt16(s, VersionNo);
                 VersionNo += sizeof(short);
@@ -3054,7 +3054,7 @@ namespace mentor.Shared
             new_parameters._EventPrototype = new List<mentor.Composer.AttrIssuerComp>();
             new_parameters.factoryPrototype = false;
             new_parameters.recordPrototype = init.recordPrototype;
-            new_parameters._SchemaPrototype = new List<mentor.Shared.struOptimizeFinish>();
+            new_parameters._SchemaPrototype = new List<mentor.struOptimizeFinish>();
             new_parameters._TokenizerPrototype = init._TokenizerPrototype;
             new_parameters.printerPrototype = init.printerPrototype;
             new_parameters.globalPrototype = init.globalPrototype;
@@ -3136,7 +3136,7 @@ namespace mentor.Shared
                 {
                     mentor.Configurations.InvocationListenerConfig oneproduct_a1 = new mentor.Configurations.InvocationListenerConfig();
                     oneproduct_a1.m_MockError = value._SchemaPrototype[i].ProductID; //临时产品名称信息
-                    oneproduct_a1.messageError = new System.Collections.Generic.List<mentor.Shared.struOptimizeFinish>();
+                    oneproduct_a1.messageError = new System.Collections.Generic.List<mentor.struOptimizeFinish>();
                     oneproduct_a1.messageError.Add(value._SchemaPrototype[i]);
 
                     product_a1.Add(oneproduct_a1);
@@ -3425,7 +3425,7 @@ namespace mentor.Shared
         }
 
         //统计主方法二
-        internal static List<mentor.Workers.TestsContextWorker> ManageIdentifier(List<mentor.Shared.struOptimizeFinish> trades, float feeRate, float slipRate)
+        internal static List<mentor.Workers.TestsContextWorker> ManageIdentifier(List<mentor.struOptimizeFinish> trades, float feeRate, float slipRate)
         {
             //三个参数分别为一组成交记录，每手手续费，与每手滑点
             DateTime d0, d1;

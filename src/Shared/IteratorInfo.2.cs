@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using mentor.Definitions;
 using mentor.Pools;
 using mentor.Shared;
-using mentor.Interfaces;
-using mentor.Loaders;
 using mentor.Mappers;
 using mentor.Visitors;
 

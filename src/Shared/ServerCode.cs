@@ -1,5 +1,5 @@
 using System;
-using static mdlRunFormula2;
+using static mentor.mdlRunFormula2;
 
 namespace mentor.Shared
 {

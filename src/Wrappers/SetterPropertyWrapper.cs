@@ -7,9 +7,7 @@ using mentor.Pools;
 using mentor.Definitions;
 using mentor.Visitors;
 using mentor.Configurations;
-using mentor.DatabaseFilenames;
 using mentor.Managers;
-using mentor.Templates;
 using mentor.Mappers;
 
 namespace mentor.Wrappers

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace mentor.Pools
+{
+    internal class PrototypeInterpreterPool : DataGridView
+    {
+    }
+}
