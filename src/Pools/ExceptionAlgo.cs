@@ -21,13 +21,43 @@ namespace mentor.Pools
 		/// SetLastError lets Marshal.GetLastWin32Error read the cause.
 		/// </summary>
 		[DllImport("User32", EntryPoint = "RegisterHotKey", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        internal static extern bool SelectIdentifier(IntPtr init, int connectionlength, int tagLow, int indexOfpred2);
+        private static extern bool RegisterHotKey(IntPtr init, int connectionlength, int tagLow, int indexOfpred2);
+
+		/// <summary>
+		/// Returns false where user32 is not there to register the hotkey.
+		/// </summary>
+		internal static bool SelectIdentifier(IntPtr init, int connectionlength, int tagLow, int indexOfpred2)
+		{
+			try
+			{
+				return RegisterHotKey(init, connectionlength, tagLow, indexOfpred2);
+			}
+			catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+			{
+				return false;
+			}
+		}
 
 		/// <summary>
 		/// UnregisterHotKey needs the same window handle and id that were used to register.
 		/// </summary>
 		[DllImport("User32", EntryPoint = "UnregisterHotKey", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        internal static extern bool ComputeIdentifier(IntPtr init, int insertCOUNTERAt);
+        private static extern bool UnregisterHotKey(IntPtr init, int insertCOUNTERAt);
+
+		/// <summary>
+		/// Returns false where user32 is not there to unregister the hotkey.
+		/// </summary>
+		internal static bool ComputeIdentifier(IntPtr init, int insertCOUNTERAt)
+		{
+			try
+			{
+				return UnregisterHotKey(init, insertCOUNTERAt);
+			}
+			catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+			{
+				return false;
+			}
+		}
 
 		/// <summary>
 		/// Passes every Commission entry of contract task_X to CalcDic. The loop runs from the end,
@@ -809,7 +839,7 @@ namespace mentor.Pools
 			}
 			if (key == ExceptionAlgo.m_ServiceAlgo)
 			{
-				ManagerDatabase.GetClient().ExcludeRepository();
+				ManagerDatabase.GetClient().InitInstrumentList();
 			}
 			if (key == ExceptionAlgo._StatusAlgo)
 			{
