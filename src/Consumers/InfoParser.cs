@@ -503,7 +503,7 @@ namespace mentor.Consumers
                                         // requested entry 100.0 filled at 100.4, and exit filled
                                         // at 105.0 against a request of 105.2. That gives 100.0 −
                                         // 100.4 + 105.0 − 105.2 = −0.6, then × multiplier × lots.
-                                        struOptimizeFinish3.OriginSlipAmount = (struOptimizeFinish3.FshDirection ? ((struOptimizeFinish3.OriginEntryPrice - struOptimizeFinish3.EntryPrice + struOptimizeFinish3.ExitPrice - struOptimizeFinish3.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty) : ((struOptimizeFinish3.EntryPrice - struOptimizeFinish3.OriginEntryPrice + struOptimizeFinish3.OriginExitPrice - struOptimizeFinish3.ExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty));
+                                        struOptimizeFinish3.OriginSlipAmount = (float)(struOptimizeFinish3.FshDirection ? ((struOptimizeFinish3.OriginEntryPrice - struOptimizeFinish3.EntryPrice + struOptimizeFinish3.ExitPrice - struOptimizeFinish3.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty) : ((struOptimizeFinish3.EntryPrice - struOptimizeFinish3.OriginEntryPrice + struOptimizeFinish3.OriginExitPrice - struOptimizeFinish3.ExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty));
                                         // A targeted close uses up the whole order, even when the
                                         // holding had fewer lots. A reversing order (2) keeps its
                                         // quantity for the open pass.
@@ -565,7 +565,7 @@ namespace mentor.Consumers
                                             struOptimizeFinish4.MaxAmount = Math.Round((struOptimizeFinish4.FshDirection ? composerParser[k].MaxPrice : composerParser[k].MinPrice) - struOptimizeFinish4.EntryPrice, mdlRunFormula2.Product[productIndex2].PriceDecimalSize) * (double)struOptimizeFinish4.TradeQty * (struOptimizeFinish4.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple;
                                             struOptimizeFinish4.OriginEntryPrice = composerParser[k].OriginEntryPrice;
                                             struOptimizeFinish4.OriginExitPrice = databaseParser[i].OriginPrice;
-                                            struOptimizeFinish4.OriginSlipAmount = (struOptimizeFinish4.FshDirection ? ((struOptimizeFinish4.OriginEntryPrice - struOptimizeFinish4.EntryPrice + struOptimizeFinish4.ExitPrice - struOptimizeFinish4.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty) : ((struOptimizeFinish4.EntryPrice - struOptimizeFinish4.OriginEntryPrice + struOptimizeFinish4.OriginExitPrice - struOptimizeFinish4.ExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty));
+                                            struOptimizeFinish4.OriginSlipAmount = (float)(struOptimizeFinish4.FshDirection ? ((struOptimizeFinish4.OriginEntryPrice - struOptimizeFinish4.EntryPrice + struOptimizeFinish4.ExitPrice - struOptimizeFinish4.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty) : ((struOptimizeFinish4.EntryPrice - struOptimizeFinish4.OriginEntryPrice + struOptimizeFinish4.OriginExitPrice - struOptimizeFinish4.ExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty));
                                             if (databaseParser[i].CmmIsExit != 2)
                                             {
                                                 struOptimizeCmm struOptimizeCmm2 = databaseParser[i];
@@ -638,7 +638,7 @@ namespace mentor.Consumers
                                     struOptimizeFinish5.MaxAmount = Math.Round((struOptimizeFinish5.FshDirection ? composerParser[j].MaxPrice : composerParser[j].MinPrice) - struOptimizeFinish5.EntryPrice, mdlRunFormula2.Product[productIndex3].PriceDecimalSize) * (double)struOptimizeFinish5.TradeQty * (struOptimizeFinish5.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple;
                                     struOptimizeFinish5.OriginEntryPrice = composerParser[j].OriginEntryPrice;
                                     struOptimizeFinish5.OriginExitPrice = databaseParser[i].OriginPrice;
-                                    struOptimizeFinish5.OriginSlipAmount = (struOptimizeFinish5.FshDirection ? ((struOptimizeFinish5.OriginEntryPrice - struOptimizeFinish5.EntryPrice + struOptimizeFinish5.ExitPrice - struOptimizeFinish5.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty) : ((struOptimizeFinish5.EntryPrice - struOptimizeFinish5.OriginEntryPrice + struOptimizeFinish5.OriginExitPrice - struOptimizeFinish5.ExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty));
+                                    struOptimizeFinish5.OriginSlipAmount = (float)(struOptimizeFinish5.FshDirection ? ((struOptimizeFinish5.OriginEntryPrice - struOptimizeFinish5.EntryPrice + struOptimizeFinish5.ExitPrice - struOptimizeFinish5.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty) : ((struOptimizeFinish5.EntryPrice - struOptimizeFinish5.OriginEntryPrice + struOptimizeFinish5.OriginExitPrice - struOptimizeFinish5.ExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty));
                                     if (databaseParser[i].CmmIsExit != 2)
                                     {
                                         struOptimizeCmm struOptimizeCmm3 = databaseParser[i];
@@ -690,7 +690,7 @@ namespace mentor.Consumers
                                         struOptimizeFinish6.MaxAmount = Math.Round((struOptimizeFinish6.FshDirection ? composerParser[k].MaxPrice : composerParser[k].MinPrice) - struOptimizeFinish6.EntryPrice, mdlRunFormula2.Product[productIndex4].PriceDecimalSize) * (double)struOptimizeFinish6.TradeQty * (struOptimizeFinish6.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple;
                                         struOptimizeFinish6.OriginEntryPrice = composerParser[k].OriginEntryPrice;
                                         struOptimizeFinish6.OriginExitPrice = databaseParser[i].OriginPrice;
-                                        struOptimizeFinish6.OriginSlipAmount = (struOptimizeFinish6.FshDirection ? ((struOptimizeFinish6.OriginEntryPrice - struOptimizeFinish6.EntryPrice + struOptimizeFinish6.ExitPrice - struOptimizeFinish6.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty) : ((struOptimizeFinish6.EntryPrice - struOptimizeFinish6.OriginEntryPrice + struOptimizeFinish6.OriginExitPrice - struOptimizeFinish6.ExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty));
+                                        struOptimizeFinish6.OriginSlipAmount = (float)(struOptimizeFinish6.FshDirection ? ((struOptimizeFinish6.OriginEntryPrice - struOptimizeFinish6.EntryPrice + struOptimizeFinish6.ExitPrice - struOptimizeFinish6.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty) : ((struOptimizeFinish6.EntryPrice - struOptimizeFinish6.OriginEntryPrice + struOptimizeFinish6.OriginExitPrice - struOptimizeFinish6.ExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty));
                                         if (databaseParser[i].CmmIsExit != 2)
                                         {
                                             struOptimizeCmm struOptimizeCmm4 = databaseParser[i];
@@ -769,7 +769,7 @@ namespace mentor.Consumers
                             struOptimizeHold5.OriginEntryPrice = databaseParser[i].OriginPrice;
                             // Margin = price × lots × multiplier × margin ratio. Example: 4000 × 2
                             // × 10 × 0.1 = 8000.
-                            struOptimizeHold5.MarginAmount = struOptimizeHold5.HldPrice * (double)struOptimizeHold5.HldQty * (double)mdlRunFormula2.Product[productIndex5].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex5].MarginRatio;
+                            struOptimizeHold5.MarginAmount = (float)(struOptimizeHold5.HldPrice * (double)struOptimizeHold5.HldQty * (double)mdlRunFormula2.Product[productIndex5].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex5].MarginRatio);
                             // The peak is measured over the holdings already in the list. This new
                             // holding is appended below.
                             UpdateIdentifier();
@@ -804,7 +804,7 @@ namespace mentor.Consumers
                         struOptimizeHold6.ProductIndex = databaseParser[i].ProductIndex;
                         struOptimizeHold6.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex6, true, true) + mdlRunFormula2.getChargeRatio(productIndex6, true, true) * (float)struOptimizeHold6.HldPrice * mdlRunFormula2.getContractSize(productIndex6)) * (float)struOptimizeHold6.HldQty), 2);
                         struOptimizeHold6.OriginEntryPrice = databaseParser[i].OriginPrice;
-                        struOptimizeHold6.MarginAmount = struOptimizeHold6.HldPrice * (double)struOptimizeHold6.HldQty * (double)mdlRunFormula2.Product[productIndex6].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex6].MarginRatio;
+                        struOptimizeHold6.MarginAmount = (float)(struOptimizeHold6.HldPrice * (double)struOptimizeHold6.HldQty * (double)mdlRunFormula2.Product[productIndex6].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex6].MarginRatio);
                         UpdateIdentifier();
                         tagParser -= struOptimizeHold6.EntryFeeAmount * classParser;
                         struOptimizeCmm struOptimizeCmm7 = databaseParser[i];
@@ -903,7 +903,7 @@ namespace mentor.Consumers
                                         struOptimizeFinish3.MaxAmount = Math.Round((struOptimizeFinish3.FshDirection ? composerParser[j].MaxPrice : composerParser[j].MinPrice) - struOptimizeFinish3.EntryPrice, mdlRunFormula2.Product[productIndex].PriceDecimalSize) * (double)struOptimizeFinish3.TradeQty * (struOptimizeFinish3.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple;
                                         struOptimizeFinish3.OriginEntryPrice = composerParser[j].OriginEntryPrice;
                                         struOptimizeFinish3.OriginExitPrice = databaseParser[i].OriginPrice;
-                                        struOptimizeFinish3.OriginSlipAmount = (struOptimizeFinish3.FshDirection ? ((struOptimizeFinish3.OriginEntryPrice - struOptimizeFinish3.EntryPrice + struOptimizeFinish3.ExitPrice - struOptimizeFinish3.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty) : ((struOptimizeFinish3.EntryPrice - struOptimizeFinish3.OriginEntryPrice + struOptimizeFinish3.OriginExitPrice - struOptimizeFinish3.ExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty));
+                                        struOptimizeFinish3.OriginSlipAmount = (float)(struOptimizeFinish3.FshDirection ? ((struOptimizeFinish3.OriginEntryPrice - struOptimizeFinish3.EntryPrice + struOptimizeFinish3.ExitPrice - struOptimizeFinish3.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty) : ((struOptimizeFinish3.EntryPrice - struOptimizeFinish3.OriginEntryPrice + struOptimizeFinish3.OriginExitPrice - struOptimizeFinish3.ExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty));
                                         if (databaseParser[i].CmmIsExit != 2)
                                         {
                                             struOptimizeCmm struOptimizeCmm = databaseParser[i];
@@ -955,7 +955,7 @@ namespace mentor.Consumers
                                             struOptimizeFinish4.MaxAmount = Math.Round((struOptimizeFinish4.FshDirection ? composerParser[k].MaxPrice : composerParser[k].MinPrice) - struOptimizeFinish4.EntryPrice, mdlRunFormula2.Product[productIndex2].PriceDecimalSize) * (double)struOptimizeFinish4.TradeQty * (struOptimizeFinish4.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple;
                                             struOptimizeFinish4.OriginEntryPrice = composerParser[k].OriginEntryPrice;
                                             struOptimizeFinish4.OriginExitPrice = databaseParser[i].OriginPrice;
-                                            struOptimizeFinish4.OriginSlipAmount = (struOptimizeFinish4.FshDirection ? ((struOptimizeFinish4.OriginEntryPrice - struOptimizeFinish4.EntryPrice + struOptimizeFinish4.ExitPrice - struOptimizeFinish4.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty) : ((struOptimizeFinish4.EntryPrice - struOptimizeFinish4.OriginEntryPrice + struOptimizeFinish4.OriginExitPrice - struOptimizeFinish4.ExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty));
+                                            struOptimizeFinish4.OriginSlipAmount = (float)(struOptimizeFinish4.FshDirection ? ((struOptimizeFinish4.OriginEntryPrice - struOptimizeFinish4.EntryPrice + struOptimizeFinish4.ExitPrice - struOptimizeFinish4.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty) : ((struOptimizeFinish4.EntryPrice - struOptimizeFinish4.OriginEntryPrice + struOptimizeFinish4.OriginExitPrice - struOptimizeFinish4.ExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty));
                                             if (databaseParser[i].CmmIsExit != 2)
                                             {
                                                 struOptimizeCmm struOptimizeCmm2 = databaseParser[i];
@@ -1027,7 +1027,7 @@ namespace mentor.Consumers
                                         struOptimizeFinish5.MaxAmount = Math.Round((struOptimizeFinish5.FshDirection ? composerParser[j].MaxPrice : composerParser[j].MinPrice) - struOptimizeFinish5.EntryPrice, mdlRunFormula2.Product[productIndex3].PriceDecimalSize) * (double)struOptimizeFinish5.TradeQty * (struOptimizeFinish5.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple;
                                         struOptimizeFinish5.OriginEntryPrice = composerParser[j].OriginEntryPrice;
                                         struOptimizeFinish5.OriginExitPrice = databaseParser[i].OriginPrice;
-                                        struOptimizeFinish5.OriginSlipAmount = (struOptimizeFinish5.FshDirection ? ((struOptimizeFinish5.OriginEntryPrice - struOptimizeFinish5.EntryPrice + struOptimizeFinish5.ExitPrice - struOptimizeFinish5.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty) : ((struOptimizeFinish5.EntryPrice - struOptimizeFinish5.OriginEntryPrice + struOptimizeFinish5.OriginExitPrice - struOptimizeFinish5.ExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty));
+                                        struOptimizeFinish5.OriginSlipAmount = (float)(struOptimizeFinish5.FshDirection ? ((struOptimizeFinish5.OriginEntryPrice - struOptimizeFinish5.EntryPrice + struOptimizeFinish5.ExitPrice - struOptimizeFinish5.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty) : ((struOptimizeFinish5.EntryPrice - struOptimizeFinish5.OriginEntryPrice + struOptimizeFinish5.OriginExitPrice - struOptimizeFinish5.ExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty));
                                         if (databaseParser[i].CmmIsExit != 2)
                                         {
                                             struOptimizeCmm struOptimizeCmm3 = databaseParser[i];
@@ -1079,7 +1079,7 @@ namespace mentor.Consumers
                                             struOptimizeFinish6.MaxAmount = Math.Round((struOptimizeFinish6.FshDirection ? composerParser[k].MaxPrice : composerParser[k].MinPrice) - struOptimizeFinish6.EntryPrice, mdlRunFormula2.Product[productIndex4].PriceDecimalSize) * (double)struOptimizeFinish6.TradeQty * (struOptimizeFinish6.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple;
                                             struOptimizeFinish6.OriginEntryPrice = composerParser[k].OriginEntryPrice;
                                             struOptimizeFinish6.OriginExitPrice = databaseParser[i].OriginPrice;
-                                            struOptimizeFinish6.OriginSlipAmount = (struOptimizeFinish6.FshDirection ? ((struOptimizeFinish6.OriginEntryPrice - struOptimizeFinish6.EntryPrice + struOptimizeFinish6.ExitPrice - struOptimizeFinish6.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty) : ((struOptimizeFinish6.EntryPrice - struOptimizeFinish6.OriginEntryPrice + struOptimizeFinish6.OriginExitPrice - struOptimizeFinish6.ExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty));
+                                            struOptimizeFinish6.OriginSlipAmount = (float)(struOptimizeFinish6.FshDirection ? ((struOptimizeFinish6.OriginEntryPrice - struOptimizeFinish6.EntryPrice + struOptimizeFinish6.ExitPrice - struOptimizeFinish6.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty) : ((struOptimizeFinish6.EntryPrice - struOptimizeFinish6.OriginEntryPrice + struOptimizeFinish6.OriginExitPrice - struOptimizeFinish6.ExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty));
                                             if (databaseParser[i].CmmIsExit != 2)
                                             {
                                                 struOptimizeCmm struOptimizeCmm4 = databaseParser[i];
@@ -1149,7 +1149,7 @@ namespace mentor.Consumers
                             struOptimizeHold5.ProductIndex = databaseParser[i].ProductIndex;
                             struOptimizeHold5.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex5, true, true) + mdlRunFormula2.getChargeRatio(productIndex5, true, true) * (float)struOptimizeHold5.HldPrice * mdlRunFormula2.getContractSize(productIndex5)) * (float)struOptimizeHold5.HldQty), 2);
                             struOptimizeHold5.OriginEntryPrice = databaseParser[i].OriginPrice;
-                            struOptimizeHold5.MarginAmount = struOptimizeHold5.HldPrice * (double)struOptimizeHold5.HldQty * (double)mdlRunFormula2.Product[productIndex5].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex5].MarginRatio;
+                            struOptimizeHold5.MarginAmount = (float)(struOptimizeHold5.HldPrice * (double)struOptimizeHold5.HldQty * (double)mdlRunFormula2.Product[productIndex5].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex5].MarginRatio);
                             UpdateIdentifier();
                             tagParser -= struOptimizeHold5.EntryFeeAmount * classParser;
                             struOptimizeCmm struOptimizeCmm6 = databaseParser[i];
@@ -1184,7 +1184,7 @@ namespace mentor.Consumers
                             struOptimizeHold6.ProductIndex = databaseParser[i].ProductIndex;
                             struOptimizeHold6.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex6, true, true) + mdlRunFormula2.getChargeRatio(productIndex6, true, true) * (float)struOptimizeHold6.HldPrice * mdlRunFormula2.getContractSize(productIndex6)) * (float)struOptimizeHold6.HldQty), 2);
                             struOptimizeHold6.OriginEntryPrice = databaseParser[i].OriginPrice;
-                            struOptimizeHold6.MarginAmount = struOptimizeHold6.HldPrice * (double)struOptimizeHold6.HldQty * (double)mdlRunFormula2.Product[productIndex6].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex6].MarginRatio;
+                            struOptimizeHold6.MarginAmount = (float)(struOptimizeHold6.HldPrice * (double)struOptimizeHold6.HldQty * (double)mdlRunFormula2.Product[productIndex6].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex6].MarginRatio);
                             UpdateIdentifier();
                             tagParser -= struOptimizeHold6.EntryFeeAmount * classParser;
                             struOptimizeCmm struOptimizeCmm7 = databaseParser[i];
@@ -1280,7 +1280,7 @@ namespace mentor.Consumers
                                         struOptimizeFinish3.MaxAmount = Math.Round((struOptimizeFinish3.FshDirection ? composerParser[j].MaxPrice : composerParser[j].MinPrice) - struOptimizeFinish3.EntryPrice, mdlRunFormula2.Product[productIndex].PriceDecimalSize) * (double)struOptimizeFinish3.TradeQty * (struOptimizeFinish3.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple;
                                         struOptimizeFinish3.OriginEntryPrice = composerParser[j].OriginEntryPrice;
                                         struOptimizeFinish3.OriginExitPrice = databaseParser[i].OriginPrice;
-                                        struOptimizeFinish3.OriginSlipAmount = (struOptimizeFinish3.FshDirection ? ((struOptimizeFinish3.OriginEntryPrice - struOptimizeFinish3.EntryPrice + struOptimizeFinish3.ExitPrice - struOptimizeFinish3.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty) : ((struOptimizeFinish3.EntryPrice - struOptimizeFinish3.OriginEntryPrice + struOptimizeFinish3.OriginExitPrice - struOptimizeFinish3.ExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty));
+                                        struOptimizeFinish3.OriginSlipAmount = (float)(struOptimizeFinish3.FshDirection ? ((struOptimizeFinish3.OriginEntryPrice - struOptimizeFinish3.EntryPrice + struOptimizeFinish3.ExitPrice - struOptimizeFinish3.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty) : ((struOptimizeFinish3.EntryPrice - struOptimizeFinish3.OriginEntryPrice + struOptimizeFinish3.OriginExitPrice - struOptimizeFinish3.ExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty));
                                         // A targeted close uses up a pure close order; a reversing
                                         // order keeps its quantity.
                                         if (databaseParser[i].CmmIsExit != 2)
@@ -1333,7 +1333,7 @@ namespace mentor.Consumers
                                             struOptimizeFinish4.MaxAmount = Math.Round((struOptimizeFinish4.FshDirection ? composerParser[k].MaxPrice : composerParser[k].MinPrice) - struOptimizeFinish4.EntryPrice, mdlRunFormula2.Product[productIndex2].PriceDecimalSize) * (double)struOptimizeFinish4.TradeQty * (struOptimizeFinish4.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple;
                                             struOptimizeFinish4.OriginEntryPrice = composerParser[k].OriginEntryPrice;
                                             struOptimizeFinish4.OriginExitPrice = databaseParser[i].OriginPrice;
-                                            struOptimizeFinish4.OriginSlipAmount = (struOptimizeFinish4.FshDirection ? ((struOptimizeFinish4.OriginEntryPrice - struOptimizeFinish4.EntryPrice + struOptimizeFinish4.ExitPrice - struOptimizeFinish4.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty) : ((struOptimizeFinish4.EntryPrice - struOptimizeFinish4.OriginEntryPrice + struOptimizeFinish4.OriginExitPrice - struOptimizeFinish4.ExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty));
+                                            struOptimizeFinish4.OriginSlipAmount = (float)(struOptimizeFinish4.FshDirection ? ((struOptimizeFinish4.OriginEntryPrice - struOptimizeFinish4.EntryPrice + struOptimizeFinish4.ExitPrice - struOptimizeFinish4.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty) : ((struOptimizeFinish4.EntryPrice - struOptimizeFinish4.OriginEntryPrice + struOptimizeFinish4.OriginExitPrice - struOptimizeFinish4.ExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty));
                                             if (databaseParser[i].CmmIsExit != 2)
                                             {
                                                 struOptimizeCmm struOptimizeCmm2 = databaseParser[i];
@@ -1404,7 +1404,7 @@ namespace mentor.Consumers
                                         struOptimizeFinish5.MaxAmount = Math.Round((struOptimizeFinish5.FshDirection ? composerParser[j].MaxPrice : composerParser[j].MinPrice) - struOptimizeFinish5.EntryPrice, mdlRunFormula2.Product[productIndex3].PriceDecimalSize) * (double)struOptimizeFinish5.TradeQty * (struOptimizeFinish5.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple;
                                         struOptimizeFinish5.OriginEntryPrice = composerParser[j].OriginEntryPrice;
                                         struOptimizeFinish5.OriginExitPrice = databaseParser[i].OriginPrice;
-                                        struOptimizeFinish5.OriginSlipAmount = (struOptimizeFinish5.FshDirection ? ((struOptimizeFinish5.OriginEntryPrice - struOptimizeFinish5.EntryPrice + struOptimizeFinish5.ExitPrice - struOptimizeFinish5.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty) : ((struOptimizeFinish5.EntryPrice - struOptimizeFinish5.OriginEntryPrice + struOptimizeFinish5.OriginExitPrice - struOptimizeFinish5.ExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty));
+                                        struOptimizeFinish5.OriginSlipAmount = (float)(struOptimizeFinish5.FshDirection ? ((struOptimizeFinish5.OriginEntryPrice - struOptimizeFinish5.EntryPrice + struOptimizeFinish5.ExitPrice - struOptimizeFinish5.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty) : ((struOptimizeFinish5.EntryPrice - struOptimizeFinish5.OriginEntryPrice + struOptimizeFinish5.OriginExitPrice - struOptimizeFinish5.ExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty));
                                         if (databaseParser[i].CmmIsExit != 2)
                                         {
                                             struOptimizeCmm struOptimizeCmm3 = databaseParser[i];
@@ -1455,7 +1455,7 @@ namespace mentor.Consumers
                                             struOptimizeFinish6.MaxAmount = Math.Round((struOptimizeFinish6.FshDirection ? composerParser[k].MaxPrice : composerParser[k].MinPrice) - struOptimizeFinish6.EntryPrice, mdlRunFormula2.Product[productIndex4].PriceDecimalSize) * (double)struOptimizeFinish6.TradeQty * (struOptimizeFinish6.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple;
                                             struOptimizeFinish6.OriginEntryPrice = composerParser[k].OriginEntryPrice;
                                             struOptimizeFinish6.OriginExitPrice = databaseParser[i].OriginPrice;
-                                            struOptimizeFinish6.OriginSlipAmount = (struOptimizeFinish6.FshDirection ? ((struOptimizeFinish6.OriginEntryPrice - struOptimizeFinish6.EntryPrice + struOptimizeFinish6.ExitPrice - struOptimizeFinish6.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty) : ((struOptimizeFinish6.EntryPrice - struOptimizeFinish6.OriginEntryPrice + struOptimizeFinish6.OriginExitPrice - struOptimizeFinish6.ExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty));
+                                            struOptimizeFinish6.OriginSlipAmount = (float)(struOptimizeFinish6.FshDirection ? ((struOptimizeFinish6.OriginEntryPrice - struOptimizeFinish6.EntryPrice + struOptimizeFinish6.ExitPrice - struOptimizeFinish6.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty) : ((struOptimizeFinish6.EntryPrice - struOptimizeFinish6.OriginEntryPrice + struOptimizeFinish6.OriginExitPrice - struOptimizeFinish6.ExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty));
                                             if (databaseParser[i].CmmIsExit != 2)
                                             {
                                                 struOptimizeCmm struOptimizeCmm4 = databaseParser[i];
@@ -1524,7 +1524,7 @@ namespace mentor.Consumers
                             struOptimizeHold5.ProductIndex = databaseParser[i].ProductIndex;
                             struOptimizeHold5.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex5, true, true) + mdlRunFormula2.getChargeRatio(productIndex5, true, true) * (float)struOptimizeHold5.HldPrice * mdlRunFormula2.getContractSize(productIndex5)) * (float)struOptimizeHold5.HldQty), 2);
                             struOptimizeHold5.OriginEntryPrice = databaseParser[i].OriginPrice;
-                            struOptimizeHold5.MarginAmount = struOptimizeHold5.HldPrice * (double)struOptimizeHold5.HldQty * (double)mdlRunFormula2.Product[productIndex5].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex5].MarginRatio;
+                            struOptimizeHold5.MarginAmount = (float)(struOptimizeHold5.HldPrice * (double)struOptimizeHold5.HldQty * (double)mdlRunFormula2.Product[productIndex5].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex5].MarginRatio);
                             UpdateIdentifier();
                             tagParser -= struOptimizeHold5.EntryFeeAmount * classParser;
                             struOptimizeCmm struOptimizeCmm6 = databaseParser[i];
@@ -1558,7 +1558,7 @@ namespace mentor.Consumers
                             struOptimizeHold6.ProductIndex = databaseParser[i].ProductIndex;
                             struOptimizeHold6.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex6, true, true) + mdlRunFormula2.getChargeRatio(productIndex6, true, true) * (float)struOptimizeHold6.HldPrice * mdlRunFormula2.getContractSize(productIndex6)) * (float)struOptimizeHold6.HldQty), 2);
                             struOptimizeHold6.OriginEntryPrice = databaseParser[i].OriginPrice;
-                            struOptimizeHold6.MarginAmount = struOptimizeHold6.HldPrice * (double)struOptimizeHold6.HldQty * (double)mdlRunFormula2.Product[productIndex6].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex6].MarginRatio;
+                            struOptimizeHold6.MarginAmount = (float)(struOptimizeHold6.HldPrice * (double)struOptimizeHold6.HldQty * (double)mdlRunFormula2.Product[productIndex6].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex6].MarginRatio);
                             UpdateIdentifier();
                             tagParser -= struOptimizeHold6.EntryFeeAmount * classParser;
                             struOptimizeCmm struOptimizeCmm7 = databaseParser[i];
@@ -1647,7 +1647,7 @@ namespace mentor.Consumers
                                         struOptimizeFinish3.MaxAmount = Math.Round((struOptimizeFinish3.FshDirection ? composerParser[j].MaxPrice : composerParser[j].MinPrice) - struOptimizeFinish3.EntryPrice, mdlRunFormula2.Product[productIndex].PriceDecimalSize) * (double)struOptimizeFinish3.TradeQty * (struOptimizeFinish3.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple;
                                         struOptimizeFinish3.OriginEntryPrice = composerParser[j].OriginEntryPrice;
                                         struOptimizeFinish3.OriginExitPrice = databaseParser[i].OriginPrice;
-                                        struOptimizeFinish3.OriginSlipAmount = (struOptimizeFinish3.FshDirection ? ((struOptimizeFinish3.OriginEntryPrice - struOptimizeFinish3.EntryPrice + struOptimizeFinish3.ExitPrice - struOptimizeFinish3.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty) : ((struOptimizeFinish3.EntryPrice - struOptimizeFinish3.OriginEntryPrice + struOptimizeFinish3.OriginExitPrice - struOptimizeFinish3.ExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty));
+                                        struOptimizeFinish3.OriginSlipAmount = (float)(struOptimizeFinish3.FshDirection ? ((struOptimizeFinish3.OriginEntryPrice - struOptimizeFinish3.EntryPrice + struOptimizeFinish3.ExitPrice - struOptimizeFinish3.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty) : ((struOptimizeFinish3.EntryPrice - struOptimizeFinish3.OriginEntryPrice + struOptimizeFinish3.OriginExitPrice - struOptimizeFinish3.ExitPrice) * (double)mdlRunFormula2.Product[productIndex].VolumeMultiple * (double)struOptimizeFinish3.TradeQty));
                                         if (databaseParser[i].CmmIsExit != 2)
                                         {
                                             struOptimizeCmm struOptimizeCmm = databaseParser[i];
@@ -1699,7 +1699,7 @@ namespace mentor.Consumers
                                             struOptimizeFinish4.MaxAmount = Math.Round((struOptimizeFinish4.FshDirection ? composerParser[k].MaxPrice : composerParser[k].MinPrice) - struOptimizeFinish4.EntryPrice, mdlRunFormula2.Product[productIndex2].PriceDecimalSize) * (double)struOptimizeFinish4.TradeQty * (struOptimizeFinish4.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple;
                                             struOptimizeFinish4.OriginEntryPrice = composerParser[k].OriginEntryPrice;
                                             struOptimizeFinish4.OriginExitPrice = databaseParser[i].OriginPrice;
-                                            struOptimizeFinish4.OriginSlipAmount = (struOptimizeFinish4.FshDirection ? ((struOptimizeFinish4.OriginEntryPrice - struOptimizeFinish4.EntryPrice + struOptimizeFinish4.ExitPrice - struOptimizeFinish4.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty) : ((struOptimizeFinish4.EntryPrice - struOptimizeFinish4.OriginEntryPrice + struOptimizeFinish4.OriginExitPrice - struOptimizeFinish4.ExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty));
+                                            struOptimizeFinish4.OriginSlipAmount = (float)(struOptimizeFinish4.FshDirection ? ((struOptimizeFinish4.OriginEntryPrice - struOptimizeFinish4.EntryPrice + struOptimizeFinish4.ExitPrice - struOptimizeFinish4.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty) : ((struOptimizeFinish4.EntryPrice - struOptimizeFinish4.OriginEntryPrice + struOptimizeFinish4.OriginExitPrice - struOptimizeFinish4.ExitPrice) * (double)mdlRunFormula2.Product[productIndex2].VolumeMultiple * (double)struOptimizeFinish4.TradeQty));
                                             if (databaseParser[i].CmmIsExit != 2)
                                             {
                                                 struOptimizeCmm struOptimizeCmm2 = databaseParser[i];
@@ -1767,7 +1767,7 @@ namespace mentor.Consumers
                                     struOptimizeFinish5.MaxAmount = Math.Round((struOptimizeFinish5.FshDirection ? composerParser[j].MaxPrice : composerParser[j].MinPrice) - struOptimizeFinish5.EntryPrice, mdlRunFormula2.Product[productIndex3].PriceDecimalSize) * (double)struOptimizeFinish5.TradeQty * (struOptimizeFinish5.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple;
                                     struOptimizeFinish5.OriginEntryPrice = composerParser[j].OriginEntryPrice;
                                     struOptimizeFinish5.OriginExitPrice = databaseParser[i].OriginPrice;
-                                    struOptimizeFinish5.OriginSlipAmount = (struOptimizeFinish5.FshDirection ? ((struOptimizeFinish5.OriginEntryPrice - struOptimizeFinish5.EntryPrice + struOptimizeFinish5.ExitPrice - struOptimizeFinish5.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty) : ((struOptimizeFinish5.EntryPrice - struOptimizeFinish5.OriginEntryPrice + struOptimizeFinish5.OriginExitPrice - struOptimizeFinish5.ExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty));
+                                    struOptimizeFinish5.OriginSlipAmount = (float)(struOptimizeFinish5.FshDirection ? ((struOptimizeFinish5.OriginEntryPrice - struOptimizeFinish5.EntryPrice + struOptimizeFinish5.ExitPrice - struOptimizeFinish5.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty) : ((struOptimizeFinish5.EntryPrice - struOptimizeFinish5.OriginEntryPrice + struOptimizeFinish5.OriginExitPrice - struOptimizeFinish5.ExitPrice) * (double)mdlRunFormula2.Product[productIndex3].VolumeMultiple * (double)struOptimizeFinish5.TradeQty));
                                     if (databaseParser[i].CmmIsExit != 2)
                                     {
                                         struOptimizeCmm struOptimizeCmm3 = databaseParser[i];
@@ -1819,7 +1819,7 @@ namespace mentor.Consumers
                                         struOptimizeFinish6.MaxAmount = Math.Round((struOptimizeFinish6.FshDirection ? composerParser[k].MaxPrice : composerParser[k].MinPrice) - struOptimizeFinish6.EntryPrice, mdlRunFormula2.Product[productIndex4].PriceDecimalSize) * (double)struOptimizeFinish6.TradeQty * (struOptimizeFinish6.FshDirection ? 1 : -1) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple;
                                         struOptimizeFinish6.OriginEntryPrice = composerParser[k].OriginEntryPrice;
                                         struOptimizeFinish6.OriginExitPrice = databaseParser[i].OriginPrice;
-                                        struOptimizeFinish6.OriginSlipAmount = (struOptimizeFinish6.FshDirection ? ((struOptimizeFinish6.OriginEntryPrice - struOptimizeFinish6.EntryPrice + struOptimizeFinish6.ExitPrice - struOptimizeFinish6.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty) : ((struOptimizeFinish6.EntryPrice - struOptimizeFinish6.OriginEntryPrice + struOptimizeFinish6.OriginExitPrice - struOptimizeFinish6.ExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty));
+                                        struOptimizeFinish6.OriginSlipAmount = (float)(struOptimizeFinish6.FshDirection ? ((struOptimizeFinish6.OriginEntryPrice - struOptimizeFinish6.EntryPrice + struOptimizeFinish6.ExitPrice - struOptimizeFinish6.OriginExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty) : ((struOptimizeFinish6.EntryPrice - struOptimizeFinish6.OriginEntryPrice + struOptimizeFinish6.OriginExitPrice - struOptimizeFinish6.ExitPrice) * (double)mdlRunFormula2.Product[productIndex4].VolumeMultiple * (double)struOptimizeFinish6.TradeQty));
                                         if (databaseParser[i].CmmIsExit != 2)
                                         {
                                             struOptimizeCmm struOptimizeCmm4 = databaseParser[i];
@@ -1885,7 +1885,7 @@ namespace mentor.Consumers
                             struOptimizeHold5.ProductIndex = databaseParser[i].ProductIndex;
                             struOptimizeHold5.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex5, true, true) + mdlRunFormula2.getChargeRatio(productIndex5, true, true) * (float)struOptimizeHold5.HldPrice * mdlRunFormula2.getContractSize(productIndex5)) * (float)struOptimizeHold5.HldQty), 2);
                             struOptimizeHold5.OriginEntryPrice = databaseParser[i].OriginPrice;
-                            struOptimizeHold5.MarginAmount = struOptimizeHold5.HldPrice * (double)struOptimizeHold5.HldQty * (double)mdlRunFormula2.Product[productIndex5].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex5].MarginRatio;
+                            struOptimizeHold5.MarginAmount = (float)(struOptimizeHold5.HldPrice * (double)struOptimizeHold5.HldQty * (double)mdlRunFormula2.Product[productIndex5].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex5].MarginRatio);
                             UpdateIdentifier();
                             tagParser -= struOptimizeHold5.EntryFeeAmount * classParser;
                             struOptimizeCmm struOptimizeCmm6 = databaseParser[i];
@@ -1916,7 +1916,7 @@ namespace mentor.Consumers
                         struOptimizeHold6.ProductIndex = databaseParser[i].ProductIndex;
                         struOptimizeHold6.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex6, true, true) + mdlRunFormula2.getChargeRatio(productIndex6, true, true) * (float)struOptimizeHold6.HldPrice * mdlRunFormula2.getContractSize(productIndex6)) * (float)struOptimizeHold6.HldQty), 2);
                         struOptimizeHold6.OriginEntryPrice = databaseParser[i].OriginPrice;
-                        struOptimizeHold6.MarginAmount = struOptimizeHold6.HldPrice * (double)struOptimizeHold6.HldQty * (double)mdlRunFormula2.Product[productIndex6].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex6].MarginRatio;
+                        struOptimizeHold6.MarginAmount = (float)(struOptimizeHold6.HldPrice * (double)struOptimizeHold6.HldQty * (double)mdlRunFormula2.Product[productIndex6].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex6].MarginRatio);
                         UpdateIdentifier();
                         tagParser -= struOptimizeHold6.EntryFeeAmount * classParser;
                         struOptimizeCmm struOptimizeCmm7 = databaseParser[i];
@@ -2083,8 +2083,8 @@ namespace mentor.Consumers
                             float num2 = mdlRunFormula2.BonusRight[bonusRightIndex].BonusRight2[j].BonusStock + mdlRunFormula2.BonusRight[bonusRightIndex].BonusRight2[j].IssueStock;
                             struOptimizeHold struOptimizeHold = composerParser[i];
                             // High and low go through the same formula, so their order is kept.
-                            struOptimizeHold.MaxPrice = (struOptimizeHold.MaxPrice + (double)num) / (double)(1f + num2);
-                            struOptimizeHold.MinPrice = (struOptimizeHold.MinPrice + (double)num) / (double)(1f + num2);
+                            struOptimizeHold.MaxPrice = (float)((struOptimizeHold.MaxPrice + (double)num) / (double)(1f + num2));
+                            struOptimizeHold.MinPrice = (float)((struOptimizeHold.MinPrice + (double)num) / (double)(1f + num2));
                             composerParser[i] = struOptimizeHold;
                         }
                     }
