@@ -223,7 +223,7 @@ public partial class mdlRunFormula2
         {
             ManagerDatabase.GetClient().RegisterDatabase(2, -1);
         }
-        AdapterTask.RegisterDic(ContractIndex, 0.0F);
+        AdapterTask.RegisterDic(ContractIndex, 0.0F, true);
         if (ConsumerManagerAdapter.CountContainer().Visible)
         {
             ConsumerManagerAdapter.CountContainer().CancelProcessor();
@@ -638,16 +638,16 @@ public partial class mdlRunFormula2
             {
                 if (OptimizeMulti.m_DispatcherParser == 1)
                 {
-                    OptimizeMulti.InstantiateIdentifier(tmpContractIndex);
+                    OptimizeMulti.InstantiateIdentifier(tmpContractIndex, true);
                 }
                 else
                 {
-                    OptimizeMulti.AddIdentifier(tmpContractIndex);
+                    OptimizeMulti.AddIdentifier(tmpContractIndex, true);
                 }
             }
             else
             {
-                OptimizeMulti.PrepareIdentifier(tmpContractIndex);
+                OptimizeMulti.PrepareIdentifier(tmpContractIndex, true);
             }
         }
 
@@ -780,16 +780,16 @@ public partial class mdlRunFormula2
             {
                 if (InfoParser._CodeParser == 1)
                 {
-                    InfoParser.MoveIdentifier(tmpContractIndex);
+                    InfoParser.MoveIdentifier(tmpContractIndex, true);
                 }
                 else
                 {
-                    InfoParser.DefineIdentifier(tmpContractIndex);
+                    InfoParser.DefineIdentifier(tmpContractIndex, true);
                 }
             }
             else
             {
-                InfoParser.RunIdentifier(tmpContractIndex);
+                InfoParser.RunIdentifier(tmpContractIndex, true);
             }
         }
     }
