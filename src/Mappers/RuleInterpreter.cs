@@ -11,7 +11,6 @@ using mentor.Definitions;
 using mentor.Shared;
 using static mentor.Visitors.AdapterContainer;
 using static mentor.Shared.ServerCode;
-using static mentor.MT4_Language.Functions.SignalInMarket;
 
 namespace mentor.Mappers
 {

@@ -5,7 +5,7 @@ using mentor.Definitions;
 
 namespace mentor.Mappers
 {
-	internal sealed class ServerMappingMapper
+	internal sealed partial class ServerMappingMapper
 	{
 		internal static System.Collections.Generic.List<struBarData> AssetError(ref System.Collections.Generic.List<struBarData> bars, int volumePerBar)
 		{
@@ -204,7 +204,6 @@ namespace mentor.Mappers
 		internal static int _ProductCode = 0;
 		internal static int _ProducerCode = 0;
 		internal static int m_CustomerCode = 0;
-		internal static struContract[] _ExporterCode = new struContract[0];
 		internal static System.DateTime collectionCode = System.DateTime.Parse(PublisherConsumer.CollectWrapper(-1770866582 ^ -561830015 ^ 1223751037));
 		internal static System.DateTime _InvocationCode = System.DateTime.Parse(PublisherConsumer.CollectWrapper(862273283 ^ -779221730 ^ -487960437));
 		internal static System.DateTime _DispatcherCode = System.DateTime.Parse(PublisherConsumer.CollectWrapper(~-58467288 ^ 58542401));

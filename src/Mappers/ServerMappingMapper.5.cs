@@ -4,8 +4,6 @@ using System.Data;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using mentor.Abstracts.Misc;
-using mentor.Abstracts.Users;
 
 namespace mentor.Mappers
 {

@@ -14,11 +14,6 @@ namespace mentor.Mappers
 {
 	internal sealed partial class ServerMappingMapper
 	{
-		/// <summary>
-		/// This is the cutoff date for the volume halving. At its default of DateTime.MinValue no
-		/// date is earlier, so no halving happens until it is set.
-		/// </summary>
-		internal static DateTime _ProxyCode = default(DateTime);
 		internal static RefWrapper[] ValidateError(string spec, DateTime b)
 		{
 			int cc;

@@ -5,18 +5,12 @@ using System.Windows.Forms;
 using System.IO;
 using System.Text;
 using System.Threading;
-using mentor.CreatorFactory;
-using mentor.Prototypes;
 using mentor.Visitors;
 using mentor.Mappers;
 using mentor.Shared;
 using mentor.Workers;
-using mentor.ModelDrivens;
 using mentor.Consumers;
-using mentor.Generics;
 using mentor.Strategies;
-using mentor.Misce;
-using mentor.Security;
 using mentor.Definitions;
 using mentor;
 

@@ -7,7 +7,6 @@ using mentor.Resolver;
 using mentor.Serialization;
 using mentor.Visitors;
 using mentor.Workers;
-using mentor.Objects;
 using mentor.Definitions;
 
 namespace mentor.Mappers

@@ -28,7 +28,7 @@ namespace mentor.Mappers {
         /// Contract list read by CustomizeError, PopError and CancelError; it must be assigned
         /// before any of them runs.
         /// </summary>
-        internal static struContract[] _ExporterCode;
+        internal static struContract[] _ExporterCode = new struContract[0];
         /// <summary>
         /// Product ID of the first instrument whose InstrumentID matches v ignoring case; v must
         /// not be null. Without a match, the value from CollectWrapper is returned rather than an

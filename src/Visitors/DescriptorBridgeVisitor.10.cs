@@ -14,7 +14,7 @@ namespace mentor.Visitors
     /// that list, and none appends to it. Every layout stores prices and money amounts as integer
     /// hundredths, and times as a day count from SYBeginDate plus seconds.
     /// </summary>
-    internal sealed class DescriptorBridgeVisitor
+    internal sealed partial class DescriptorBridgeVisitor
     {
         /// <summary>
         /// Reads the layout that starts with one marker byte. The record count is at offset 1 and

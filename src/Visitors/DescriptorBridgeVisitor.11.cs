@@ -5,7 +5,7 @@ namespace mentor.Visitors
     /// can run in any order on the same value without overwriting one another. Each picks its
     /// layout from AdapterContainer.m_WriterContainer: 3, 4, or any other value.
     /// </summary>
-    internal sealed class DescriptorBridgeVisitor
+    internal sealed partial class DescriptorBridgeVisitor
     {
         /// <summary>
         /// Fills the scale pair (10, 1), the two zero offsets, an 800 by 600 size and the

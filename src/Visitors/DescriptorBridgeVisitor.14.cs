@@ -8,7 +8,7 @@ namespace mentor.Visitors
     /// Persists product and watcher-template settings into a keyed store and converts between hex
     /// text and byte arrays.
     /// </summary>
-    internal sealed class DescriptorBridgeVisitor
+    internal sealed partial class DescriptorBridgeVisitor
     {
         /// <summary>
         /// Two passes with the same layout: each matching entry writes one key per setting,

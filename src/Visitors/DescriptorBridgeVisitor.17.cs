@@ -1,5 +1,4 @@
 using mentor.Definitions;
-using mentor.Types;
 using mentor.Wrappers;
 using System;
 using System.Collections.Generic;
@@ -8,7 +7,7 @@ using System.Text;
 
 namespace mentor.Visitors
 {
-	internal sealed class DescriptorBridgeVisitor
+	internal sealed partial class DescriptorBridgeVisitor
 	{
 		/// <summary>
 		/// Loads the exchange file into _WatcherTemplate. Layout: an Int16 count, then per exchange

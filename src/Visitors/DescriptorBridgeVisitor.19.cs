@@ -15,9 +15,12 @@ namespace mentor.Visitors
 	/// layout in the same order. Adding, removing or resizing a field on one side without the other
 	/// shifts every later offset.
 	/// </summary>
-	internal sealed class DescriptorBridgeVisitor
+	internal sealed partial class DescriptorBridgeVisitor
 	{
 		internal static List<ReaderListenerConfig> listenerError = new List<ReaderListenerConfig>();
+        /// <summary>
+        /// Index of the last successful lookup. CountAlgo starts its next search from here.
+        /// </summary>
         private static int m_VisitorError = 0;
 
 		internal static void CollectTemplate()

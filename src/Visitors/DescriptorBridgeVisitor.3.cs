@@ -1,7 +1,5 @@
 using System.Runtime.CompilerServices;
 using mentor.Adapter;
-using mentor.Container;
-using mentor.Core;
 using mentor.Definitions;
 using mentor.Wrappers;
 namespace mentor.Visitors

@@ -1,7 +1,4 @@
-using mentor.Sources;
-using mentor.Analyzers;
 using mentor.Definitions;
-using mentor.Reflectors.Normalization;
 using Microsoft.VisualBasic;
 using System;
 using System.Diagnostics.CodeAnalysis;

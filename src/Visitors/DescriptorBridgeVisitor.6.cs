@@ -313,7 +313,7 @@ namespace mentor.Visitors
                 // passed to CountMapping.
                 if (numDic <= 0)
                 {
-                    UpdateTemplate(ref tmpStat);
+                    ResetTemplate(ref tmpStat);
                 }
 
                 // Same pattern as the previous section, with its own key names.
@@ -359,10 +359,10 @@ namespace mentor.Visitors
                     }
                 }
 
-                // Empty-count case for this section, handled the same way by PublishTemplate.
+                // Empty-count case for this section, handled the same way by InterruptTemplate.
                 if (numPrice <= 0)
                 {
-                    PublishTemplate(ref tmpStat);
+                    InterruptTemplate(ref tmpStat);
                 }
 
                 // Same pattern again, one level of names deeper than the dictionary and price
@@ -414,8 +414,8 @@ namespace mentor.Visitors
 
                 if (numCmd <= 0)
                 {
-                    // Empty-count case for this section, passed to GetTemplate by ref.
-                    GetTemplate(ref tmpStat);
+                    // Empty-count case for this section, passed to ValidateTemplate by ref.
+                    ValidateTemplate(ref tmpStat);
                 }
 
                 // Last section, same pattern as the previous ones.
@@ -463,8 +463,8 @@ namespace mentor.Visitors
 
                 if (numClean <= 0)
                 {
-                    // Empty-count case for this section, passed to DeleteTemplate by ref.
-                    DeleteTemplate(ref tmpStat);
+                    // Empty-count case for this section, passed to ExcludeTemplate by ref.
+                    ExcludeTemplate(ref tmpStat);
                 }
 
                 // This call must follow all four sections and their empty-case helpers, because

@@ -14,23 +14,23 @@ namespace mentor.Visitors
         {
             // A non-numeric count throws here, before m_ReponseCode changes. A negative count
             // parses without error and only fails later, with OverflowException, when its array is
-            // allocated. dicCount sizes m_DicAttribute, and zero leads to UpdateTemplate at the
+            // allocated. dicCount sizes m_DicAttribute, and zero leads to ResetTemplate at the
             // end.
             int dicCount = int.Parse(CountAlgo(mentor.Definitions.PublisherConsumer.CollectWrapper(1111744931 ^ 1112488769),
                                                mentor.Definitions.PublisherConsumer.CollectWrapper(-1011626519 ^ -1010886933),
                                                mentor.Definitions.PublisherConsumer.CollectWrapper(-1565043020 ^ -1706527352 ^ 955473140),
                                                mentor.Definitions.PublisherConsumer.CollectWrapper(-67209517 ^ -67219111)));
-            // valueCount sizes _ValueAttribute; zero leads to PublishTemplate at the end.
+            // valueCount sizes _ValueAttribute; zero leads to InterruptTemplate at the end.
             int valueCount = int.Parse(CountAlgo(mentor.Definitions.PublisherConsumer.CollectWrapper(94195047 << 5 ^ -1281001982),
                                                  mentor.Definitions.PublisherConsumer.CollectWrapper(651230404 ^ 651962310),
                                                  mentor.Definitions.PublisherConsumer.CollectWrapper(unchecked(-830152709 + 1674631353) ^ 844707908),
                                                  mentor.Definitions.PublisherConsumer.CollectWrapper(692693301 ^ 692686527)));
-            // wrapperCount sizes wrapperAttribute; zero leads to GetTemplate at the end.
+            // wrapperCount sizes wrapperAttribute; zero leads to ValidateTemplate at the end.
             int wrapperCount = int.Parse(CountAlgo(mentor.Definitions.PublisherConsumer.CollectWrapper(206613625 ^ 970834986 ^ 897692337),
                                                    mentor.Definitions.PublisherConsumer.CollectWrapper(unchecked(-1576505225 + -1548700505) ^ 1169554972),
                                                    mentor.Definitions.PublisherConsumer.CollectWrapper(~1443813108 ^ -1442994135),
                                                    mentor.Definitions.PublisherConsumer.CollectWrapper(-745788104 >> 1 ^ -372887274)));
-            // taskCount sizes _TaskAttribute; zero leads to DeleteTemplate at the end.
+            // taskCount sizes _TaskAttribute; zero leads to ExcludeTemplate at the end.
             int taskCount = int.Parse(CountAlgo(mentor.Definitions.PublisherConsumer.CollectWrapper(680025811 ^ 679773233),
                                                 mentor.Definitions.PublisherConsumer.CollectWrapper(206613625 ^ 970834986 ^ 897692497),
                                                 mentor.Definitions.PublisherConsumer.CollectWrapper(~578237711 ^ -578532444),
@@ -502,22 +502,22 @@ namespace mentor.Visitors
                 }
             }
             // Defaults are applied only after all four groups have been read, and for each group
-            // on its own. An empty m_DicAttribute gets UpdateTemplate even when the other groups
+            // on its own. An empty m_DicAttribute gets ResetTemplate even when the other groups
             // loaded entries. The field is passed by ref, so the callee can change or replace
             // m_ReponseCode itself.
             if (AdapterContainer.m_ReponseCode.m_DicAttribute.Length == 0)
-                UpdateTemplate(ref AdapterContainer.m_ReponseCode);
-            // Only an empty _ValueAttribute triggers PublishTemplate; a group with entries is kept
+                ResetTemplate(ref AdapterContainer.m_ReponseCode);
+            // Only an empty _ValueAttribute triggers InterruptTemplate; a group with entries is kept
             // as read.
             if (AdapterContainer.m_ReponseCode._ValueAttribute.Length == 0)
-                PublishTemplate(ref AdapterContainer.m_ReponseCode);
-            // Only an empty wrapperAttribute triggers GetTemplate.
+                InterruptTemplate(ref AdapterContainer.m_ReponseCode);
+            // Only an empty wrapperAttribute triggers ValidateTemplate.
             if (AdapterContainer.m_ReponseCode.wrapperAttribute.Length == 0)
-                GetTemplate(ref AdapterContainer.m_ReponseCode);
-            // Only an empty _TaskAttribute triggers DeleteTemplate. It runs last, after the other
+                ValidateTemplate(ref AdapterContainer.m_ReponseCode);
+            // Only an empty _TaskAttribute triggers ExcludeTemplate. It runs last, after the other
             // three groups have had their defaults applied.
             if (AdapterContainer.m_ReponseCode._TaskAttribute.Length == 0)
-                DeleteTemplate(ref AdapterContainer.m_ReponseCode);
+                ExcludeTemplate(ref AdapterContainer.m_ReponseCode);
         }
     }
 }

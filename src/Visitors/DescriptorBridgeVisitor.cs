@@ -1,6 +1,4 @@
-using AdapterLibrary;
 using mentor.Configurations;
-using mentor.Datacards;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,13 +9,8 @@ namespace mentor.Visitors
     /// Holds the lookup table in static state. Each entry has three key fields and one value, and
     /// all four are strings.
     /// </summary>
-    internal sealed class DescriptorBridgeVisitor
+    internal sealed partial class DescriptorBridgeVisitor
     {
-        /// <summary>
-        /// Index of the last successful lookup. CountAlgo starts its next search from here.
-        /// </summary>
-        private static int m_VisitorError = 0;
-        internal static List<ReaderListenerConfig> listenerError;
         /// <summary>
         /// File layout: a four-byte entry count, then for each entry four fields, each a two-byte
         /// byte length followed by that many UTF-16 bytes. The other methods expect listenerError
@@ -193,6 +186,54 @@ namespace mentor.Visitors
             item.resolverIdentifier = temp;
             item._ListenerIdentifier = pred2;
             listenerError.Add(item);
+        }
+
+        /// <summary>
+        /// Loads the settings that follow the reference data and the formula catalogue. The saved
+        /// formula parameters are applied to the catalogue before the settings that copy from it.
+        /// </summary>
+        internal static void VisitTemplate()
+        {
+            DestroyTemplate();
+            ConcatTemplate();
+            PopTemplate();
+            RemoveTemplate();
+            ViewTemplate();
+            PrintTemplate();
+            RegisterTemplate();
+            InstantiateTemplate();
+            SetTemplate();
+            SortTemplate();
+            ListTemplate();
+            RateTemplate();
+            MoveTemplate();
+        }
+
+        /// <summary>
+        /// Writes every setting into the store, including the sign-in options CompareTemplate
+        /// reads, and saves the trade and table files.
+        /// </summary>
+        internal static void FindAlgo()
+        {
+            DisableAlgo(mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(838360), ObserverError.containerError ? mentor.Definitions.PublisherConsumer.CollectWrapper(28060) : mentor.Definitions.PublisherConsumer.CollectWrapper(10122));
+            DisableAlgo(mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(830110), ObserverError._ExpressionError);
+            DisableAlgo(mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(830130), VerifyTemplate(ObserverError.tagError));
+            DisableAlgo(mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(830038), AdapterContainer.m_PoolContainer ? mentor.Definitions.PublisherConsumer.CollectWrapper(28060) : mentor.Definitions.PublisherConsumer.CollectWrapper(10122));
+            DisableAlgo(mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(830074), AdapterContainer.singletonContainer ? mentor.Definitions.PublisherConsumer.CollectWrapper(28060) : mentor.Definitions.PublisherConsumer.CollectWrapper(10122));
+            DisableAlgo(mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(838386), AdapterContainer._AttributeCode ? mentor.Definitions.PublisherConsumer.CollectWrapper(28060) : mentor.Definitions.PublisherConsumer.CollectWrapper(10122));
+            QueryTemplate();
+            SetupTemplate();
+            NewTemplate();
+            ReflectTemplate();
+            FlushAlgo();
+            CloneTemplate();
+            ReadTemplate();
+            AddTemplate();
+            CreateTemplate();
+            CalculateTemplate();
+            ChangeTemplate();
+            FillTemplate();
+            InitTemplate();
         }
     }
 }
