@@ -1,5 +1,4 @@
 using mentor.Mappers;
-using mentor.Models;
 using mentor.Serialization;
 using mentor.Visitors;
 using mentor.Wrappers;

@@ -1,9 +1,5 @@
-using mentor.Database;
-using mentor.Enums;
-using mentor.Models;
 using mentor.Mappers;
 using mentor.Serialization;
-using mentor.Utilities;
 using mentor.Wrappers;
 using System;
 using System.Drawing;

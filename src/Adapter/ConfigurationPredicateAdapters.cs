@@ -1,6 +1,4 @@
-using mentor.Models;
 using mentor.Serialization;
-using mentor.Utilities;
 using mentor.Visitors;
 using System;
 namespace mentor.Adapter

@@ -6,8 +6,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using mentor.Consumers;
 using mentor.Definitions;
-using mentor.Domain;
-using mentor.Graphical;
 using mentor.Managers;
 using mentor.Mappers;
 using mentor.Pools;

@@ -629,5 +629,198 @@ namespace mentor.Adapter
             _ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(-1335212145 ^ -1335155011)].Value = AdapterTask.m_WriterTask[found].m_ErrorWrapper ? AdapterTask.m_WriterTask[found].m_PrototypeWrapper.ToString() : "";
             _ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(-1680602337 ^ -1680512435)].Value = AdapterTask.m_WriterTask[found].parserWrapper ? AdapterTask.m_WriterTask[found]._AlgoWrapper.ToString() : "";
         }
+
+        /// <summary>
+        /// Updates the row of the strategy list that shows the m_WriterTask entry with this client
+        /// id, with the same cell rules as ManageContainer.
+        /// </summary>
+        internal void NewContainer(int clientId)
+        {
+            for (var index = 0; index < AdapterTask.m_WriterTask.Length; index++)
+            {
+                if (AdapterTask.m_WriterTask[index].m_ClientWrapper != clientId)
+                {
+                    continue;
+                }
+                for (var row = 0; row < _ParameterClass.Rows.Count; row++)
+                {
+                    if ((int)_ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(-1308288761 ^ -1308329561)].Value != clientId)
+                    {
+                        continue;
+                    }
+                    if (AdapterTask.m_WriterTask[index].m_TagWrapper)
+                    {
+                        _ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(-1011626519 ^ -1011700419)].Value = PublisherConsumer.CollectWrapper(255643143 ^ 255643109);
+                        _ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(1424833727 ^ 1424776299)].Style.ForeColor = Color.Red;
+                        _ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(466093610 ^ 466183934)].Style.SelectionForeColor = Color.Red;
+                    }
+                    else
+                    {
+                        _ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(-1445545121 ^ -1828325916 ^ 986852975)].Value = PublisherConsumer.CollectWrapper((1049983191 - -621076882) ^ 1671059933);
+                        _ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper((1049983191 - -621076882) ^ 1671117501)].Style.ForeColor = AdapterContainer.m_FactoryCode == 2 ? Color.Green : Color.LightGreen;
+                        _ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper((-1589588732 - -78628267) ^ -1510870405)].Style.SelectionForeColor = AdapterContainer.m_FactoryCode == 2 ? Color.Green : Color.LightGreen;
+                    }
+                    _ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(1537227377 << 4 ^ -1174222880)].Value = AdapterTask.m_WriterTask[index].classWrapper == 0 ? PublisherConsumer.CollectWrapper((-1757729043 - -1936650555) ^ 178918882) : AdapterTask.m_WriterTask[index].classWrapper == 1 ? PublisherConsumer.CollectWrapper((-830152709 + 1674631353) ^ 844467574) : PublisherConsumer.CollectWrapper(206256826 ^ 206245632);
+                    _ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(~-1265185017 ^ 1265127934)].Value = AdapterTask.m_WriterTask[index]._ProcessorWrapper == PublisherConsumer.CollectWrapper(~-216759383 ^ 216746372) ? AdapterTask.m_WriterTask[index]._ContainerWrapper.ToString() : AdapterTask.m_WriterTask[index]._ProcessorWrapper;
+                    _ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper((-(-2089830559)) ^ 2089888189)].Value = AdapterTask.m_WriterTask[index].m_CodeWrapper.ToString();
+                    _ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(-1335212145 ^ -1335155011)].Value = AdapterTask.m_WriterTask[index].m_ErrorWrapper ? AdapterTask.m_WriterTask[index].m_PrototypeWrapper.ToString() : "";
+                    _ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(-1680602337 ^ -1680512435)].Value = AdapterTask.m_WriterTask[index].parserWrapper ? AdapterTask.m_WriterTask[index]._AlgoWrapper.ToString() : "";
+                    return;
+                }
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Removes the strategy list row of the entry that SortDic has just placed.
+        /// </summary>
+        internal void CustomizeContainer(int clientId)
+        {
+            for (var row = 0; row < _ParameterClass.Rows.Count; row++)
+            {
+                if ((int)_ParameterClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(~-239782342 ^ 239839589)].Value == clientId)
+                {
+                    _ParameterClass.Rows.RemoveAt(row);
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds the conditional order list from AdapterTask.testTask, one row per entry, with
+        /// the widths saved in _RuleCode.
+        /// </summary>
+        internal void ViewContainer()
+        {
+            _EventClass.Rows.Clear();
+            for (var column = 0; column < Math.Min(_EventClass.Columns.Count, AdapterContainer._RuleCode.Length); column++)
+            {
+                _EventClass.Columns[column].Width = Math.Max(10, AdapterContainer._RuleCode[column]);
+            }
+            for (var index = 0; index < AdapterTask.testTask.Length; index++)
+            {
+                ShowConditionalOrder(_EventClass.Rows.Add(), index);
+            }
+            if (algoProcessor)
+            {
+                _EventClass.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            }
+            else
+            {
+                _EventClass.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+            }
+        }
+
+        /// <summary>
+        /// Appends the row of the testTask entry with this id. An unknown id adds nothing.
+        /// </summary>
+        internal void VisitContainer(int queueId)
+        {
+            for (var index = 0; index < AdapterTask.testTask.Length; index++)
+            {
+                if (AdapterTask.testTask[index]._QueueValue == queueId)
+                {
+                    ShowConditionalOrder(_EventClass.Rows.Add(), index);
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Rewrites the row of the testTask entry with this id after it was edited.
+        /// </summary>
+        internal void PopContainer(int queueId)
+        {
+            for (var index = 0; index < AdapterTask.testTask.Length; index++)
+            {
+                if (AdapterTask.testTask[index]._QueueValue != queueId)
+                {
+                    continue;
+                }
+                for (var row = 0; row < _EventClass.Rows.Count; row++)
+                {
+                    if ((int)_EventClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(~-308220313 ^ 308179922)].Value == queueId)
+                    {
+                        ShowConditionalOrder(row, index);
+                        return;
+                    }
+                }
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Removes the conditional order list row of the entry that CreateDic has just placed.
+        /// </summary>
+        internal void CancelContainer(int queueId)
+        {
+            for (var row = 0; row < _EventClass.Rows.Count; row++)
+            {
+                if ((int)_EventClass.Rows[row].Cells[PublisherConsumer.CollectWrapper(~-308220313 ^ 308179922)].Value == queueId)
+                {
+                    _EventClass.Rows.RemoveAt(row);
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes testTask[index] into a row of the conditional order list. Direction, kind,
+        /// price, stop and target follow the cell rules of ManageContainer.
+        /// </summary>
+        private void ShowConditionalOrder(int row, int index)
+        {
+            var order = AdapterTask.testTask[index];
+            var cells = _EventClass.Rows[row].Cells;
+            cells[queueClass.Index].Value = order._QueueValue;
+            cells[_PoolClass.Index].Value = order.m_PoolValue;
+            cells[m_ConsumerClass.Index].Value = order.singletonValue;
+            cells[m_RulesClass.Index].Value = order.m_AnnotationValue;
+            cells[m_ManagerProcessor.Index].Value = "";
+            cells[_BridgeProcessor.Index].Value = "";
+            if (order.m_AnnotationValue == PublisherConsumer.CollectWrapper(0x35dc))
+            {
+                cells[m_ManagerProcessor.Index].Value = order._ProcValue._InfoWrapper;
+                cells[_BridgeProcessor.Index].Value = order._ProcValue.reponseWrapper.ToString();
+            }
+            else if (order.m_AnnotationValue == PublisherConsumer.CollectWrapper(0x35ea))
+            {
+                cells[m_ManagerProcessor.Index].Value = order.m_ResolverWrapper._ComposerWrapper;
+                cells[_BridgeProcessor.Index].Value = order.m_ResolverWrapper.repositoryWrapper.ToString();
+            }
+            cells[m_MappingProcessor.Index].Value = order.m_ListenerWrapper;
+            cells[_PropertyProcessor.Index].Value = order.m_ListenerWrapper ? order._VisitorWrapper : "";
+            cells[mapperProcessor.Index].Value = "";
+            cells[m_DescriptorProcessor.Index].Value = "";
+            if (order.m_ListenerWrapper && order._VisitorWrapper == PublisherConsumer.CollectWrapper(0x35dc))
+            {
+                cells[mapperProcessor.Index].Value = order.m_InterpreterWrapper._InfoWrapper;
+                cells[m_DescriptorProcessor.Index].Value = order.m_InterpreterWrapper.reponseWrapper.ToString();
+            }
+            else if (order.m_ListenerWrapper && order._VisitorWrapper == PublisherConsumer.CollectWrapper(0x35ea))
+            {
+                cells[mapperProcessor.Index].Value = order.m_IssuerWrapper._ComposerWrapper;
+                cells[m_DescriptorProcessor.Index].Value = order.m_IssuerWrapper.repositoryWrapper.ToString();
+            }
+            if (order._ContextWrapper)
+            {
+                cells[stubProcessor.Index].Value = PublisherConsumer.CollectWrapper(-59042519 ^ -2109609422 ^ 2117795065);
+                cells[stubProcessor.Index].Style.ForeColor = Color.Red;
+                cells[stubProcessor.Index].Style.SelectionForeColor = Color.Red;
+            }
+            else
+            {
+                cells[stubProcessor.Index].Value = PublisherConsumer.CollectWrapper(94195047 << 5 ^ -1280725164);
+                cells[stubProcessor.Index].Style.ForeColor = AdapterContainer.m_FactoryCode == 2 ? Color.Green : Color.LightGreen;
+                cells[stubProcessor.Index].Style.SelectionForeColor = AdapterContainer.m_FactoryCode == 2 ? Color.Green : Color.LightGreen;
+            }
+            cells[serializerProcessor.Index].Value = order.m_ManagerWrapper == 0 ? PublisherConsumer.CollectWrapper(~1552958181 ^ -1552971568) : order.m_ManagerWrapper == 1 ? PublisherConsumer.CollectWrapper(~-239782342 ^ 239795207) : PublisherConsumer.CollectWrapper((-1440083660 + 1730651520) ^ 290554638);
+            cells[_ObserverProcessor.Index].Value = order.bridgeWrapper == PublisherConsumer.CollectWrapper(1285679734 ^ 1654752862 ^ 771774970) ? order.mappingWrapper.ToString() : order.bridgeWrapper;
+            cells[paramProcessor.Index].Value = order.propertyWrapper.ToString();
+            cells[m_RuleProcessor.Index].Value = order.m_MapperWrapper ? order._DescriptorWrapper.ToString() : "";
+            cells[m_InfoProcessor.Index].Value = order.m_StubWrapper ? order.serializerWrapper.ToString() : "";
+            cells[_ReponseProcessor.Index].Value = order.observerWrapper;
+            cells[m_DatabaseProcessor.Index].Value = order.m_ParamWrapper.ToString();
+        }
     }
 }
