@@ -54,7 +54,18 @@ namespace mentor.Mappers
         public static extern int CheckReponse(IntPtr res, int cust, int sum_role, int item2_size);
 
         [DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
-        public static extern bool FlushReponse();
+        private static extern bool ReleaseCapture();
+        public static bool FlushReponse()
+        {
+            try
+            {
+                return ReleaseCapture();
+            }
+            catch (EntryPointNotFoundException)
+            {
+                return false;
+            }
+        }
         private void DisableReponse()
         {
             // Layout is suspended while properties are set and resumed once at the end, which
@@ -438,10 +449,6 @@ namespace mentor.Mappers
         }
         internal void NewDatabase(object i, RunWorkerCompletedEventArgs ivk)
         {
-            // This runs on the UI thread after the connection worker finishes and blocks until
-            // algoCode is signalled. LogoutDatabase sets it at the end of a successful settings
-            // load, so the main window is never sized or shown before the settings are in place.
-            AdapterContainer.algoCode.WaitOne();
             string message = (string)(ivk.Result);
             Cursor = Cursors.Default;
             ManageDatabase(true);
@@ -452,6 +459,10 @@ namespace mentor.Mappers
                 MessageBox.Show(message);
                 return;
             }
+            // This runs on the UI thread after the connection worker finishes and blocks until
+            // algoCode is signalled. LogoutDatabase sets it at the end of a successful settings
+            // load, so the main window is never sized or shown before the settings are in place.
+            AdapterContainer.algoCode.WaitOne();
             // The options go into static fields so that PopDatabase can restore them the next time
             // the form is shown.
             if (m_ProcessReponse.Checked)

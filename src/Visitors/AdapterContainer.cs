@@ -88,7 +88,17 @@ namespace mentor.Visitors {
         internal static bool wrapperCode = false;
         internal static System.Random _ConsumerCode = new System.Random();
         [DllImport("dwmapi.dll", EntryPoint = "DwmSetWindowAttribute")]
-		internal static extern int LogoutCode(IntPtr hwnd,int result_Position,ref int tag,int cust2_Y);
+		private static extern int DwmSetWindowAttribute(IntPtr hwnd,int result_Position,ref int tag,int cust2_Y);
+		internal static int LogoutCode(IntPtr hwnd,int result_Position,ref int tag,int cust2_Y) {
+			try
+			{
+				return DwmSetWindowAttribute(hwnd, result_Position, ref tag, cust2_Y);
+			}
+			catch (DllNotFoundException)
+			{
+				return -1;
+			}
+		}
 		/// <summary>
 		/// Resolves the entry for a contract code in this order: its own entry, then its product's
 		/// entry, then the default in _PublisherCode. Each branch builds a new object from the
