@@ -439,7 +439,7 @@ namespace mentor.Mappers{
             this.m_PrinterExpression.TabIndex = 32;
             this.m_PrinterExpression.Text = "添加";
             this.m_PrinterExpression.UseVisualStyleBackColor = true;
-            this.m_PrinterExpression.Click += new System.EventHandler(this.FlushExpression);
+            this.m_PrinterExpression.Click += new System.EventHandler(this.FindExpression);
             // 
             // parameterExpression
             // 
@@ -460,7 +460,7 @@ namespace mentor.Mappers{
             this._DefinitionExpression.TabIndex = 35;
             this._DefinitionExpression.Text = "删除";
             this._DefinitionExpression.UseVisualStyleBackColor = true;
-            this._DefinitionExpression.Click += new System.EventHandler(this.FindExpression);
+            this._DefinitionExpression.Click += new System.EventHandler(this.FlushExpression);
             // 
             // AuthenticationMappingMapper
             // 

@@ -117,6 +117,35 @@ namespace mentor.Serialization
             _GlobalParam = null ; 
         }
 
+        /// <summary>
+        /// Hands a packet the server pushed unasked to the open window, on its own thread: 120
+        /// fills, 122 positions, 124 worker processes, 126 strategy signals. Without an open
+        /// window, or for any other code, the packet is dropped.
+        /// </summary>
+        internal static void PostParam(byte[] packet)
+        {
+            IndexerParam window = _GlobalParam;
+            if (window == null || !window.IsHandleCreated)
+            {
+                return;
+            }
+            switch (packet[0])
+            {
+                case 120:
+                    window.BeginInvoke(new Action<byte[]>(window.DisableParam), packet);
+                    break;
+                case 122:
+                    window.BeginInvoke(new Action<byte[]>(window.CheckParam), packet);
+                    break;
+                case 124:
+                    window.BeginInvoke(new Action<byte[]>(window.FlushParam), packet);
+                    break;
+                case 126:
+                    window.BeginInvoke(new Action<byte[]>(window.FindParam), packet);
+                    break;
+            }
+        }
+
 
         /// <summary>
         /// The list is static, so every instance and any other code in the assembly shares it, and

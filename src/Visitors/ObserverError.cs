@@ -20,7 +20,8 @@ namespace mentor.Visitors
     /// little-endian length and that many bytes; the first byte is the command, and a reply
     /// carries the command plus one. Strings are a 2-byte byte count and UTF-16 text; the dates of
     /// the requests below are 8-byte DateTime.ToBinary values. Any frame from the server counts
-    /// as a heartbeat in _ValueError, so the server sends one at least every 10 seconds.
+    /// as a heartbeat in _ValueError, so the server sends one at least every 10 seconds. Frames no
+    /// request waits for go to the job monitor (IndexerParam.PostParam).
     /// </summary>
     internal static class ObserverError
     {
@@ -105,7 +106,12 @@ namespace mentor.Visitors
                         {
                             awaitedReply = frame;
                             Monitor.PulseAll(replyLock);
+                            continue;
                         }
+                    }
+                    if (frame.Length > 0)
+                    {
+                        IndexerParam.PostParam(frame);
                     }
                 }
             }
