@@ -708,7 +708,7 @@ namespace mentor.Adapter
 						valueClass.Checked = AdapterTask.m_BroadcasterTask;
 						merchantProcessor.DecimalPlaces = ServerMappingMapper._ExporterCode[wrapperProcessor].PriceDecimalSize;
 						merchantProcessor.Increment = (decimal)Math.Pow(0.1, (double)ServerMappingMapper._ExporterCode[wrapperProcessor].PriceDecimalSize);
-						merchantProcessor.Value = (decimal)AdapterTask.registryTask;
+						merchantProcessor.Value = (decimal)AdapterTask.workerTask;
 					}
 					m_ProcessorClass.Text = AdapterContainer.ListCode(wrapperProcessor, false, false);
 					m_ComposerProcessor.Text = AdapterContainer.ChangeCode(wrapperProcessor, false, false);

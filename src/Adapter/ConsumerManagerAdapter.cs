@@ -486,7 +486,7 @@ namespace mentor.Adapter {
             m_ProcessorClass.DropDownClosed += CollectContainer;
             m_ComposerProcessor.Location = new System.Drawing.Point(128, 4);
             m_ComposerProcessor.Width = 120;
-            m_ComposerProcessor.CheckedChanged += ResolveContainer;
+            m_ComposerProcessor.Click += ResolveContainer;
             predicateClass.Location = new System.Drawing.Point(252, 2);
             predicateClass.Size = new System.Drawing.Size(26, 26);
             predicateClass.Click += SelectProcessor;
@@ -519,7 +519,6 @@ namespace mentor.Adapter {
             m_AnnotationClass.Leave += CloneProcessor;
             _SingletonClass.Location = m_AnnotationClass.Location;
             _SingletonClass.Width = m_AnnotationClass.Width;
-            _SingletonClass.ReadOnly = true;
             _SingletonClass.MouseDown += InvokeContainer;
             m_ClientProcessor.Location = new System.Drawing.Point(216, 32);
             m_ClientProcessor.Width = 70;
