@@ -2,8 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using mentor.Configurations;
+using mentor.Consumers;
+using mentor.Definitions;
 using mentor.Resolver;
-using mentor.Strategies;
+using mentor.Shared;
+using mentor.Wrappers;
 
 namespace mentor.Managers
 {
@@ -100,6 +103,7 @@ namespace mentor.Managers
                 boxes[i].Size = new Size(200, 21);
                 fieldsPanel.Controls.Add(boxes[i]);
             }
+            tokenizerListener.ReadOnly = true;
             m_PolicyListener.BackColor = Color.Black;
             m_PolicyListener.FlatStyle = FlatStyle.Flat;
             m_PolicyListener.ForeColor = Color.Silver;
@@ -133,7 +137,6 @@ namespace mentor.Managers
             _IndexerListener.TextChanged += new EventHandler(FieldTextChanged);
             _ParameterListener.TextChanged += new EventHandler(FieldTextChanged);
             baseListener.TextChanged += new EventHandler(FieldTextChanged);
-            tokenizerListener.TextChanged += new EventHandler(FieldTextChanged);
             m_PolicyListener.TextChanged += new EventHandler(FieldTextChanged);
             readerListener.TextChanged += new EventHandler(FieldTextChanged);
 
@@ -180,15 +183,20 @@ namespace mentor.Managers
             if (scriptChanged != null) scriptChanged(this);
         }
 
+        /// <summary>
+        /// The Enter hook re-indents around the new line, so it runs once the box has taken the key.
+        /// </summary>
         private void ScriptKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r' && enterPressed != null) enterPressed(this, e.KeyChar);
+            char key = e.KeyChar;
+            if (key == '\r' && enterPressed != null) BeginInvoke(new MethodInvoker(() => enterPressed(this, key)));
         }
 
         /// <summary>
         /// Writes the fields into the catalogue entry (a new entry must pass
-        /// CollectionListenerConfig.LoginAttribute), recompiles the pending entries, stores the
-        /// catalogue and rebuilds the formula assembly.
+        /// CollectionListenerConfig.LoginAttribute), compiles it the way
+        /// CollectionListenerConfig.DisableTemplate compiles a pending entry, stores the catalogue
+        /// and, on success, rebuilds the formula assembly.
         /// </summary>
         private void SaveRecord(object sender, EventArgs e)
         {
@@ -206,6 +214,7 @@ namespace mentor.Managers
                 }
                 Array.Resize(ref CollectionListenerConfig.mapperError, index + 1);
                 CollectionListenerConfig.mapperError[index]._DefinitionValue = name;
+                CollectionListenerConfig.mapperError[index].globalValue = "";
                 CollectionListenerConfig.mapperError[index].testsValue = "";
                 CollectionListenerConfig.mapperError[index].strategyValue = "";
                 attrListener = false;
@@ -215,28 +224,45 @@ namespace mentor.Managers
             {
                 return;
             }
-            CollectionListenerConfig.mapperError[index].globalValue = tokenizerListener.Text;
-            CollectionListenerConfig.mapperError[index]._BaseValue = _ObjectListener.Text;
-            CollectionListenerConfig.mapperError[index].m_SchemaValue = _ParameterListener.Text;
-            CollectionListenerConfig.mapperError[index].tokenizerValue = m_PolicyListener.Text;
-            CollectionListenerConfig.mapperError[index]._EventValue = baseListener.Text;
-            CollectionListenerConfig.mapperError[index].m_PolicyValue = readerListener.Text;
-
             Cursor = Cursors.WaitCursor;
-            ClientMapperStrategy[] failed = CollectionListenerConfig.DisableTemplate();
+            ref UtilsPropertyWrapper entry = ref CollectionListenerConfig.mapperError[index];
+            entry._BaseValue = _ObjectListener.Text;
+            entry.m_SchemaValue = _ParameterListener.Text;
+            entry.tokenizerValue = m_PolicyListener.Text;
+            entry._EventValue = baseListener.Text;
+            entry.m_PolicyValue = readerListener.Text;
+            ManagerListenerConsumer result = CollectionListenerConfig.CheckTemplate(entry._BaseValue, entry._EventValue, entry.testsValue);
+            if (result._TokenValue == 0)
+            {
+                entry.globalValue = PublisherConsumer.CollectWrapper(336080535 << 4 ^ 1082313530);
+                entry.strategyValue = CollectionListenerConfig.interpreterError;
+                entry.m_AuthenticationValue = CollectionListenerConfig._ContextError;
+                entry._ExceptionValue = CollectionListenerConfig.m_ManagerError;
+                entry.facadeValue = CollectionListenerConfig.issuerError;
+                entry.m_ConnectionValue = result._RecordValue;
+                entry.m_IndexerValue = CollectionListenerConfig.m_BridgeError;
+                BaseAttribute attribute = ResolverListenerConsumer.StopCode(entry.m_ConnectionValue);
+                entry._SpecificationValue = attribute._StrategyAttribute;
+                entry.m_RequestValue = attribute.connectionAttribute;
+                entry._ParamsValue = attribute.m_AuthenticationAttribute;
+                entry._AdapterValue = attribute.facadeAttribute;
+                entry.m_FilterValue = attribute.m_ServerAttribute;
+                entry.testValue = attribute._SpecificationAttribute;
+                entry.m_StatusValue = attribute.m_ExceptionAttribute;
+                entry.writerValue = attribute._RequestAttribute;
+                entry._OrderValue = attribute.paramsAttribute;
+            }
+            else
+            {
+                entry.globalValue = PublisherConsumer.CollectWrapper(293226007 ^ 293043713);
+            }
+            tokenizerListener.Text = entry.globalValue;
             CollectionListenerConfig.TestAttribute();
-            HelperMapperResolver.RemovePrototype();
+            if (result._TokenValue == 0) HelperMapperResolver.RemovePrototype();
             Cursor = Cursors.Default;
             TabPage page = Parent as TabPage;
             if (page != null) page.Text = name;
-            for (int j = 0; j < failed.Length; j++)
-            {
-                if (failed[j]._WorkerValue == name)
-                {
-                    MessageBox.Show(failed[j]._ProxyValue.m_InitializerValue);
-                    break;
-                }
-            }
+            if (result._TokenValue != 0) MessageBox.Show(result.m_InitializerValue);
         }
 
         /// <summary>
@@ -247,9 +273,9 @@ namespace mentor.Managers
             TabPage page = Parent as TabPage;
             if (page == null) return;
             TabControl tabs = page.Parent as TabControl;
-            if (page.Text.EndsWith(Definitions.PublisherConsumer.CollectWrapper(unchecked(-((-1495819650))) ^ 1495811978)))
+            if (page.Text.EndsWith(PublisherConsumer.CollectWrapper(unchecked(-((-1495819650))) ^ 1495811978)))
             {
-                if (MessageBox.Show(Definitions.PublisherConsumer.CollectWrapper(-28374064 ^ -28321584), null, MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
+                if (MessageBox.Show(PublisherConsumer.CollectWrapper(-28374064 ^ -28321584), null, MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
             }
             int index = tabs.SelectedIndex;
             tabs.TabPages.Remove(page);
