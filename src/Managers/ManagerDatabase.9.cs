@@ -304,6 +304,20 @@ namespace mentor.Managers
 			writerComposer.Show();
 			m_WrapperComposer.DropDown.Show();
 		}
+		private void ToggleRegComposer(object sender, EventArgs e)
+		{
+			AdapterContainer._DescriptorCode._BroadcasterTemplate = !AdapterContainer._DescriptorCode._BroadcasterTemplate;
+			regComposer.Visible = AdapterContainer._DescriptorCode._BroadcasterTemplate;
+			writerComposer.Show();
+			m_WrapperComposer.DropDown.Show();
+		}
+		private void ToggleProcessComposer(object sender, EventArgs e)
+		{
+			AdapterContainer._DescriptorCode.registryTemplate = !AdapterContainer._DescriptorCode.registryTemplate;
+			processComposer.Visible = AdapterContainer._DescriptorCode.registryTemplate;
+			writerComposer.Show();
+			m_WrapperComposer.DropDown.Show();
+		}
 		private void InvokeRepository(object sender, EventArgs e)
 		{
 			AdapterContainer._DescriptorCode.workerTemplate = !AdapterContainer._DescriptorCode.workerTemplate;

@@ -31,6 +31,54 @@ namespace mentor.Managers
             _AttributeRepository = null;
         }
 
+        /// <summary>
+        /// Saves state while the main window closes, as the limited main window does; closing
+        /// always goes ahead.
+        /// </summary>
+        private void ManagerDatabase_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                mentor.Pools.ExceptionAlgo.ComputeIdentifier(this.Handle, 0);
+                mentor.Visitors.DescriptorBridgeVisitor.listenerError = new System.Collections.Generic.List<mentor.Configurations.ReaderListenerConfig>();
+                if (mentor.Visitors.AdapterContainer.merchantCode)
+                {
+                    mentor.Visitors.DescriptorBridgeVisitor.FindAlgo();
+                }
+                if (mentor.Visitors.AdapterContainer._ClientCode)
+                {
+                    mentor.Visitors.DescriptorBridgeVisitor.CheckAlgo();
+                }
+                mentor.Visitors.DescriptorBridgeVisitor.ForgotAlgo();
+                ConsumerManagerAdapter.CountContainer().Close();
+                mentor.Visitors.ObserverError.ConcatAttribute();
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// The hot key registered in Load (id 0) hides the window to the tray, as the same key
+        /// without a modifier does through ExceptionAlgo.FlushIdentifier.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x0312 && m.WParam.ToInt32() == 0 && this.WindowState != FormWindowState.Minimized)
+            {
+                if (!mentor.Visitors.AdapterContainer._GetterContainer && m_ProductDatabase.Enabled)
+                {
+                    AwakeDatabase(null, null);
+                }
+                m_InterceptorDatabase.Tag = this.WindowState;
+                this.WindowState = FormWindowState.Minimized;
+                this.Hide();
+                m_InterceptorDatabase.Visible = true;
+            }
+            base.WndProc(ref m);
+        }
+
         // Methods
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "GetWindowLong", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         private static extern int CompareDatabase(IntPtr hWnd, int nIndex);
