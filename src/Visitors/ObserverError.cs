@@ -58,7 +58,7 @@ namespace mentor.Visitors
         private const byte DataFileRequest = 14;
         private const byte TickRequest = 16;
         private const byte JobListRequest = 112;
-        private const int ReplyTimeout = 30000;
+        private const int ReplyTimeout = 60000;
 
         private static readonly object requestLock = new object();
         private static readonly object replyLock = new object();
@@ -143,7 +143,7 @@ namespace mentor.Visitors
 
         /// <summary>
         /// Sends request and, when wait is set, returns the next frame whose first byte is
-        /// replyCode. Without wait it returns null.
+        /// replyCode, waiting at most a minute. Without wait it returns null.
         /// </summary>
         internal static byte[] InsertAttribute(byte[] request, bool wait, int replyCode)
         {
@@ -176,8 +176,7 @@ namespace mentor.Visitors
                         {
                             throw new SocketException((int)SocketError.ConnectionReset);
                         }
-                        DateTime last = _ValueError > sent ? _ValueError : sent;
-                        int left = ReplyTimeout - (int)(DateTime.Now - last).TotalMilliseconds;
+                        int left = ReplyTimeout - (int)(DateTime.Now - sent).TotalMilliseconds;
                         if (left <= 0)
                         {
                             throw new SocketException((int)SocketError.TimedOut);
