@@ -65,12 +65,10 @@ namespace mentor.Visitors
         private static int awaitedCode = -1;
         private static byte[] awaitedReply;
 
-        static ObserverError()
-        {
-            Connect();
-        }
-
-        private static void Connect()
+        /// <summary>
+        /// Opens the connection; a refused one leaves paramError not Connected.
+        /// </summary>
+        internal static void Connect()
         {
             TcpClient client = new TcpClient();
             paramError = client;
