@@ -19,22 +19,6 @@ namespace mentor.Configurations
     {
         
 
-        /// <summary>
-        /// Call category shared across calls. The first call sets it and every later call must map
-        /// to the same value. It must be empty, not null, before the first call, or the first
-        /// comparison fails.
-        /// </summary>
-        internal static string m_ManagerError;
-        
-        /// <summary>
-        /// Running maximum of m_IndexerValue over every function resolved so far. Nothing here ever
-        /// lowers it.
-        /// </summary>
-        internal static int m_BridgeError;
-
-
-        internal static CustomerWrapper[] m_StubError;
-
 
         /// <summary>
         /// Checks one tokenised call or field reference and translates it. On success it returns

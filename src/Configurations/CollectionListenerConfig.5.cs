@@ -12,20 +12,6 @@ namespace mentor.Configurations
 {
     partial class CollectionListenerConfig
     {
-        /// <summary>
-        /// Largest m_IndexerValue among declared entries.
-        /// </summary>
-        internal static int m_BridgeError;
-        /// <summary>
-        /// Stack of open-block markers with the top at the last index. Opening lines append a
-        /// marker and closing lines shrink the array by one.
-        /// </summary>
-        private static string[] _MappingError;
-        internal static string[] propertyError;
-        /// <summary>
-        /// Entries registered by declarations; names are unique regardless of case.
-        /// </summary>
-        internal static CustomerWrapper[] m_StubError;
 
         /// <summary>
         /// Translates an assignment to the target issuerError[cfg]. An optional bracketed part may

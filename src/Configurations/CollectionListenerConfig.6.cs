@@ -10,9 +10,6 @@ namespace mentor.Configurations
   internal partial class CollectionListenerConfig
   {
 
-    internal static WorkerMapperResolver[] _ContextError;
-    private static string _DescriptorError;
-
     private static ManagerListenerConsumer RunAttribute(string[] asset)
     {
       ManagerListenerConsumer result = new ManagerListenerConsumer

@@ -1,4 +1,3 @@
-using mentor.Models;
 using mentor.Serialization;
 namespace mentor.Configurations
 {

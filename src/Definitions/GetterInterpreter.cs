@@ -11,7 +11,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using static PublisherConsumer;
+using static mentor.Definitions.PublisherConsumer;
 
 namespace mentor.Definitions
 {

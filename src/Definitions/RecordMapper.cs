@@ -26,7 +26,7 @@ internal class RecordMapper : Form {
 	/// Must be assigned before the form is shown, because the Load handler (OrderStub) dereferences
 	/// it with no null check.
 	/// </summary>
-	internal DicPrototype _DefinitionMapper = null;
+	internal DicPrototype _DefinitionMapper;
 
 
 
