@@ -338,13 +338,13 @@ namespace mentor.Strategies
             AdapterContainer._AccountContainer[this.m_ReponseListener]._RegistryContext.Enabled = true;
             string dicManager = AdapterContainer._AccountContainer[this.m_ReponseListener]._DicManager;
             float setterManager = AdapterContainer._AccountContainer[this.m_ReponseListener].m_SetterManager;
-            ExceptionMappingMapper.VisitCode()._TestsProcessor = setterManager;
+            ExceptionMappingMapper.GetDefaultInstance().ExtraValue = setterManager;
             ProcessParser.baseAlgo._IssuerValue = (int)Math.Round((double)ProcessParser.baseAlgo._IssuerValue + 0.5);
             ProcessParser.baseAlgo._MappingValue = (int)Math.Round((double)(ProcessParser.baseAlgo._MappingValue - 1) + 0.5);
-            ExceptionMappingMapper.VisitCode().baseProcessor = dicManager;
-            ExceptionMappingMapper.VisitCode()._SchemaProcessor = this.m_ReponseListener;
-            ExceptionMappingMapper.VisitCode()._PolicyProcessor = this._DatabaseListener;
-            ExceptionMappingMapper.VisitCode().ShowDialog();
+            ExceptionMappingMapper.GetDefaultInstance().InstrumentId = dicManager;
+            ExceptionMappingMapper.GetDefaultInstance().ChartIndex = this.m_ReponseListener;
+            ExceptionMappingMapper.GetDefaultInstance().ExtraIndex = this._DatabaseListener;
+            ExceptionMappingMapper.GetDefaultInstance().ShowDialog();
         }
         internal void StartResolver(object asset, EventArgs result)
         {
@@ -497,9 +497,9 @@ namespace mentor.Strategies
                     return;
                 }
             }
-            // DestroyRepository(true) runs before InterruptMerchant, and InterruptMerchant
+            // SetBusyCursor(true) runs before InterruptMerchant, and InterruptMerchant
             // receives the raw chosen date.
-            ManagerDatabase.GetClient().DestroyRepository(true);
+            ManagerDatabase.GetClient().SetBusyCursor(true);
             ManagerDatabase.GetClient().InterruptMerchant(date);
         }
         internal void ComputeResolver(object var1, EventArgs counter)

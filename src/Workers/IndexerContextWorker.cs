@@ -61,7 +61,7 @@ namespace mentor.Workers
 
         private void PrintInterpreter(object setup, EventArgs token)
         {
-            MapBridgeManager.CalcInterpreter().ShowDialog();
+            mentor.Adapter.ValueManagerAdapter.VerifyInterpreter().ShowDialog();
         }
 
 
