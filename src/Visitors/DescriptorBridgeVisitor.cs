@@ -191,6 +191,8 @@ namespace mentor.Visitors
         /// <summary>
         /// Loads the settings that follow the reference data and the formula catalogue. The saved
         /// formula parameters are applied to the catalogue before the settings that copy from it.
+        /// m_DatabaseCode has no stored copy to load, so it gets the defaults that SetupTemplate
+        /// saves from.
         /// </summary>
         internal static void VisitTemplate()
         {
@@ -198,6 +200,10 @@ namespace mentor.Visitors
             ConcatTemplate();
             PopTemplate();
             RemoveTemplate();
+            ResetTemplate(ref AdapterContainer.m_DatabaseCode);
+            InterruptTemplate(ref AdapterContainer.m_DatabaseCode);
+            ValidateTemplate(ref AdapterContainer.m_DatabaseCode);
+            ExcludeTemplate(ref AdapterContainer.m_DatabaseCode);
             ViewTemplate();
             PrintTemplate();
             RegisterTemplate();
