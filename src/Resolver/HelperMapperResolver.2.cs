@@ -134,7 +134,7 @@ namespace mentor.Resolver {
             parameters.ReferencedAssemblies.Add(PublisherConsumer.CollectWrapper(185934115 ^ 185726657));
             // The running executable is referenced so the compiled source can use this program's
             // types, such as the result structures read back by reflection.
-            parameters.ReferencedAssemblies.Add(Process.GetCurrentProcess().MainModule.FileName);
+            parameters.ReferencedAssemblies.Add(Assembly.GetEntryAssembly().Location);
             // The assembly is produced in memory and no output file is written.
             parameters.GenerateInMemory = true;
             CompilerResults results = provider.CompileAssemblyFromSource(parameters, new string[] { source });
@@ -218,7 +218,7 @@ namespace mentor.Resolver {
             parameters.ReferencedAssemblies.Add(PublisherConsumer.CollectWrapper(-1095171111 >> 6 ^ -16895059));
             parameters.ReferencedAssemblies.Add(PublisherConsumer.CollectWrapper(-696088460 ^ -695836722));
             parameters.ReferencedAssemblies.Add(PublisherConsumer.CollectWrapper(1537227377 << 4 ^ -1173917454));
-            parameters.ReferencedAssemblies.Add(Process.GetCurrentProcess().MainModule.FileName);
+            parameters.ReferencedAssemblies.Add(Assembly.GetEntryAssembly().Location);
             parameters.GenerateInMemory = true;
             CompilerResults results = provider.CompileAssemblyFromSource(parameters, new string[] { source });
             if (results.Errors.HasErrors) {
@@ -240,7 +240,7 @@ namespace mentor.Resolver {
             parameters.ReferencedAssemblies.Add(PublisherConsumer.CollectWrapper(-193735 ^ -402277));
             parameters.ReferencedAssemblies.Add(PublisherConsumer.CollectWrapper(-267676675 ^ -267434937));
             parameters.ReferencedAssemblies.Add(PublisherConsumer.CollectWrapper(unchecked(-2073732053 - 1447861608) ^ 773613857));
-            parameters.ReferencedAssemblies.Add(Process.GetCurrentProcess().MainModule.FileName);
+            parameters.ReferencedAssemblies.Add(Assembly.GetEntryAssembly().Location);
             parameters.GenerateInMemory = true;
             CompilerResults results = provider.CompileAssemblyFromSource(parameters, new string[] { source });
             if (results.Errors.HasErrors) {

@@ -98,7 +98,7 @@ namespace mentor.Resolver {
             DocumentationPath.ReferencedAssemblies.Add(PublisherConsumer.CollectWrapper(2112102648 ^ -1923836216 ^ -256613934));
             // Referencing the running executable lets the generated source use types defined in
             // this program, such as the result structures read back in TruncateData.
-            DocumentationPath.ReferencedAssemblies.Add((System.Diagnostics.Process.GetCurrentProcess().MainModule).FileName);
+            DocumentationPath.ReferencedAssemblies.Add(System.Reflection.Assembly.GetEntryAssembly().Location);
             // The assembly is loaded without being written to a file.
             DocumentationPath.GenerateInMemory = true;
             var ScriptFromJs = testOperatorProvider.CompileAssemblyFromSource(DocumentationPath, new string[] { mSetupCode });  //Try build template program.
