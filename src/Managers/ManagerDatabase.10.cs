@@ -664,7 +664,7 @@ namespace mentor.Managers
         /// </summary>
         internal void RegisterMerchant(object def, EventArgs result)
         {
-            if (m_CreatorComposer.Checked)
+            if (_InvocationComposer.Checked)
             {
                 Wrappers.ProcessParser.m_ProxyParser = false;
                 _InvocationComposer.Checked = false;

@@ -324,6 +324,11 @@ namespace mentor.Managers
             this.broadcasterComposer.Visible = false;
             this.m_BridgeDatabase.Items.AddRange(new ToolStripItem[] { this.m_MappingDatabase, this._RuleDatabase, this._ThreadDatabase, this.m_SchemaDatabase, this.broadcasterComposer });
             this.m_BridgeDatabase.Dock = DockStyle.Top;
+            // PrintDatabase picks the menu icons by searching the menu texts, so no text may be null.
+            foreach (ToolStripItem menu in this.m_BridgeDatabase.Items)
+            {
+                menu.Text = string.Empty;
+            }
             this._PropertyDatabase.ShortcutKeys = Keys.F11;
             this._ParamDatabase.ShortcutKeys = Keys.Alt | Keys.F4;
 

@@ -117,7 +117,19 @@ namespace mentor.Managers
         /// VerifyDatabase can make that call.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetWindowLong", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-        private static extern int PushDatabase(IntPtr hWnd, int nIndex, int dwNewLong);
+        private static extern int SetWindowLong(IntPtr hWnd, int nIndex, int dwNewLong);
+
+        private static int PushDatabase(IntPtr hWnd, int nIndex, int dwNewLong)
+        {
+            try
+            {
+                return SetWindowLong(hWnd, nIndex, dwNewLong);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                return 0;
+            }
+        }
 
         /// <summary>
         /// ExactSpelling is set because SetWindowPos has no A or W variant, so the name is bound
