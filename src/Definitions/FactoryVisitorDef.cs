@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using mentor.Configurations;
-using mentor.Consumers;
-using mentor.Visitors;
 
 namespace mentor.Definitions
 {
@@ -54,10 +52,6 @@ namespace mentor.Definitions
         /// </summary>
         private void RestartDic(object sender, EventArgs e)
         {
-            if (!AdapterContainer._AttributeCode && AdapterTask._AdvisorTask)
-            {
-                this.TopMost = true;
-            }
             m_DispatcherReponse = "";
             m_ValueReponse.BeginUpdate();
             m_ValueReponse.Nodes.Clear();

@@ -86,10 +86,6 @@ namespace mentor.Definitions
 
         private void CountContext(object sender, EventArgs e)
         {
-            if (!AdapterContainer._AttributeCode)
-            {
-                this.TopMost = true;
-            }
             FillContext();
         }
 
@@ -130,7 +126,7 @@ namespace mentor.Definitions
             mentor.Resolver.ProxyInterpreter imported;
             try
             {
-                imported = MoveContext(File.ReadAllBytes(m_SourceInterpreter.FileName), Path.GetFileNameWithoutExtension(m_SourceInterpreter.FileName));
+                imported = InitContext(File.ReadAllBytes(m_SourceInterpreter.FileName), Path.GetFileNameWithoutExtension(m_SourceInterpreter.FileName));
             }
             catch (Exception ex)
             {
