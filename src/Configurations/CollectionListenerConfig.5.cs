@@ -340,9 +340,10 @@ namespace mentor.Configurations
                                 return producerRetval;
                             }
 
-                            // Reached only when UpdateAttribute returned 0. Int32.Parse throws if
-                            // x has no index 4 or the token is not an integer.
-                            q = (Int32.Parse(x[2]) * 255 * 255 + Int32.Parse(x[4]) * 255 + Int32.Parse(x[4])).ToString();
+                            // Reached only when UpdateAttribute returned 0, so x holds the three
+                            // components at 2, 4 and 6, packed as RequestMappingMapper.ManageDic
+                            // reads a colour.
+                            q = (Int32.Parse(x[2]) * 65536 + Int32.Parse(x[4]) * 256 + Int32.Parse(x[6])).ToString();
                         }
 
                         // Parameters of the two kinds named here must pass PostCode. Any other

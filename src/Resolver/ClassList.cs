@@ -311,6 +311,7 @@ namespace mentor.Resolver
             this.threadList.Size = new Size(0x16e, 0x9a);
             this.threadList.TabIndex = 0x65;
             this.threadList.Text = "";
+            this.threadList.TextChanged += new EventHandler(this.DefineValue);
             this.indexerList.BackColor = Color.FromArgb(0x40, 0x40, 0x40);
             this.indexerList.BorderStyle = BorderStyle.FixedSingle;
             this.indexerList.Dock = DockStyle.Left;
