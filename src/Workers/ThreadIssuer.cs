@@ -144,16 +144,22 @@ namespace mentor.Workers
             m_BoardGrid.GridColor = mdlRunFormula2.GridColor;
             m_BoardGrid.DefaultCellStyle.BackColor = mdlRunFormula2.BackColor;
             m_BoardGrid.DefaultCellStyle.ForeColor = mdlRunFormula2.NumberColor;
-            m_BoardGrid.DefaultCellStyle.Font = mdlRunFormula2.NumberFont;
+            if (mdlRunFormula2.NumberFont != null)
+            {
+                m_BoardGrid.DefaultCellStyle.Font = mdlRunFormula2.NumberFont;
+            }
             m_BoardGrid.DefaultCellStyle.SelectionBackColor = AdapterContainer.printerCode == 1 ? Color.FromArgb(0, 0, 128) : Color.LightSteelBlue;
             m_BoardGrid.DefaultCellStyle.SelectionForeColor = AdapterContainer.printerCode == 1 ? Color.WhiteSmoke : Color.Black;
             m_BoardGrid.ColumnHeadersDefaultCellStyle.BackColor = mdlRunFormula2.BackColor;
             m_BoardGrid.ColumnHeadersDefaultCellStyle.ForeColor = mdlRunFormula2.TxtColor;
-            m_BoardGrid.ColumnHeadersDefaultCellStyle.Font = mdlRunFormula2.TxtFont;
-            m_BoardGrid.Columns[0].DefaultCellStyle.Font = mdlRunFormula2.TxtFont;
             m_BoardGrid.Columns[0].DefaultCellStyle.ForeColor = mdlRunFormula2.TxtColor;
-            m_BoardGrid.Columns[1].DefaultCellStyle.Font = mdlRunFormula2.TxtFont;
             m_BoardGrid.Columns[1].DefaultCellStyle.ForeColor = mdlRunFormula2.TxtColor;
+            if (mdlRunFormula2.TxtFont != null)
+            {
+                m_BoardGrid.ColumnHeadersDefaultCellStyle.Font = mdlRunFormula2.TxtFont;
+                m_BoardGrid.Columns[0].DefaultCellStyle.Font = mdlRunFormula2.TxtFont;
+                m_BoardGrid.Columns[1].DefaultCellStyle.Font = mdlRunFormula2.TxtFont;
+            }
             if (mdlRunFormula2.BoardRowHeight > 0)
             {
                 m_BoardGrid.RowTemplate.Height = mdlRunFormula2.BoardRowHeight;
