@@ -306,14 +306,14 @@ namespace mentor.Managers
 			//save date & time
 			Array.Copy(BitConverter.GetBytes(mdlRunFormula2.DateDiff(enumDateInterval.Day, mdlRunFormula2.SYBeginDate, last._MockPrototype)), 0, Result, count, 2);
 			count += 2;
-			Array.Copy(BitConverter.GetBytes(last._MockPrototype.TimeOfDay.TotalSeconds), 0, Result, count, 4);
+			Array.Copy(BitConverter.GetBytes((int)last._MockPrototype.TimeOfDay.TotalSeconds), 0, Result, count, 4);
 			count += 4;
 
 			//--
 			//save date & time
 			Array.Copy(BitConverter.GetBytes(mdlRunFormula2.DateDiff(enumDateInterval.Day, mdlRunFormula2.SYBeginDate, last.messagePrototype)), 0, Result, count, 2);
 			count += 2;
-			Array.Copy(BitConverter.GetBytes(last.messagePrototype.TimeOfDay.TotalSeconds), 0, Result, count, 4);
+			Array.Copy(BitConverter.GetBytes((int)last.messagePrototype.TimeOfDay.TotalSeconds), 0, Result, count, 4);
 			count += 4;
 
 			//save servicePrototype
