@@ -117,8 +117,8 @@ namespace mentor.Composer
       }
       else
       {
-        this.timesRadio.Checked = true;
         this.m_AttributeMapper.Value = (Decimal) (this._ReponseMapper._ModelPrototype / 1440f);
+        this.timesRadio.Checked = true;
       }
     }
 
