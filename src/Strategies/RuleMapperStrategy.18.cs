@@ -16,8 +16,9 @@ namespace mentor.Strategies
     {
         /// <summary>
         /// Paints the pane: the value range of the visible bars, the formula results, the
-        /// drawings, the level, hold, alert and stop lines, the legend and the cursor, then the
-        /// price axis beside it. The window's refresh tick calls it for every pane.
+        /// drawings, the level, hold, alert and stop lines (drawn by their hit tests), the legend
+        /// and the cursor, then the price axis beside it. The window's refresh tick calls it for
+        /// every pane.
         /// </summary>
         internal void SetupResolver()
         {
@@ -120,16 +121,16 @@ namespace mentor.Strategies
                         ResultResolver(graphics, chart, _InfoListener[i].attributeValue.DrawResult[k], first, last);
                     }
                 }
-                DrawDrawings(graphics);
+                PublishResolver(0, 0, graphics);
                 MovingResolver(graphics, chart);
                 if (mainPane)
                 {
-                    DrawLevelLines(graphics);
-                    DrawAlertLines(graphics);
+                    UpdateResolver(MouseButtons.None, 0, 0, graphics);
+                    CalcResolver(MouseButtons.None, 0, 0, graphics);
                 }
-                DrawStopLines(graphics);
-                DrawHoldLines(graphics);
-                DrawPositionLines(graphics);
+                MapResolver(MouseButtons.None, 0, 0, graphics);
+                DeleteResolver(MouseButtons.None, 0, 0, graphics);
+                GetResolver(MouseButtons.None, 0, 0, graphics);
             }
             LegendResolver(graphics, chart, mainPane);
             CursorResolver(graphics, chart);

@@ -14,16 +14,17 @@ namespace mentor.Strategies
         /// bitmap, and tests the pixels around the click. Returns true for the first line found
         /// within 5 pixels of (x, y). A right click only attaches that line's tag to the context
         /// menu. A left click removes the line and stores its value, rule value and kind for
-        /// placing again.
+        /// placing again. Given a canvas, the lines are drawn into it and nothing is tested or
+        /// changed.
         /// </summary>
-        private bool UpdateResolver(MouseButtons button, int x, int y)
+        private bool UpdateResolver(MouseButtons button, int x, int y, Graphics canvas = null)
         {
             int width = _Visitor.Width;
             int height = _Visitor.Height;
             // The bitmap starts with every pixel at the same untouched value. Any pixel that
             // differs from emptyArgb therefore counts as a hit.
-            var bitmap = new Bitmap(_Visitor.Width, _Visitor.Height);
-            var graphics = Graphics.FromImage(bitmap);
+            var bitmap = canvas == null ? new Bitmap(_Visitor.Width, _Visitor.Height) : null;
+            var graphics = canvas ?? Graphics.FromImage(bitmap);
             int dx = 0;
             int dy = 0;
             int baseOffset = 0;
@@ -141,7 +142,7 @@ namespace mentor.Strategies
                     
                     // Samples an 11 x 11 square centered on the click, so a line up to 5 pixels
                     // away is found.
-                    for (dx = -5; dx <= 5; dx++)
+                    for (dx = -5; dx <= 5 && canvas == null; dx++)
                     {
                         for (dy = -5; dy <= 5; dy++)
                         {
@@ -275,7 +276,7 @@ namespace mentor.Strategies
                                 graphics.DrawRectangle(new Pen(mdlRunFormula2.FrameColor2), 0f, y1 - labelSize.Height / 2f, labelSize.Width + 2, labelSize.Height);
                                 graphics.DrawString(label, new Font(PublisherConsumer.CollectWrapper(unchecked(1910314862 - 310104919) ^ 1600210007), 9.5f), new SolidBrush(lineColor), 2f, y1 - labelSize.Height / 2f);
                                 
-                                for (dx = -5; dx <= 5; dx++)
+                                for (dx = -5; dx <= 5 && canvas == null; dx++)
                                 {
                                     for (dy = -5; dy <= 5; dy++)
                                     {

@@ -22,14 +22,18 @@ namespace mentor.Strategies
         /// taken. If that object is locked, its identity goes to ProcessParser.singletonParser and
         /// the method returns false. Otherwise its points, colour, width and dash pattern go to
         /// ProcessParser, it is removed from its array, and the method returns true. False is also
-        /// returned when nothing is hit or when the flags below block hit-testing.
+        /// returned when nothing is hit or when the flags below block hit-testing. Given a canvas,
+        /// the objects are drawn into it and nothing is tested or changed.
         /// </summary>
-        private bool PublishResolver(int indexOfinit, int mapcount)
+        private bool PublishResolver(int indexOfinit, int mapcount, Graphics canvas = null)
         {
-            ProcessParser.ListIdentifier();
+            if (canvas == null)
+            {
+                ProcessParser.ListIdentifier();
+            }
             // While either flag is set, no object is drawn or probed and the method falls through
-            // to return false.
-            if (!ProcessParser.m_ProxyParser && !_AccountContainer[m_ReponseListener]._ComparatorManager)
+            // to return false. Drawing into a canvas stops only on the second flag.
+            if ((canvas != null || !ProcessParser.m_ProxyParser) && !_AccountContainer[m_ReponseListener]._ComparatorManager)
             {
                 // iteratorListener serves as the upper bound and tokenizerListener as the lower
                 // bound of the price range. Every price-to-row conversion below divides by their
@@ -51,8 +55,8 @@ namespace mentor.Strategies
                 // returned. So the first non-empty window always belongs to the object just drawn.
                 // The kinds are tried in the order of the loops below, so where objects of
                 // different kinds overlap, the earlier kind wins.
-                Bitmap trimListener = new Bitmap(_Visitor.Width, _Visitor.Height);
-                Graphics unitListener = Graphics.FromImage(trimListener);
+                Bitmap trimListener = canvas == null ? new Bitmap(_Visitor.Width, _Visitor.Height) : null;
+                Graphics unitListener = canvas ?? Graphics.FromImage(trimListener);
                 int exprListener = 0;
                 int queueListener = 0;
                 // These two factors set the direction of the price axis in every row formula: row
@@ -228,7 +232,7 @@ namespace mentor.Strategies
                                     // Probe window: offsets -5..5 on both axes, 121 pixels in all.
                                     // Pixels outside the bitmap are skipped because GetPixel
                                     // throws for coordinates outside the image.
-                                    for (int pipelineListener = -5; pipelineListener <= 5; pipelineListener++)
+                                    for (int pipelineListener = -5; pipelineListener <= 5 && canvas == null; pipelineListener++)
                                     {
                                         for (int tagListener = -5; tagListener <= 5; tagListener++)
                                         {
@@ -417,7 +421,7 @@ namespace mentor.Strategies
                                 unitListener.DrawLine(busListener, observableListener + clauseListener / 4, queryListener - 1 - clauseListener, observableListener + clauseListener / 4, queryListener + 1 - clauseListener / 2);
                                 unitListener.DrawLine(busListener, observableListener - 1 + clauseListener / 4, queryListener - clauseListener / 2, observableListener + 1 + clauseListener / 2, queryListener - clauseListener / 2);
                                 unitListener.DrawLine(busListener, (int)(observableListener + clauseListener / 2), (int)(queryListener - clauseListener / 2), observableListener, queryListener);
-                                for (int resultListener = -5; resultListener <= 5; resultListener++)
+                                for (int resultListener = -5; resultListener <= 5 && canvas == null; resultListener++)
                                 {
                                     for (int algorithmListener = -5; algorithmListener <= 5; algorithmListener++)
                                     {
@@ -555,7 +559,7 @@ namespace mentor.Strategies
                                     processorListener.DashPattern = identifierListener.m_PropertyIdentifier[initListener].m_CreatorIdentifier;
                                 }
                                 unitListener.DrawLine(processorListener, boundsListener._MapperTask, boundsListener.stubTask, boundsListener.descriptorTask, boundsListener.m_SerializerTask);
-                                for (int filterListener = -5; filterListener <= 5; filterListener++)
+                                for (int filterListener = -5; filterListener <= 5 && canvas == null; filterListener++)
                                 {
                                     for (int contextListener = -5; contextListener <= 5; contextListener++)
                                     {
@@ -709,7 +713,7 @@ namespace mentor.Strategies
                                     }
                                     unitListener.DrawLine(rssListener, declaredListener, voidListener, sourceListener, productListener);
                                 }
-                                for (int typesListener = -5; typesListener <= 5; typesListener++)
+                                for (int typesListener = -5; typesListener <= 5 && canvas == null; typesListener++)
                                 {
                                     for (int filterListener = -5; filterListener <= 5; filterListener++)
                                     {
@@ -911,7 +915,7 @@ namespace mentor.Strategies
                                     }
                                     unitListener.DrawLine(cnameListener, moduleListener, voidListener, judgeListener, productListener);
                                 }
-                                for (int colListener = -5; colListener <= 5; colListener++)
+                                for (int colListener = -5; colListener <= 5 && canvas == null; colListener++)
                                 {
                                     for (int rowListener = -5; rowListener <= 5; rowListener++)
                                     {
@@ -1047,7 +1051,7 @@ namespace mentor.Strategies
                                     }
                                     unitListener.DrawLine(ariaListener, declaredListener, parserListener, sourceListener, serializerListener);
                                 }
-                                for (int alertListener = -5; alertListener <= 5; alertListener++)
+                                for (int alertListener = -5; alertListener <= 5 && canvas == null; alertListener++)
                                 {
                                     for (int entryListener = -5; entryListener <= 5; entryListener++)
                                     {
@@ -1217,7 +1221,7 @@ namespace mentor.Strategies
                                     InitializerPropertyWrapper shadowListener = ManageResolver(templateListener, jsonListener, credentialsListener, fileListener);
                                     unitListener.DrawLine(contextListener, shadowListener._MapperTask, shadowListener.stubTask, shadowListener.descriptorTask, shadowListener.m_SerializerTask);
                                 }
-                                for (int colListener = -5; colListener <= 5; colListener++)
+                                for (int colListener = -5; colListener <= 5 && canvas == null; colListener++)
                                 {
                                     for (int rowListener = -5; rowListener <= 5; rowListener++)
                                     {
@@ -1587,7 +1591,7 @@ namespace mentor.Strategies
                                 // segment, so the extension is always dashed 3 on, 3 off.
                                 sideListener.DashPattern = new float[] { 3, 3 };
                                 unitListener.DrawLine(sideListener, parameterListener, serializerListener, pageListener, ariaListener);
-                                for (int entryListener = -5; entryListener <= 5; entryListener++)
+                                for (int entryListener = -5; entryListener <= 5 && canvas == null; entryListener++)
                                 {
                                     for (int methodListener = -5; methodListener <= 5; methodListener++)
                                     {
@@ -1711,7 +1715,7 @@ namespace mentor.Strategies
                                     strokeListener.DashPattern = identifierListener._ObserverIdentifier[typedListener].m_IdentifierDic;
                                 }
                                 unitListener.DrawLine(strokeListener, parameterListener, serializerListener, namespaceListener, propertyListener);
-                                for (int refListener = -5; refListener <= 5; refListener++)
+                                for (int refListener = -5; refListener <= 5 && canvas == null; refListener++)
                                 {
                                     for (int schemaListener = -5; schemaListener <= 5; schemaListener++)
                                     {
@@ -1829,7 +1833,7 @@ namespace mentor.Strategies
                                     authListener.DashPattern = identifierListener.m_StateIdentifier[testsListener]._RefDic;
                                 }
                                 unitListener.DrawLine(authListener, exporterListener, observerListener, producerListener, binderListener);
-                                for (int certificateListener = -5; certificateListener <= 5; certificateListener++)
+                                for (int certificateListener = -5; certificateListener <= 5 && canvas == null; certificateListener++)
                                 {
                                     for (int gcpListener = -5; gcpListener <= 5; gcpListener++)
                                     {
@@ -1940,7 +1944,7 @@ namespace mentor.Strategies
                                 unitListener.DrawLine(attrListener, exporterListener - configListener / 4, imageListener + 1 + configListener, exporterListener - configListener / 4, imageListener - 1 + configListener / 2);
                                 unitListener.DrawLine(attrListener, exporterListener + 1 - configListener / 4, imageListener + configListener / 2, exporterListener - 1 - configListener / 2, imageListener + configListener / 2);
                                 unitListener.DrawLine(attrListener, (int)(exporterListener - configListener / 2), (int)(imageListener + configListener / 2), exporterListener + 1, imageListener - 1);
-                                for (int gcpListener = -5; gcpListener <= 5; gcpListener++)
+                                for (int gcpListener = -5; gcpListener <= 5 && canvas == null; gcpListener++)
                                 {
                                     for (int rowListener = -5; rowListener <= 5; rowListener++)
                                     {
@@ -2060,7 +2064,7 @@ namespace mentor.Strategies
                                     graderListener.DashPattern = identifierListener._ParamIdentifier[metadataListener].tokenizerDic;
                                 }
                                 unitListener.DrawEllipse(graderListener, declaredListener - readListener, parserListener - refListener, 2 * readListener, 2 * refListener);
-                                for (int colListener = -5; colListener <= 5; colListener++)
+                                for (int colListener = -5; colListener <= 5 && canvas == null; colListener++)
                                 {
                                     for (int adviseListener = -5; adviseListener <= 5; adviseListener++)
                                     {
@@ -2195,7 +2199,7 @@ namespace mentor.Strategies
                                     providerListener.DashPattern = identifierListener.ruleIdentifier[cboListener]._RequestDic;
                                 }
                                 unitListener.DrawRectangle(providerListener, schemaListener, headerListener, readListener, refListener);
-                                for (int colListener = -5; colListener <= 5; colListener++)
+                                for (int colListener = -5; colListener <= 5 && canvas == null; colListener++)
                                 {
                                     for (int beanListener = -5; beanListener <= 5; beanListener++)
                                     {
@@ -2314,7 +2318,7 @@ namespace mentor.Strategies
                                     // filled. A click in the gaps of an unboxed label can
                                     // therefore miss.
                                     unitListener.DrawString(identifierListener.infoIdentifier[pipelineListener].adapterDic, identifierListener.infoIdentifier[pipelineListener]._CollectionDic, new SolidBrush(PopResolver(identifierListener.infoIdentifier[pipelineListener]._ProducerDic)), (float)importerListener, (float)readerListener);
-                                    for (int resolverListener = -5; resolverListener <= 5; resolverListener++)
+                                    for (int resolverListener = -5; resolverListener <= 5 && canvas == null; resolverListener++)
                                     {
                                         for (int supportListener = -5; supportListener <= 5; supportListener++)
                                         {
@@ -2631,7 +2635,7 @@ namespace mentor.Strategies
                                         }
                                     }
                                 }
-                                for (int aliasListener = -5; aliasListener <= 5; aliasListener++)
+                                for (int aliasListener = -5; aliasListener <= 5 && canvas == null; aliasListener++)
                                 {
                                     for (int rowListener = -5; rowListener <= 5; rowListener++)
                                     {
@@ -2919,7 +2923,7 @@ namespace mentor.Strategies
                                         }
                                     }
                                 }
-                                for (int serverListener = -5; serverListener <= 5; serverListener++)
+                                for (int serverListener = -5; serverListener <= 5 && canvas == null; serverListener++)
                                 {
                                     for (int optionsListener = -5; optionsListener <= 5; optionsListener++)
                                     {
@@ -3196,7 +3200,7 @@ namespace mentor.Strategies
                                         // A vertical dashed line at the third point's column joins
                                         // all the level rows.
                                         unitListener.DrawLine(serializerListener2, depositListener, ariaListener, depositListener, loggerListener);
-                                        for (int exporterListener = -5; exporterListener <= 5; exporterListener++)
+                                        for (int exporterListener = -5; exporterListener <= 5 && canvas == null; exporterListener++)
                                         {
                                             for (int importerListener = -5; importerListener <= 5; importerListener++)
                                             {
@@ -3341,7 +3345,7 @@ namespace mentor.Strategies
                                     }
                                     unitListener.DrawLine(buildListener, declaredListener, parserListener, sourceListener, serializerListener);
                                 }
-                                for (int mapperListener = -5; mapperListener <= 5; mapperListener++)
+                                for (int mapperListener = -5; mapperListener <= 5 && canvas == null; mapperListener++)
                                 {
                                     for (int methodListener = -5; methodListener <= 5; methodListener++)
                                     {
@@ -3472,7 +3476,7 @@ namespace mentor.Strategies
                                     definitionListener2.DashPattern = identifierListener._TagIdentifier[subListener].m_TokenizerIdentifier;
                                 }
                                 unitListener.DrawLine(definitionListener2, declaredListener, parserListener, sourceListener, serializerListener);
-                                for (int parameterListener = -5; parameterListener <= 5; parameterListener++)
+                                for (int parameterListener = -5; parameterListener <= 5 && canvas == null; parameterListener++)
                                 {
                                     for (int enclosingListener = -5; enclosingListener <= 5; enclosingListener++)
                                     {

@@ -16,14 +16,18 @@ namespace mentor.Strategies
 		/// <summary>
 		/// Hit-tests the two single price lines by drawing each into an offscreen bitmap and
 		/// checking the pixels around the click. The line drawn by systemListener is tried first,
-		/// so where both overlap it wins.
+		/// so where both overlap it wins. Given a canvas, both lines are drawn into it and nothing
+		/// is tested or changed.
 		/// </summary>
-		private bool GetResolver(MouseButtons button, int x, int y)
+		private bool GetResolver(MouseButtons button, int x, int y, Graphics canvas = null)
 		{
 			// Both selection flags are cleared before the test so a miss never leaves an earlier
 			// selection set.
-			_ItemListener = false;
-			utilsListener = false;
+			if(canvas == null)
+			{
+				_ItemListener = false;
+				utilsListener = false;
+			}
 			// Neither line is active, so nothing can be hit.
 			if(systemListener <= 0 && _RoleListener <= 0)
 				return false;
@@ -32,8 +36,8 @@ namespace mentor.Strategies
 			var height = _Visitor.Height;
 			// A new Bitmap starts fully transparent (ARGB 0), so any pixel that differs from that
 			// was painted by the drawing below.
-			var bitmap = new Bitmap(_Visitor.Width, _Visitor.Height);
-			var graphics = Graphics.FromImage(bitmap);
+			var bitmap = canvas == null ? new Bitmap(_Visitor.Width, _Visitor.Height) : null;
+			var graphics = canvas ?? Graphics.FromImage(bitmap);
 			int heightFactor;
 			int sign;
 			// With _PrototypeListener the axis runs down from the top (heightFactor 0, sign -1).
@@ -123,7 +127,7 @@ namespace mentor.Strategies
 					new SolidBrush(Color.Red), 1f, lineY - textSize.Height / 2f);
 				// An 11 x 11 window (±5 px) lets a click land near the line. The window is wider
 				// than one dash plus one gap (4 + 3), so the dashes never cause a miss.
-				for(var dx = -5; dx <= 5; dx++)
+				for(var dx = -5; dx <= 5 && canvas == null; dx++)
 				{
 					for(var dy = -5; dy <= 5; dy++)
 					{
@@ -218,7 +222,7 @@ namespace mentor.Strategies
 				graphics.DrawString(text,
 					new Font(PublisherConsumer.CollectWrapper(-2079800974 ^ 1224512671 ^ -856402527), 10.5f),
 					new SolidBrush(Color.LimeGreen), 1f, lineY - textSize.Height / 2f);
-				for(var dx = -5; dx <= 5; dx++)
+				for(var dx = -5; dx <= 5 && canvas == null; dx++)
 				{
 					for(var dy = -5; dy <= 5; dy++)
 					{
@@ -251,11 +255,13 @@ namespace mentor.Strategies
 		/// <summary>
 		/// Collects the unique IDs of every open hold on the current contract whose line lies under
 		/// the click. A right click only attaches the menu and adds no ID, so it returns false.
+		/// Given a canvas, the lines are drawn into it and nothing is tested or changed.
 		/// </summary>
-		private bool DeleteResolver(MouseButtons instance, int x, int y)
+		private bool DeleteResolver(MouseButtons instance, int x, int y, Graphics canvas = null)
 		{
-			// A new list is made on every call, so an earlier result never carries over.
-			m_CreatorListener = new List<int>();
+			// A new list is made on every test, so an earlier result never carries over.
+			if(canvas == null)
+				m_CreatorListener = new List<int>();
 			// Only runs when both account flags are set and the visible range is positive.
 			if(AdapterContainer._AccountContainer[m_ReponseListener]._ExceptionManager &&
 			   AdapterContainer._AccountContainer[m_ReponseListener].m_ThreadManager[_DatabaseListener]
@@ -276,8 +282,8 @@ namespace mentor.Strategies
 				{
 					// Each hold gets a clean bitmap, so lines from earlier holds can't produce a
 					// hit for this one.
-					var bitmap = new Bitmap(_Visitor.Width, _Visitor.Height);
-					var graphics = Graphics.FromImage(bitmap);
+					var bitmap = canvas == null ? new Bitmap(_Visitor.Width, _Visitor.Height) : null;
+					var graphics = canvas ?? Graphics.FromImage(bitmap);
 					if(contractIndex >= 0 && mdlRunFormula2.Hold[i].HldContractIndex == contractIndex)
 					{
 						float displayPrice;
@@ -409,7 +415,7 @@ namespace mentor.Strategies
 							// After a left-click hit, `added` stops the outer loop and the break
 							// stops the inner one. The search then moves on to the next hold, so
 							// overlapping holds are all collected.
-							for(var dx = -5; dx <= 5 && !added; dx++)
+							for(var dx = -5; dx <= 5 && !added && canvas == null; dx++)
 							{
 								for(var dy = -5; dy <= 5; dy++)
 								{
@@ -444,15 +450,16 @@ namespace mentor.Strategies
 		}
 
 		/// <summary>
-		/// Hit-tests each entry of _HelperManager in list order. The first line hit wins.
+		/// Hit-tests each entry of _HelperManager in list order. The first line hit wins. Given a
+		/// canvas, every line is drawn into it and nothing is tested or changed.
 		/// </summary>
-		private bool CalcResolver(MouseButtons setup, int x, int y)
+		private bool CalcResolver(MouseButtons setup, int x, int y, Graphics canvas = null)
 		{
 			var decimals = AdapterContainer._AccountContainer[m_ReponseListener]._TokenizerManager;
 			var width = _Visitor.Width;
 			var height = _Visitor.Height;
-			var bitmap = new Bitmap(_Visitor.Width, _Visitor.Height);
-			var graphics = Graphics.FromImage(bitmap);
+			var bitmap = canvas == null ? new Bitmap(_Visitor.Width, _Visitor.Height) : null;
+			var graphics = canvas ?? Graphics.FromImage(bitmap);
 			int heightFactor;
 			int sign;
 			if(_PrototypeListener)
@@ -521,7 +528,7 @@ namespace mentor.Strategies
 				graphics.DrawString(text,
 					new Font(PublisherConsumer.CollectWrapper(-790105775 ^ -790105839), 9.5f), new SolidBrush(Color.Red),
 					2f, lineY - textSize.Height / 2f);
-				for(var dx = -5; dx <= 5; dx++)
+				for(var dx = -5; dx <= 5 && canvas == null; dx++)
 				{
 					for(var dy = -5; dy <= 5; dy++)
 					{

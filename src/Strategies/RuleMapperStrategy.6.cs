@@ -11,7 +11,7 @@ namespace mentor.Strategies
 {
 	internal partial class RuleMapperStrategy : UserControl
 	{
-		bool MapResolver(MouseButtons config, int end_caller, int state_Z)
+		bool MapResolver(MouseButtons config, int end_caller, int state_Z, Graphics canvas = null)
 		{
 			if (!AdapterContainer._AccountContainer[m_ReponseListener].authenticationManager && !AdapterContainer._AccountContainer[m_ReponseListener]._ExceptionManager)
 				return false;
@@ -28,10 +28,11 @@ namespace mentor.Strategies
 			int num_max_Y = _Visitor.Height;
 
 			// The bitmap stays local to this method. Lines and labels are drawn into it only so
-			// that the pixels around the click can be tested.
-			Bitmap bitmap = new Bitmap(_Visitor.Width, _Visitor.Height);
+			// that the pixels around the click can be tested. Given a canvas, they are drawn into
+			// it instead and nothing is tested or changed.
+			Bitmap bitmap = canvas == null ? new Bitmap(_Visitor.Width, _Visitor.Height) : null;
 
-			Graphics graphic = Graphics.FromImage(bitmap);
+			Graphics graphic = canvas ?? Graphics.FromImage(bitmap);
 			int i = 0;
 			int content = 0;
 			int index_y = 0;
@@ -126,7 +127,7 @@ namespace mentor.Strategies
 					// Checks an 11x11 square centred on the click. The first painted pixel found
 					// returns true, so this take-profit hit wins over the stop-loss check below
 					// for the same hold.
-					for (i = -5; i <= 5; i++)
+					for (i = -5; i <= 5 && canvas == null; i++)
 					{
 						for (content = -5; content <= 5; content++)
 						{
@@ -233,7 +234,7 @@ namespace mentor.Strategies
 					graphic.DrawString(text, new Font(PublisherConsumer.CollectWrapper(-1011626519 ^ -1011626583), 9.5f),
 						new SolidBrush(Color.Red), 1, endPoint - sf.Height / 2);
 
-					for (i = -5; i <= 5; i++)
+					for (i = -5; i <= 5 && canvas == null; i++)
 					{
 						for (content = -5; content <= 5; content++)
 						{
