@@ -118,7 +118,7 @@ namespace mentor.Visitors
             }
             lock (replyLock)
             {
-                client.Close();
+                client.Client.Close();
                 Monitor.PulseAll(replyLock);
             }
         }
@@ -219,7 +219,7 @@ namespace mentor.Visitors
         {
             lock (requestLock)
             {
-                paramError.Close();
+                paramError.Client.Close();
                 Connect();
             }
             if (!paramError.Connected)
@@ -243,7 +243,7 @@ namespace mentor.Visitors
         {
             _RulesError = true;
             _ProcessorError = false;
-            paramError.Close();
+            paramError.Client.Close();
         }
 
         /// <summary>
