@@ -6,10 +6,8 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using mentor.Adapter;
-using mentor.Configurations;
 using mentor.Consumers;
-using mentor.Definitions;
-using mentor.Mappers;
+using mentor.Pools;
 using mentor.Resolver;
 using mentor.Shared;
 using mentor.Wrappers;
@@ -65,61 +63,18 @@ namespace mentor.Composer
         }
 
         /// <summary>
-        /// Compiles the strategies the way AttributeInterpreterPool does and hands each contract
+        /// Compiles the strategies as AttributeInterpreterPool does and hands each contract
         /// its formula settings and the assembly, then runs one objOptimizeMulti per contract on
         /// at most ProcessorCount threads.
         /// </summary>
         private void RunOptimize(object sender, DoWorkEventArgs args)
         {
             ConfigurationMapperResolver res = m_AccountSerializer;
-            List<UtilsPropertyWrapper> formulaInfos = new List<UtilsPropertyWrapper>();
-            for (int strategyIndex = 0; strategyIndex < res._EventPrototype.Count; strategyIndex++)
+            List<UtilsPropertyWrapper> formulaInfos = AttributeInterpreterPool.CompileStrategies(res);
+            if (formulaInfos == null)
             {
-                string source = "";
-                for (int paramIndex = 0; paramIndex < res._EventPrototype[strategyIndex].m_FacadePrototype.Count; paramIndex++)
-                {
-                    string paramName = res._EventPrototype[strategyIndex].m_FacadePrototype[paramIndex].paramsPrototype;
-                    string textA = PublisherConsumer.CollectWrapper(unchecked(-(-1495819650)) ^ 1495810568);
-                    string textB = PublisherConsumer.CollectWrapper(~-308220313 ^ 308229650);
-                    string paramValue = res._EventPrototype[strategyIndex].m_FacadePrototype[paramIndex]._StatusPrototype.ToString();
-                    string textC = PublisherConsumer.CollectWrapper(355292865 ^ 355299659);
-                    source += paramName + PublisherConsumer.CollectWrapper(unchecked(-2073732053 + -1447861608) ^ 773364051) + textA + PublisherConsumer.CollectWrapper(1111744931 ^ 1111737907) + textB + PublisherConsumer.CollectWrapper(-1747715642 ^ -1747722666) + paramValue + PublisherConsumer.CollectWrapper(833909565 ^ 833901741) + (textC == null ? "" : textC) + PublisherConsumer.CollectWrapper(1825464351 ^ 1825458063);
-                }
-                source += PublisherConsumer.CollectWrapper(-59042519 ^ -2109609422 ^ 2117785741);
-                source += PublisherConsumer.CollectWrapper(1804737188 ^ 865839016 ^ 1477024410);
-                ManagerListenerConsumer compileResult = CollectionListenerConfig.CheckTemplate(res._EventPrototype[strategyIndex]._BasePrototype, PublisherConsumer.CollectWrapper(unchecked(-1757729043 - -1936650555) ^ 178915252), source);
-                if (compileResult._TokenValue != 0)
-                {
-                    MessageBox.Show(PublisherConsumer.CollectWrapper(unchecked(-784628502 + -35335343) ^ -819935029) + strategyIndex.ToString() + PublisherConsumer.CollectWrapper(~217886587 ^ -217844148) + compileResult.m_InitializerValue);
-                    m_Cancelled = true;
-                    return;
-                }
-                for (int specIndex = 0; specIndex < res._EventPrototype[strategyIndex]._SpecificationPrototype.Count; specIndex++)
-                {
-                    UtilsPropertyWrapper info = default(UtilsPropertyWrapper);
-                    info._DefinitionValue = res._EventPrototype[strategyIndex].testsPrototype + PublisherConsumer.CollectWrapper(-1095171111 >> 6 ^ -17119731) + specIndex.ToString();
-                    info._EventValue = PublisherConsumer.CollectWrapper(~-992330104 ^ 992339691);
-                    info.testsValue = source;
-                    info._BaseValue = res._EventPrototype[strategyIndex]._BasePrototype;
-                    info.globalValue = PublisherConsumer.CollectWrapper(unchecked(-1757729043 - -1936650555) ^ 178913890);
-                    info.strategyValue = CollectionListenerConfig.interpreterError;
-                    info.m_AuthenticationValue = CollectionListenerConfig._ContextError;
-                    info._ExceptionValue = CollectionListenerConfig.m_ManagerError;
-                    info.facadeValue = CollectionListenerConfig.issuerError;
-                    info.m_ConnectionValue = compileResult._RecordValue;
-                    info.m_IndexerValue = CollectionListenerConfig.m_BridgeError;
-                    BaseAttribute attribute = ResolverListenerConsumer.StopCode(info.m_ConnectionValue);
-                    info._SpecificationValue = attribute._StrategyAttribute;
-                    info.m_RequestValue = attribute.connectionAttribute;
-                    info._ParamsValue = attribute.m_AuthenticationAttribute;
-                    info._AdapterValue = attribute.facadeAttribute;
-                    info.m_FilterValue = attribute.m_ServerAttribute;
-                    info.testValue = attribute._SpecificationAttribute;
-                    info.m_StatusValue = attribute.m_ExceptionAttribute;
-                    info.writerValue = attribute._RequestAttribute;
-                    info._OrderValue = attribute.paramsAttribute;
-                    formulaInfos.Add(info);
-                }
+                m_Cancelled = true;
+                return;
             }
             Assembly formulaAssembly = HelperMapperResolver.SelectAlgo(formulaInfos, res.iteratorPrototype);
             List<int[]> jobs = new List<int[]>();

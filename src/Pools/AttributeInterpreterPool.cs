@@ -125,36 +125,15 @@ namespace mentor.Pools
         {
         }
 
-        private void RunBacktest(object sender, DoWorkEventArgs args)
+        /// <summary>
+        /// Compiles every strategy of the job, one formula per contract; null when a strategy
+        /// fails to compile, after its message.
+        /// </summary>
+        internal static List<UtilsPropertyWrapper> CompileStrategies(ConfigurationMapperResolver connectionSerializer)
         {
-            // InfoParser state is static. It is reset here so results from a previous run do not
-            // carry into this one.
-            InfoParser._ReponseParser = new List<CandidateManagerAdapter>();
-            InfoParser.databaseParser = new List<struOptimizeCmm>();
-            InfoParser.composerParser = new List<struOptimizeHold>();
-            InfoParser._RepositoryParser = new List<struOptimizeFinish>();
-            InfoParser.identifierParser = new List<struLastOrderDateTime>();
-            InfoParser._ClientParser = 0;
-            InfoParser.m_StateParser = 0;
-            InfoParser._ExpressionParser = 0;
-            InfoParser.tagParser = connectionSerializer._IndexerPrototype;
-            InfoParser.m_PrototypeParser = connectionSerializer._IndexerPrototype;
-            InfoParser.m_ParserParser = connectionSerializer._IndexerPrototype;
-            InfoParser.classParser = connectionSerializer.globalPrototype;
-            // processorParser takes _ObjectPrototype only when _TokenizerPrototype is nonzero,
-            // otherwise 0.
-            InfoParser.processorParser = connectionSerializer._TokenizerPrototype == 0 ? 0 : connectionSerializer._ObjectPrototype;
-            InfoParser.containerParser = connectionSerializer._TokenizerPrototype;
-            InfoParser._CodeParser = connectionSerializer.printerPrototype;
-            InfoParser.m_ErrorParser = mdlRunFormula2.SYBeginDate;
-            InfoParser._MerchantParser = new List<PublisherPropertyWrapper>();
             List<UtilsPropertyWrapper> formulaInfos = new List<UtilsPropertyWrapper>();
             string source = "";
             string paramName, textA, textB, paramValue, textC;
-            int formulaIndex;
-            List<struRuningFormula> formulas;
-            SpecificationMappingMapper[] contracts;
-            DateTime lastReport, now, lastDate;
             for (int strategyIndex = 0; strategyIndex < connectionSerializer._EventPrototype.Count; strategyIndex++)
             {
                 for (int paramIndex = 0; paramIndex < connectionSerializer._EventPrototype[strategyIndex].m_FacadePrototype.Count; paramIndex++)
@@ -175,7 +154,7 @@ namespace mentor.Pools
                 if (compileResult._TokenValue != 0)
                 {
                     MessageBox.Show(PublisherConsumer.CollectWrapper(unchecked(-784628502 + -35335343) ^ -819935029) + strategyIndex.ToString() + PublisherConsumer.CollectWrapper(~217886587 ^ -217844148) + compileResult.m_InitializerValue);
-                    return;
+                    return null;
                 }
                 for (int specIndex = 0; specIndex < connectionSerializer._EventPrototype[strategyIndex]._SpecificationPrototype.Count; specIndex++)
                 {
@@ -203,6 +182,41 @@ namespace mentor.Pools
                     info._OrderValue = attribute.paramsAttribute;
                     formulaInfos.Add(info);
                 }
+            }
+            return formulaInfos;
+        }
+
+        private void RunBacktest(object sender, DoWorkEventArgs args)
+        {
+            // InfoParser state is static. It is reset here so results from a previous run do not
+            // carry into this one.
+            InfoParser._ReponseParser = new List<CandidateManagerAdapter>();
+            InfoParser.databaseParser = new List<struOptimizeCmm>();
+            InfoParser.composerParser = new List<struOptimizeHold>();
+            InfoParser._RepositoryParser = new List<struOptimizeFinish>();
+            InfoParser.identifierParser = new List<struLastOrderDateTime>();
+            InfoParser._ClientParser = 0;
+            InfoParser.m_StateParser = 0;
+            InfoParser._ExpressionParser = 0;
+            InfoParser.tagParser = connectionSerializer._IndexerPrototype;
+            InfoParser.m_PrototypeParser = connectionSerializer._IndexerPrototype;
+            InfoParser.m_ParserParser = connectionSerializer._IndexerPrototype;
+            InfoParser.classParser = connectionSerializer.globalPrototype;
+            // processorParser takes _ObjectPrototype only when _TokenizerPrototype is nonzero,
+            // otherwise 0.
+            InfoParser.processorParser = connectionSerializer._TokenizerPrototype == 0 ? 0 : connectionSerializer._ObjectPrototype;
+            InfoParser.containerParser = connectionSerializer._TokenizerPrototype;
+            InfoParser._CodeParser = connectionSerializer.printerPrototype;
+            InfoParser.m_ErrorParser = mdlRunFormula2.SYBeginDate;
+            InfoParser._MerchantParser = new List<PublisherPropertyWrapper>();
+            int formulaIndex;
+            List<struRuningFormula> formulas;
+            SpecificationMappingMapper[] contracts;
+            DateTime lastReport, now, lastDate;
+            List<UtilsPropertyWrapper> formulaInfos = CompileStrategies(connectionSerializer);
+            if (formulaInfos == null)
+            {
+                return;
             }
             // One assembly is built for every formula collected above.
             this.m_FormulaAssembly = HelperMapperResolver.SelectAlgo(formulaInfos, connectionSerializer.iteratorPrototype);
