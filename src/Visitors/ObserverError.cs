@@ -405,15 +405,7 @@ namespace mentor.Visitors
                 instrument.OpenDate = ReadDate(reply);
                 instrument.ExpireDate = ReadDate(reply);
                 instrument.LastUpdateTime = ReadDate(reply);
-                int index = mdlRunFormula2.Instrument.FindIndex(x => x.InstrumentID == instrument.InstrumentID);
-                if (index >= 0)
-                {
-                    mdlRunFormula2.Instrument[index] = instrument;
-                }
-                else
-                {
-                    mdlRunFormula2.Instrument.Add(instrument);
-                }
+                Store(mdlRunFormula2.Instrument, x => x.InstrumentID == instrument.InstrumentID, instrument);
             }
             if (count > 0)
             {
@@ -457,16 +449,7 @@ namespace mentor.Visitors
                     mdlRunFormula2.MainInstrument.Add(entry);
                     index = mdlRunFormula2.MainInstrument.Count - 1;
                 }
-                List<struMainInstrument2> periods = mdlRunFormula2.MainInstrument[index].MainInstrument2;
-                int at = periods.FindIndex(x => x.BeginDate == period.BeginDate);
-                if (at >= 0)
-                {
-                    periods[at] = period;
-                }
-                else
-                {
-                    periods.Add(period);
-                }
+                Store(mdlRunFormula2.MainInstrument[index].MainInstrument2, x => x.BeginDate == period.BeginDate, period);
             }
             if (count > 0)
             {
@@ -512,20 +495,27 @@ namespace mentor.Visitors
                     mdlRunFormula2.BonusRight.Add(entry);
                     index = mdlRunFormula2.BonusRight.Count - 1;
                 }
-                List<struBonusRight2> records = mdlRunFormula2.BonusRight[index].BonusRight2;
-                int at = records.FindIndex(x => x.TradeDate == record.TradeDate);
-                if (at >= 0)
-                {
-                    records[at] = record;
-                }
-                else
-                {
-                    records.Add(record);
-                }
+                Store(mdlRunFormula2.BonusRight[index].BonusRight2, x => x.TradeDate == record.TradeDate, record);
             }
             if (count > 0)
             {
                 DescriptorBridgeVisitor.SelectTemplate();
+            }
+        }
+
+        /// <summary>
+        /// Replaces the entry that same picks, or adds item when there is none.
+        /// </summary>
+        private static void Store<T>(List<T> list, Predicate<T> same, T item)
+        {
+            int at = list.FindIndex(same);
+            if (at >= 0)
+            {
+                list[at] = item;
+            }
+            else
+            {
+                list.Add(item);
             }
         }
 
