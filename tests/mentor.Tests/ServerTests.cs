@@ -213,6 +213,34 @@ namespace mentor.Tests
             Assert.Equal("", decrypt(stored.Substring(0, 16) + "0000000000000000"));
         }
 
+        // Store round trip of the drawings (the other save/load pairs name AdapterContainer, whose
+        // initialiser fails here): what FlushAlgo writes, ViewTemplate reads back, state flag included.
+        [Fact]
+        public void DrawingsSavedByFlushAlgoReadBackThroughViewTemplate()
+        {
+            var saved = DescriptorBridgeVisitor.listenerError;
+            var savedDrawings = mentor.Wrappers.ProcessParser.testsAlgo;
+            var lastHit = typeof(DescriptorBridgeVisitor).GetField("m_VisitorError", BindingFlags.NonPublic | BindingFlags.Static);
+            var savedHit = lastHit.GetValue(null);
+            try
+            {
+                var bridge = new mentor.Wrappers.RefPropertyWrapper();
+                foreach (var f in bridge.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType.IsArray))
+                    f.SetValue(bridge, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+                bridge.m_StateIdentifier = new[] { new mentor.Configurations.InstanceListenerConfig { _SystemDic = "state", threadDic = 3, _ItemDic = true } };
+                mentor.Wrappers.ProcessParser.testsAlgo = new System.Collections.Generic.List<ParamBridgeVisitor> { new ParamBridgeVisitor { m_InterpreterIdentifier = "line", contextIdentifier = "", m_BridgeIdentifier = bridge } };
+                DescriptorBridgeVisitor.listenerError = new System.Collections.Generic.List<mentor.Configurations.ReaderListenerConfig>();
+                lastHit.SetValue(null, 0);
+                DescriptorBridgeVisitor.FlushAlgo();
+                DescriptorBridgeVisitor.ViewTemplate();
+                var state = mentor.Wrappers.ProcessParser.testsAlgo.Single().m_BridgeIdentifier.m_StateIdentifier.Single();
+                Assert.Equal("state", state._SystemDic);
+                Assert.Equal(3, state.threadDic);
+                Assert.True(state._ItemDic);
+            }
+            finally { DescriptorBridgeVisitor.listenerError = saved; mentor.Wrappers.ProcessParser.testsAlgo = savedDrawings; lastHit.SetValue(null, savedHit); }
+        }
+
         // Formula parameters: each run works on a copy, and the values are built from its texts;
         // a missing text gets its default written into the copy only.
         [Fact]
