@@ -215,5 +215,423 @@ namespace mentor.Visitors
                 }
             }
         }
+
+        /// <summary>
+        /// Loads AdapterContainer.m_DatabaseCode from the entries SetupTemplate writes, under the
+        /// same keys, and by the rules PopTemplate reads m_ReponseCode with: the four list counts,
+        /// the single options with their bounds, the four lists, then the defaults of
+        /// ResetTemplate, InterruptTemplate, ValidateTemplate or ExcludeTemplate for each list that
+        /// is empty.
+        /// </summary>
+        internal static void LoadDatabaseTemplate()
+        {
+            int dicCount = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(-2079800974 ^ 1224512671 ^ -856125851),
+                                               PublisherConsumer.CollectWrapper(unchecked(-1209614737 - -1027427993) ^ -181873142),
+                                               PublisherConsumer.CollectWrapper(-1095171111 >> 6 ^ -17392697),
+                                               PublisherConsumer.CollectWrapper(-67209517 ^ -67219111)));
+            int valueCount = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(-1327211176 ^ -1326938416),
+                                                 PublisherConsumer.CollectWrapper(-1770866582 ^ -561830015 ^ 1224557801),
+                                                 PublisherConsumer.CollectWrapper(-929956908 ^ -929203420),
+                                                 PublisherConsumer.CollectWrapper(692693301 ^ 692686527)));
+            int wrapperCount = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(336080535 << 4 ^ 1083060984),
+                                                   PublisherConsumer.CollectWrapper(unchecked(-(-2089830559)) ^ 2090636189),
+                                                   PublisherConsumer.CollectWrapper(1285679734 ^ 1654752862 ^ 772599050),
+                                                   PublisherConsumer.CollectWrapper(-745788104 >> 1 ^ -372887274)));
+            int taskCount = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(~-58467288 ^ 57735263),
+                                                PublisherConsumer.CollectWrapper(unchecked(-1472682636 + 1289640606) ^ -182723824),
+                                                PublisherConsumer.CollectWrapper(unchecked(-(-12509618)) ^ 11690214),
+                                                PublisherConsumer.CollectWrapper(-92178510 ^ -153116895 ^ 207539993)));
+            AdapterContainer.m_DatabaseCode.m_ConfigAttribute = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(~1443813108 ^ -1442975101),
+                                                 PublisherConsumer.CollectWrapper(19681376 ^ 18910050),
+                                                 PublisherConsumer.CollectWrapper(~33683919 ^ -34415316),
+                                                 PublisherConsumer.CollectWrapper(-591342539 >> 2 ^ -147844473)));
+            AdapterContainer.m_DatabaseCode.m_ValAttribute = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(-745788104 >> 1 ^ -372585196),
+                                                 PublisherConsumer.CollectWrapper(-666551805 ^ -521879760 ^ 950885937),
+                                                 PublisherConsumer.CollectWrapper(~-992330104 ^ 992549443),
+                                                 PublisherConsumer.CollectWrapper(-800765876 >> 3 ^ -100102525)));
+            AdapterContainer.m_DatabaseCode._ThreadAttribute = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(~1068303928 ^ -1067572657),
+                                                 PublisherConsumer.CollectWrapper(1670719953 ^ 1671033555),
+                                                 PublisherConsumer.CollectWrapper(~1443813108 ^ -1442975163),
+                                                 PublisherConsumer.CollectWrapper(-(1655371632) ^ -1655057206)));
+            AdapterContainer.m_DatabaseCode.m_PublisherAttribute = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(508907435 ^ 509187107),
+                                                 PublisherConsumer.CollectWrapper(2093312584 ^ 2093592906),
+                                                 PublisherConsumer.CollectWrapper(255643143 ^ 254809453),
+                                                 PublisherConsumer.CollectWrapper(1845708199 ^ 1846516121)));
+            AdapterContainer.m_DatabaseCode.codeAttribute = CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-830152709 + 1674631353) ^ 844718908),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-(-12509618)) ^ 11680432),
+                                                 PublisherConsumer.CollectWrapper(1421440634 << 6 ^ 777117824),
+                                                 PublisherConsumer.CollectWrapper(1514014283 ^ 1514021313)) == PublisherConsumer.CollectWrapper(-929956908 ^ -929982904);
+            AdapterContainer.m_DatabaseCode.errorAttribute = CountAlgo(PublisherConsumer.CollectWrapper(355292865 ^ 354520393),
+                                                 PublisherConsumer.CollectWrapper(2009429965 ^ 2009705679),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-1472682636 + 1289640606) ^ -182747638),
+                                                 PublisherConsumer.CollectWrapper(-(1932599474) ^ -1932610862)) == PublisherConsumer.CollectWrapper(-1445545121 ^ -1828325916 ^ 986915623);
+            AdapterContainer.m_DatabaseCode.prototypeAttribute = CountAlgo(PublisherConsumer.CollectWrapper(-218733230 ^ -218448166),
+                                                 PublisherConsumer.CollectWrapper(~1688721436 ^ -1688929055),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-1589588732 - -78628267) ^ -1510151015),
+                                                 PublisherConsumer.CollectWrapper(~-992330104 ^ 992324843)) == PublisherConsumer.CollectWrapper(~-1265185017 ^ 1265196388);
+            AdapterContainer.m_DatabaseCode._ParserAttribute = CountAlgo(PublisherConsumer.CollectWrapper(-1094925427 ^ -1095755771),
+                                                 PublisherConsumer.CollectWrapper(1778028235 ^ 1777751497),
+                                                 PublisherConsumer.CollectWrapper(-1360532851 ^ -1360292647),
+                                                 PublisherConsumer.CollectWrapper(2093312584 ^ 2093305282)) == PublisherConsumer.CollectWrapper(-1308288761 ^ -1308265317);
+            AdapterContainer.m_DatabaseCode._AlgoAttribute = CountAlgo(PublisherConsumer.CollectWrapper(206256826 ^ 206037298),
+                                                 PublisherConsumer.CollectWrapper(-218733230 ^ -218448304),
+                                                 PublisherConsumer.CollectWrapper(604242820 ^ 604536316),
+                                                 PublisherConsumer.CollectWrapper(293226007 ^ 293233053)) == PublisherConsumer.CollectWrapper(-67209517 ^ -67232945);
+            AdapterContainer.m_DatabaseCode.predicateAttribute = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(-1335212145 ^ -1335452665),
+                                                 PublisherConsumer.CollectWrapper(1115358190 << 1 ^ -2063934242),
+                                                 PublisherConsumer.CollectWrapper(748987967 ^ 1130029198 ^ 1878145817),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-(1655371632)) ^ -1655313964)));
+            if (AdapterContainer.m_DatabaseCode.predicateAttribute < 1) { AdapterContainer.m_DatabaseCode.predicateAttribute = 1; }
+            if (AdapterContainer.m_DatabaseCode.predicateAttribute > 120) { AdapterContainer.m_DatabaseCode.predicateAttribute = 120; }
+            AdapterContainer.m_DatabaseCode._SystemAttribute = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(508907435 ^ 509187107),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-902941156 + 1003001108) ^ 100274226),
+                                                 PublisherConsumer.CollectWrapper(282535672 ^ 282811206),
+                                                 PublisherConsumer.CollectWrapper(-(-2089830559) ^ 2089855451)));
+            if (AdapterContainer.m_DatabaseCode._SystemAttribute < 1) { AdapterContainer.m_DatabaseCode._SystemAttribute = 1; }
+            if (AdapterContainer.m_DatabaseCode._SystemAttribute > 120) { AdapterContainer.m_DatabaseCode._SystemAttribute = 120; }
+            AdapterContainer.m_DatabaseCode.m_WatcherAttribute = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(1825464351 ^ 1824701335),
+                                                 PublisherConsumer.CollectWrapper(-1445545121 ^ -1828325916 ^ 987731385),
+                                                 PublisherConsumer.CollectWrapper(-591342539 >> 2 ^ -147044135),
+                                                 PublisherConsumer.CollectWrapper(-59042519 ^ -2109609422 ^ 2117747711)));
+            if (AdapterContainer.m_DatabaseCode.m_WatcherAttribute < 0.03) { AdapterContainer.m_DatabaseCode.m_WatcherAttribute = 1; }
+            if (AdapterContainer.m_DatabaseCode.m_WatcherAttribute > 120) { AdapterContainer.m_DatabaseCode.m_WatcherAttribute = 120; }
+            AdapterContainer.m_DatabaseCode.roleAttribute = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-1757729043 - -1936650555) ^ 178715552),
+                                                 PublisherConsumer.CollectWrapper(-1445545121 ^ -1828325916 ^ 987731385),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-(-1495819650)) ^ 1495537768),
+                                                 PublisherConsumer.CollectWrapper(1271835339 - 2091848708 ^ -820041181)));
+            if (AdapterContainer.m_DatabaseCode.roleAttribute < 0.03) { AdapterContainer.m_DatabaseCode.roleAttribute = 1; }
+            if (AdapterContainer.m_DatabaseCode.roleAttribute > 120) { AdapterContainer.m_DatabaseCode.roleAttribute = 120; }
+            AdapterContainer.m_DatabaseCode.consumerAttribute = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(-953852391 << 2 ^ 479831020),
+                                                 PublisherConsumer.CollectWrapper(1421440634 << 6 ^ 777078146),
+                                                 PublisherConsumer.CollectWrapper(742385778 << 5 ^ -2014220070),
+                                                 PublisherConsumer.CollectWrapper(1804737188 ^ 865839016 ^ 1477038224)));
+            AdapterContainer.m_DatabaseCode.rulesAttribute = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-2073732053 + -1447861608) ^ 773088587),
+                                                 PublisherConsumer.CollectWrapper(-1094925427 ^ -1095755633),
+                                                 PublisherConsumer.CollectWrapper(-1568049671 >> 5 ^ -48745189),
+                                                 PublisherConsumer.CollectWrapper(-525251264 >> 3 ^ -65649612)));
+            AdapterContainer.m_DatabaseCode.m_CandidateAttribute = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(1537227377 << 4 ^ -1173390184),
+                                                 PublisherConsumer.CollectWrapper(480449590 ^ -2125944588 ^ -1645779008),
+                                                 PublisherConsumer.CollectWrapper(-1327211176 ^ -1326963818),
+                                                 PublisherConsumer.CollectWrapper(2067899414 << 1 ^ -159158362)));
+            AdapterContainer.m_DatabaseCode.setterAttribute = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(742385778 << 5 ^ -2014194232),
+                                                 PublisherConsumer.CollectWrapper(680025811 ^ 679773649),
+                                                 PublisherConsumer.CollectWrapper(2112102648 ^ -1923836216 ^ -256063272),
+                                                 PublisherConsumer.CollectWrapper(-929956908 ^ -929964962)));
+            AdapterContainer.m_DatabaseCode.m_TemplateAttribute = CountAlgo(PublisherConsumer.CollectWrapper(2067899414 << 1 ^ -158362716),
+                                                 PublisherConsumer.CollectWrapper(742385778 << 5 ^ -2014194366),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-784628502 + -35335343) ^ -819189959),
+                                                 PublisherConsumer.CollectWrapper(-1747715642 ^ -1747714854));
+            AdapterContainer.m_DatabaseCode.attributeAttribute = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(1837913594 << 1 ^ -619417476),
+                                                 PublisherConsumer.CollectWrapper(94195047 << 5 ^ -1281001502),
+                                                 PublisherConsumer.CollectWrapper(-666551805 ^ -521879760 ^ 950925861),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-(631920422)) ^ -631671662)));
+            AdapterContainer.m_DatabaseCode.m_IdentifierAttribute = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(~1068303928 ^ -1067572657),
+                                                 PublisherConsumer.CollectWrapper(-2132774570 ^ -1409987381 ^ 723117727),
+                                                 PublisherConsumer.CollectWrapper(-1095171111 >> 6 ^ -17392825),
+                                                 PublisherConsumer.CollectWrapper(651230404 ^ 651960460)));
+            AdapterContainer.m_DatabaseCode.m_StructAttribute = CountAlgo(PublisherConsumer.CollectWrapper(~-308220313 ^ 307481104),
+                                                 PublisherConsumer.CollectWrapper(355292865 ^ 354520515),
+                                                 PublisherConsumer.CollectWrapper(-193735 ^ -953279),
+                                                 PublisherConsumer.CollectWrapper(508907435 ^ 508913697)) == PublisherConsumer.CollectWrapper(unchecked(-1656173073 - 1812255537) ^ 826513186);
+            AdapterContainer.m_DatabaseCode.refAttribute = CountAlgo(PublisherConsumer.CollectWrapper(1804737188 ^ 865839016 ^ 1476748932),
+                                                 PublisherConsumer.CollectWrapper(-800765876 >> 3 ^ -100371957),
+                                                 PublisherConsumer.CollectWrapper(1845708199 ^ 1846491699),
+                                                 PublisherConsumer.CollectWrapper(-92178510 ^ -153116895 ^ 207539993)) == PublisherConsumer.CollectWrapper(625869748 << 1 ^ 1251764980);
+            if (AdapterContainer.m_DatabaseCode.consumerAttribute < 1) { AdapterContainer.m_DatabaseCode.consumerAttribute = 1; }
+            if (AdapterContainer.m_DatabaseCode.rulesAttribute < 1) { AdapterContainer.m_DatabaseCode.rulesAttribute = 1; }
+            if (AdapterContainer.m_DatabaseCode.m_CandidateAttribute != 0.0f) { AdapterContainer.m_DatabaseCode.m_CandidateAttribute = 0; }
+            AdapterContainer.m_DatabaseCode.m_DicAttribute = new mentor.Workers.StrategyContextWorker[dicCount];
+            for (int workerIndex = 0; workerIndex < dicCount; workerIndex++)
+            {
+                AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].ruleAttribute = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(1111744931 ^ 1112488491),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-(-65890311)) ^ 65083315) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(486795944 ^ 182541961 ^ 401526683),
+                                                 PublisherConsumer.CollectWrapper(~-992330104 ^ 992549945)));
+                AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].infoAttribute = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-1472682636 + 1289640606) ^ -182723686),
+                                                 PublisherConsumer.CollectWrapper(625869748 << 1 ^ 1250982108) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(1049983191 - -621076882) ^ 1670783395),
+                                                 PublisherConsumer.CollectWrapper(185934115 ^ 186252665)));
+                AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].m_ClientAttribute = CountAlgo(PublisherConsumer.CollectWrapper(unchecked(1388960730 - -1437216794) ^ -1468477316),
+                                                 PublisherConsumer.CollectWrapper(1538621723 ^ 1538916015) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-1576505225 + -1548700505) ^ 1169513208),
+                                                 PublisherConsumer.CollectWrapper(-1095171111 >> 6 ^ -17120379)) == PublisherConsumer.CollectWrapper(-31534796 >> 1 ^ -15792890);
+                AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex]._StateAttribute = CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-(-12509618)) ^ 11680314),
+                                                 PublisherConsumer.CollectWrapper(2022095374 >> 5 ^ 63457892) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(1670719953 ^ 1670993455),
+                                                 PublisherConsumer.CollectWrapper(-830152709 + 1674631353 ^ 844472126)) == PublisherConsumer.CollectWrapper(-1095171111 >> 6 ^ -17135213);
+                int consumerCount = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(1537227377 << 4 ^ -1173390184),
+                                                 PublisherConsumer.CollectWrapper(-2079800974 ^ 1224512671 ^ -856151463) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-739510315 ^ -506300627 ^ 842334424),
+                                                 PublisherConsumer.CollectWrapper(910192922 ^ 910186128)));
+                AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].reponseAttribute = new mentor.Consumers.ContextListenerConsumer[consumerCount];
+                for (int consumerIndex = 0; consumerIndex < consumerCount; consumerIndex++)
+                {
+                    AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].reponseAttribute[consumerIndex]._ValueValue = CountAlgo(PublisherConsumer.CollectWrapper(1825464351 ^ 1824701335),
+                                                 PublisherConsumer.CollectWrapper(-2079800974 ^ 1224512671 ^ -856151463) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-59042519 ^ -2109609422 ^ 2117479085) + consumerIndex.ToString(),
+                                                 "");
+                    AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].reponseAttribute[consumerIndex]._IdentifierValue = CountAlgo(PublisherConsumer.CollectWrapper(-751595732 ^ -750824284),
+                                                 PublisherConsumer.CollectWrapper(1402013900 ^ 1402828664) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(1153799506 << 3 ^ 639642284) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(~217886587 ^ -217876722)) == PublisherConsumer.CollectWrapper(-790105775 ^ -790127411);
+                    AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].reponseAttribute[consumerIndex]._DicValue = CountAlgo(PublisherConsumer.CollectWrapper(1845708199 ^ 1846517295),
+                                                 PublisherConsumer.CollectWrapper(1670719953 ^ 1670993509) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-267676675 ^ -267971671) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-1445545121 ^ -1828325916 ^ 986915623)) == PublisherConsumer.CollectWrapper(95868000 ^ 95861244);
+                    AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].reponseAttribute[consumerIndex].m_TaskValue = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(692693301 ^ 692417213),
+                                                 PublisherConsumer.CollectWrapper(-1335212145 ^ -1335478213) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-1849492733 << 1 ^ 595673046) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-696088460 ^ -696064536)));
+                    AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].reponseAttribute[consumerIndex].m_ListValue = CountAlgo(PublisherConsumer.CollectWrapper(-1360532851 ^ -1360318203),
+                                                 PublisherConsumer.CollectWrapper(355292865 ^ 354494837) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-1656173073 - 1812255537) ^ 827292218) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(873684000 ^ 1460155470 ^ 1662715378)) == PublisherConsumer.CollectWrapper(439760775 ^ 439769627);
+                    int mapperIndex = mentor.Mappers.RequestMappingMapper.SetupDic(AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].reponseAttribute[consumerIndex]._ValueValue);
+                    if (mapperIndex < 0)
+                        AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue = new mentor.Resolver.WorkerMapperResolver[0];
+                    else
+                        AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue = mentor.Mappers.RequestMappingMapper.CustomizeDic(mentor.Configurations.CollectionListenerConfig.mapperError[mapperIndex].m_AuthenticationValue);
+                    string stateCollectionValue;
+                    string stateReadValue;
+                    int stateCount = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(unchecked(478703976 + 158313102) ^ 636797054),
+                                                 PublisherConsumer.CollectWrapper(206256826 ^ 205997326) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(748987967 ^ 1130029198 ^ 1878181415) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-929956908 ^ -929964962)));
+                    for (int stateIndex = 0; stateIndex < stateCount; stateIndex++)
+                    {
+                        stateCollectionValue = CountAlgo(PublisherConsumer.CollectWrapper(~471614233 ^ -470849682),
+                                                 PublisherConsumer.CollectWrapper(~-239782342 ^ 239515249) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-67209517 ^ -67963267) + consumerIndex.ToString() + PublisherConsumer.CollectWrapper(-1445545121 ^ -1828325916 ^ 986926055) + stateIndex.ToString(), "");
+                        stateReadValue = CountAlgo(PublisherConsumer.CollectWrapper(-751595732 ^ -750824284),
+                                                 PublisherConsumer.CollectWrapper(-31534796 >> 1 ^ -16574674) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-784628502 + -35335343) ^ -819144449) + consumerIndex.ToString() + PublisherConsumer.CollectWrapper(unchecked(-(-65890311)) ^ 65891675) + stateIndex.ToString(), "");
+                        for (int resolverIndex = 0; resolverIndex < AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue.Length; resolverIndex++)
+                            if (AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue[resolverIndex]._CollectionValue == stateCollectionValue)
+                                AdapterContainer.m_DatabaseCode.m_DicAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue[resolverIndex].m_ReaderValue = mentor.Configurations.CollectionListenerConfig.GetAttribute(stateReadValue);
+                    }
+                }
+            }
+            AdapterContainer.m_DatabaseCode._ValueAttribute = new mentor.Workers.StrategyContextWorker[valueCount];
+            for (int workerIndex = 0; workerIndex < valueCount; workerIndex++)
+            {
+                AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].ruleAttribute = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(-1622950589 ^ -1622186293),
+                                                 PublisherConsumer.CollectWrapper(282535672 ^ 282830372) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(466093610 ^ 465862032),
+                                                 PublisherConsumer.CollectWrapper(2058502531 ^ 2059312333)));
+                AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].infoAttribute = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(-59042519 ^ -2109609422 ^ 2117477523),
+                                                 PublisherConsumer.CollectWrapper(508907435 ^ 509202295) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-784628502 + -35335343) ^ -819190799),
+                                                 PublisherConsumer.CollectWrapper(-218733230 ^ -218449656)));
+                AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].m_ClientAttribute = CountAlgo(PublisherConsumer.CollectWrapper(-751595732 ^ -750824284),
+                                                 PublisherConsumer.CollectWrapper(355292865 ^ 354539037) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(2009429965 ^ 2009663531),
+                                                 PublisherConsumer.CollectWrapper(1424833727 ^ 1424825141)) == PublisherConsumer.CollectWrapper(unchecked(-1757729043 - -1936650555) ^ 178933172);
+                AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex]._StateAttribute = CountAlgo(PublisherConsumer.CollectWrapper(-2132774570 ^ -1409987381 ^ 723117589),
+                                                 PublisherConsumer.CollectWrapper(1845708199 ^ 1846527355) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-31534796 >> 1 ^ -16574620),
+                                                 PublisherConsumer.CollectWrapper(-1308288761 ^ -1308279155)) == PublisherConsumer.CollectWrapper(-362224918 ^ -362246282);
+                int consumerCount = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(1778028235 ^ 1777751363),
+                                                 PublisherConsumer.CollectWrapper(unchecked(1049983191 - -621076882) ^ 1670830773) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-31534796 >> 1 ^ -16521030),
+                                                 PublisherConsumer.CollectWrapper(651230404 ^ 651221838)));
+                AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].reponseAttribute = new mentor.Consumers.ContextListenerConsumer[consumerCount];
+                for (int consumerIndex = 0; consumerIndex < consumerCount; consumerIndex++)
+                {
+                    AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].reponseAttribute[consumerIndex]._ValueValue = CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-784628502 + -35335343) ^ -819166285),
+                                                 PublisherConsumer.CollectWrapper(-875163803 ^ -874868807) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-875163803 ^ -874849581) + consumerIndex.ToString(),
+                                                 "");
+                    AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].reponseAttribute[consumerIndex]._IdentifierValue = CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-(1655371632)) ^ -1655057640),
+                                                 PublisherConsumer.CollectWrapper(-267676675 ^ -267971807) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-1209614737 - -1027427993) ^ -181891788) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(~578237711 ^ -578228870)) == PublisherConsumer.CollectWrapper(~33683919 ^ -33657940);
+                    AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].reponseAttribute[consumerIndex]._DicValue = CountAlgo(PublisherConsumer.CollectWrapper(604242820 ^ 604559372),
+                                                 PublisherConsumer.CollectWrapper(~-1265185017 ^ 1264955428) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-1622950589 ^ -1622196969) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-1849492733 << 1 ^ 595958682)) == PublisherConsumer.CollectWrapper(-751595732 ^ -751574352);
+                    AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].reponseAttribute[consumerIndex].m_TaskValue = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(-1565043020 ^ -1706527352 ^ 955513012),
+                                                 PublisherConsumer.CollectWrapper(-953852391 << 2 ^ 479852728) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-751595732 ^ -751352068) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(~-888753555 ^ 888741902)));
+                    AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].reponseAttribute[consumerIndex].m_ListValue = CountAlgo(PublisherConsumer.CollectWrapper(unchecked(848751081 - -329863724) ^ 1179445149),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-(-1093534897)) ^ 1092781165) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-(-1093534897)) ^ 1092781109) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-902941156 + 1003001108 ^ 100050604)) == PublisherConsumer.CollectWrapper(742385778 << 5 ^ -2013436964);
+                    int mapperIndex = mentor.Mappers.RequestMappingMapper.SetupDic(AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].reponseAttribute[consumerIndex]._ValueValue);
+                    if (mapperIndex < 0)
+                        AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue = new mentor.Resolver.WorkerMapperResolver[0];
+                    else
+                        AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue = mentor.Mappers.RequestMappingMapper.CustomizeDic(mentor.Configurations.CollectionListenerConfig.mapperError[mapperIndex].m_AuthenticationValue);
+                    string stateCollectionValue;
+                    string stateReadValue;
+                    int stateCount = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(19681376 ^ 18910184),
+                                                 PublisherConsumer.CollectWrapper(680025811 ^ 679796239) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(862273283 ^ -779221730 ^ -488129909) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(~-888753555 ^ 888760856)));
+                    for (int stateIndex = 0; stateIndex < stateCount; stateIndex++)
+                    {
+                        stateCollectionValue = CountAlgo(PublisherConsumer.CollectWrapper(-1568049671 >> 5 ^ -48721881),
+                                                 PublisherConsumer.CollectWrapper(-2132774570 ^ -1409987381 ^ 723107137) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(1115358190 << 1 ^ -2063956110) + consumerIndex.ToString() + PublisherConsumer.CollectWrapper(-666551805 ^ -521879760 ^ 950108271) + stateIndex.ToString(), "");
+                        stateReadValue = CountAlgo(PublisherConsumer.CollectWrapper(-1094925427 ^ -1095755771),
+                                                 PublisherConsumer.CollectWrapper(~1068303928 ^ -1067550437) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-(-2089830559)) ^ 2090649691) + consumerIndex.ToString() + PublisherConsumer.CollectWrapper(~1068303928 ^ -1068303205) + stateIndex.ToString(), "");
+                        for (int resolverIndex = 0; resolverIndex < AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue.Length; resolverIndex++)
+                            if (AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue[resolverIndex]._CollectionValue == stateCollectionValue)
+                                AdapterContainer.m_DatabaseCode._ValueAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue[resolverIndex].m_ReaderValue = mentor.Configurations.CollectionListenerConfig.GetAttribute(stateReadValue);
+                    }
+                }
+            }
+            AdapterContainer.m_DatabaseCode.wrapperAttribute = new mentor.Workers.StrategyContextWorker[wrapperCount];
+            for (int workerIndex = 0; workerIndex < wrapperCount; workerIndex++)
+            {
+                AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].ruleAttribute = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(1804737188 ^ 865839016 ^ 1476748932),
+                                                 PublisherConsumer.CollectWrapper(-871962594 << 6 ^ 28739214) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(748987967 ^ 1130029198 ^ 1878146315),
+                                                 PublisherConsumer.CollectWrapper(1945809164 ^ 1945529410)));
+                AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].infoAttribute = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(651230404 ^ 651962188),
+                                                 PublisherConsumer.CollectWrapper(-815998929 ^ -816817887) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(185934115 ^ 186211049),
+                                                 PublisherConsumer.CollectWrapper(-383933750 ^ -384729456)));
+                AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].m_ClientAttribute = CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-(-2089830559)) ^ 2090636055),
+                                                 PublisherConsumer.CollectWrapper(-910676134 << 4 ^ -1685162834) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(282535672 ^ 282810654),
+                                                 PublisherConsumer.CollectWrapper(-1335212145 ^ -1335205883)) == PublisherConsumer.CollectWrapper(-1719687035 >> 6 ^ -26897602);
+                AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex]._StateAttribute = CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-1589588732 - -78628267) ^ -1510192857),
+                                                 PublisherConsumer.CollectWrapper(-1094925427 ^ -1095744893) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-2132774570 ^ -1409987381 ^ 723075683),
+                                                 PublisherConsumer.CollectWrapper(~578237711 ^ -578228870)) == PublisherConsumer.CollectWrapper(-745788104 >> 1 ^ -372868352);
+                int consumerCount = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(-1094925427 ^ -1095755771),
+                                                 PublisherConsumer.CollectWrapper(1424833727 ^ 1424080305) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-1011626519 ^ -1010872887),
+                                                 PublisherConsumer.CollectWrapper(~-239782342 ^ 239791695)));
+                AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].reponseAttribute = new mentor.Consumers.ContextListenerConsumer[consumerCount];
+                for (int consumerIndex = 0; consumerIndex < consumerCount; consumerIndex++)
+                {
+                    AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].reponseAttribute[consumerIndex]._ValueValue = CountAlgo(PublisherConsumer.CollectWrapper(~471614233 ^ -470849682),
+                                                 PublisherConsumer.CollectWrapper(1153799506 << 3 ^ 639642526) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-1757729043 - -1936650555) ^ 178714014) + consumerIndex.ToString(),
+                                                 "");
+                    AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].reponseAttribute[consumerIndex]._IdentifierValue = CountAlgo(PublisherConsumer.CollectWrapper(-745788104 >> 1 ^ -372585196),
+                                                 PublisherConsumer.CollectWrapper(692693301 ^ 692398139) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-(-2089830559)) ^ 2090649763) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-815998929 ^ -815988827)) == PublisherConsumer.CollectWrapper(-1094925427 ^ -1094930927);
+                    AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].reponseAttribute[consumerIndex]._DicValue = CountAlgo(PublisherConsumer.CollectWrapper(-666551805 ^ -521879760 ^ 950886075),
+                                                 PublisherConsumer.CollectWrapper(-92178510 ^ -153116895 ^ 206727581) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(~-239782342 ^ 239487377) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(712880184 ^ 712891812)) == PublisherConsumer.CollectWrapper(-1011626519 ^ -1011638155);
+                    AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].reponseAttribute[consumerIndex].m_TaskValue = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(712880184 ^ 712076208),
+                                                 PublisherConsumer.CollectWrapper(-662181988 ^ -661952878) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-67209517 ^ -67453181) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-(1932599474)) ^ -1932610862)));
+                    AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].reponseAttribute[consumerIndex].m_ListValue = CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-(1655371632)) ^ -1655057640),
+                                                 PublisherConsumer.CollectWrapper(-800765876 >> 3 ^ -100390905) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-2132774570 ^ -1409987381 ^ 723107097) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(625869748 << 1 ^ 1251764980)) == PublisherConsumer.CollectWrapper(unchecked(-(-65890311)) ^ 65865115);
+                    int mapperIndex = mentor.Mappers.RequestMappingMapper.SetupDic(AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].reponseAttribute[consumerIndex]._ValueValue);
+                    if (mapperIndex < 0)
+                        AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue = new mentor.Resolver.WorkerMapperResolver[0];
+                    else
+                        AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue = mentor.Mappers.RequestMappingMapper.CustomizeDic(mentor.Configurations.CollectionListenerConfig.mapperError[mapperIndex].m_AuthenticationValue);
+                    string stateCollectionValue;
+                    string stateReadValue;
+                    int stateCount = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(unchecked(1388960730 - -1437216794) ^ -1468477316),
+                                                 PublisherConsumer.CollectWrapper(2093312584 ^ 2093607750) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(486795944 ^ 182541961 ^ 401487031) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(~-992330104 ^ 992339709)));
+                    for (int stateIndex = 0; stateIndex < stateCount; stateIndex++)
+                    {
+                        stateCollectionValue = CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-1757729043 - -1936650555) ^ 178715552),
+                                                 PublisherConsumer.CollectWrapper(2067899414 << 1 ^ -158349022) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(~578237711 ^ -578532770) + consumerIndex.ToString() + PublisherConsumer.CollectWrapper(-953852391 << 2 ^ 479558968) + stateIndex.ToString(), "");
+                        stateReadValue = CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-1407482505 + -1279505921) ^ 1608193278),
+                                                 PublisherConsumer.CollectWrapper(604242820 ^ 604537482) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-1747715642 ^ -1746962174) + consumerIndex.ToString() + PublisherConsumer.CollectWrapper(-931686993 ^ -931688205) + stateIndex.ToString(), "");
+                        for (int resolverIndex = 0; resolverIndex < AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue.Length; resolverIndex++)
+                            if (AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue[resolverIndex]._CollectionValue == stateCollectionValue)
+                                AdapterContainer.m_DatabaseCode.wrapperAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue[resolverIndex].m_ReaderValue = mentor.Configurations.CollectionListenerConfig.GetAttribute(stateReadValue);
+                    }
+                }
+            }
+            AdapterContainer.m_DatabaseCode._TaskAttribute = new mentor.Workers.StrategyContextWorker[taskCount];
+            for (int workerIndex = 0; workerIndex < taskCount; workerIndex++)
+            {
+                AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].ruleAttribute = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(-1360532851 ^ -1360318203),
+                                                 PublisherConsumer.CollectWrapper(-871962594 << 6 ^ 28739264) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-751595732 ^ -750783338),
+                                                 PublisherConsumer.CollectWrapper(-591342539 >> 2 ^ -147003325)));
+                AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].infoAttribute = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(-871962594 << 6 ^ 28761096),
+                                                 PublisherConsumer.CollectWrapper(-1663216723 ^ -1663970579) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(1388960730 - -1437216794) ^ -1468501954),
+                                                 PublisherConsumer.CollectWrapper(-1095171111 >> 6 ^ -17418155)));
+                AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].m_ClientAttribute = CountAlgo(PublisherConsumer.CollectWrapper(-267676675 ^ -267958155),
+                                                 PublisherConsumer.CollectWrapper(-1335212145 ^ -1335441713) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(1845708199 ^ 1846491713),
+                                                 PublisherConsumer.CollectWrapper(-800765876 >> 3 ^ -100102525)) == PublisherConsumer.CollectWrapper(-910676134 << 4 ^ -1685940164);
+                AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex]._StateAttribute = CountAlgo(PublisherConsumer.CollectWrapper(1111744931 ^ 1112488491),
+                                                 PublisherConsumer.CollectWrapper(~-216759383 ^ 216530198) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(1670719953 ^ 1670993455),
+                                                 PublisherConsumer.CollectWrapper(236375648 ^ 236382698)) == PublisherConsumer.CollectWrapper(-163098292 ^ -163103536);
+                int consumerCount = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-1757729043 - -1936650555) ^ 178715552),
+                                                 PublisherConsumer.CollectWrapper(-815998929 ^ -816817809) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-902941156 + 1003001108) ^ 100289296),
+                                                 PublisherConsumer.CollectWrapper(1825464351 ^ 1825458069)));
+                AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].reponseAttribute = new mentor.Consumers.ContextListenerConsumer[consumerCount];
+                for (int consumerIndex = 0; consumerIndex < consumerCount; consumerIndex++)
+                {
+                    AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].reponseAttribute[consumerIndex]._ValueValue = CountAlgo(PublisherConsumer.CollectWrapper(-383933750 ^ -384730814),
+                                                 PublisherConsumer.CollectWrapper(1537227377 << 4 ^ -1173412272) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(~1552958181 ^ -1553766228) + consumerIndex.ToString(),
+                                                 "");
+                    AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].reponseAttribute[consumerIndex]._IdentifierValue = CountAlgo(PublisherConsumer.CollectWrapper(-59042519 ^ -2109609422 ^ 2117477523),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-(-65890311)) ^ 65136967) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(439760775 ^ 440055739) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(1778028235 ^ 1778035009)) == PublisherConsumer.CollectWrapper(-2079800974 ^ 1224512671 ^ -856409999);
+                    AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].reponseAttribute[consumerIndex]._DicValue = CountAlgo(PublisherConsumer.CollectWrapper(282535672 ^ 282852720),
+                                                 PublisherConsumer.CollectWrapper(604242820 ^ 604537540) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(~1068303928 ^ -1067550317) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-267676675 ^ -267649439)) == PublisherConsumer.CollectWrapper(-1095171111 >> 6 ^ -17135213);
+                    AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].reponseAttribute[consumerIndex].m_TaskValue = float.Parse(CountAlgo(PublisherConsumer.CollectWrapper(206256826 ^ 206037298),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-1472682636 + 1289640606) ^ -182746798) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(1049983191 - -621076882) ^ 1671336889) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(~-216759383 ^ 216506398)));
+                    AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].reponseAttribute[consumerIndex].m_ListValue = CountAlgo(PublisherConsumer.CollectWrapper(-800765876 >> 3 ^ -100371839),
+                                                 PublisherConsumer.CollectWrapper(-1335212145 ^ -1335441713) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(255643143 ^ 254824067) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-666551805 ^ -521879760 ^ 950134959)) == PublisherConsumer.CollectWrapper(unchecked(-1589588732 - -78628267) ^ -1510932685);
+                    int mapperIndex = mentor.Mappers.RequestMappingMapper.SetupDic(AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].reponseAttribute[consumerIndex]._ValueValue);
+                    if (mapperIndex < 0)
+                        AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue = new mentor.Resolver.WorkerMapperResolver[0];
+                    else
+                        AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue = mentor.Mappers.RequestMappingMapper.CustomizeDic(mentor.Configurations.CollectionListenerConfig.mapperError[mapperIndex].m_AuthenticationValue);
+                    string stateCollectionValue;
+                    string stateReadValue;
+                    int stateCount = int.Parse(CountAlgo(PublisherConsumer.CollectWrapper(unchecked(-1407482505 + -1279505921) ^ 1608193278),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-(-12509618)) ^ 11690226) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(-1565043020 ^ -1706527352 ^ 955491242) + consumerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(848751081 - -329863724 ^ 1178606495)));
+                    for (int stateIndex = 0; stateIndex < stateCount; stateIndex++)
+                    {
+                        stateCollectionValue = CountAlgo(PublisherConsumer.CollectWrapper(-1663216723 ^ -1663989723),
+                                                 PublisherConsumer.CollectWrapper(255643143 ^ 254824263) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-(796822391)) ^ -796003289) + consumerIndex.ToString() + PublisherConsumer.CollectWrapper(873684000 ^ 1460155470 ^ 1662741810) + stateIndex.ToString(), "");
+                        stateReadValue = CountAlgo(PublisherConsumer.CollectWrapper(1402013900 ^ 1402852164),
+                                                 PublisherConsumer.CollectWrapper(unchecked(-1407482505 + -1279505921) ^ 1608207926) + workerIndex.ToString(),
+                                                 PublisherConsumer.CollectWrapper(1778028235 ^ 1777733135) + consumerIndex.ToString() + PublisherConsumer.CollectWrapper(480449590 ^ -2125944588 ^ -1645495906) + stateIndex.ToString(), "");
+                        for (int resolverIndex = 0; resolverIndex < AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue.Length; resolverIndex++)
+                            if (AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue[resolverIndex]._CollectionValue == stateCollectionValue)
+                                AdapterContainer.m_DatabaseCode._TaskAttribute[workerIndex].reponseAttribute[consumerIndex].wrapperValue[resolverIndex].m_ReaderValue = mentor.Configurations.CollectionListenerConfig.GetAttribute(stateReadValue);
+                    }
+                }
+            }
+            if (AdapterContainer.m_DatabaseCode.m_DicAttribute.Length == 0)
+                ResetTemplate(ref AdapterContainer.m_DatabaseCode);
+            if (AdapterContainer.m_DatabaseCode._ValueAttribute.Length == 0)
+                InterruptTemplate(ref AdapterContainer.m_DatabaseCode);
+            if (AdapterContainer.m_DatabaseCode.wrapperAttribute.Length == 0)
+                ValidateTemplate(ref AdapterContainer.m_DatabaseCode);
+            if (AdapterContainer.m_DatabaseCode._TaskAttribute.Length == 0)
+                ExcludeTemplate(ref AdapterContainer.m_DatabaseCode);
+        }
     }
 }

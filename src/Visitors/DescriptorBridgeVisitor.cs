@@ -191,8 +191,6 @@ namespace mentor.Visitors
         /// <summary>
         /// Loads the settings that follow the reference data and the formula catalogue. The saved
         /// formula parameters are applied to the catalogue before the settings that copy from it.
-        /// m_DatabaseCode has no stored copy to load, so it gets the defaults that SetupTemplate
-        /// saves from.
         /// </summary>
         internal static void VisitTemplate()
         {
@@ -200,10 +198,9 @@ namespace mentor.Visitors
             ConcatTemplate();
             PopTemplate();
             RemoveTemplate();
-            ResetTemplate(ref AdapterContainer.m_DatabaseCode);
-            InterruptTemplate(ref AdapterContainer.m_DatabaseCode);
-            ValidateTemplate(ref AdapterContainer.m_DatabaseCode);
-            ExcludeTemplate(ref AdapterContainer.m_DatabaseCode);
+            LoadDatabaseTemplate();
+            LoadCodeTemplate();
+            LoadPageTemplate();
             ViewTemplate();
             PrintTemplate();
             RegisterTemplate();
@@ -228,6 +225,8 @@ namespace mentor.Visitors
             DisableAlgo(mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(830074), AdapterContainer.singletonContainer ? mentor.Definitions.PublisherConsumer.CollectWrapper(28060) : mentor.Definitions.PublisherConsumer.CollectWrapper(10122));
             DisableAlgo(mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(817980), mentor.Definitions.PublisherConsumer.CollectWrapper(838386), AdapterContainer._AttributeCode ? mentor.Definitions.PublisherConsumer.CollectWrapper(28060) : mentor.Definitions.PublisherConsumer.CollectWrapper(10122));
             QueryTemplate();
+            SaveReponseTemplate();
+            SaveRepositoryTemplate();
             SetupTemplate();
             NewTemplate();
             ReflectTemplate();
