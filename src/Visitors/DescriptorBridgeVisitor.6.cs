@@ -101,6 +101,8 @@ namespace mentor.Visitors
                 // gives SYBeginDate plus 3 days; a negative value gives an earlier date.
                 AdapterContainer._AccountContainer[numContain]._WorkerManager = mdlRunFormula2.SYBeginDate.AddDays(int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(unchecked(-1757729043 - -1936650555) ^ 178674598), Definitions.PublisherConsumer.CollectWrapper(-1663216723 ^ -1664012321) + accIndex, Definitions.PublisherConsumer.CollectWrapper(~-888753555 ^ 888484100), Definitions.PublisherConsumer.CollectWrapper(~-888753555 ^ 888760856))));
                 AdapterContainer._AccountContainer[numContain].m_ImporterManager = mdlRunFormula2.SYBeginDate.AddDays(int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(1424833727 ^ 1424049969), Definitions.PublisherConsumer.CollectWrapper(-59042519 ^ -2109609422 ^ 2117501801) + accIndex, Definitions.PublisherConsumer.CollectWrapper(336080535 << 4 ^ 1083086284), Definitions.PublisherConsumer.CollectWrapper(-67209517 ^ -67219111))));
+                // A window keeps its own title when nothing is stored under this key.
+                AdapterContainer._AccountContainer[numContain].Text = CountAlgo(Definitions.PublisherConsumer.CollectWrapper(742385778 << 5 ^ -2014218802), Definitions.PublisherConsumer.CollectWrapper(~1068303928 ^ -1067547211) + accIndex, Definitions.PublisherConsumer.CollectWrapper(unchecked(-(1932599474)) ^ -1933401390), AdapterContainer._AccountContainer[numContain].Text);
                 // Fields are set right after default(...), which only works on a value type.
                 // ComputeMapping therefore gets a copy holding all four values.
                 Resolver.BroadcasterMapperResolver tmpCust = default(Resolver.BroadcasterMapperResolver);
@@ -499,6 +501,12 @@ namespace mentor.Visitors
                 Workers.ThreadIssuer.QueryManager().Show();
             }
 
+            // The order panel takes its position from these at Load, so they are read first.
+            AdapterContainer.annotationContainer.m_ManagerAttribute = int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(-1011626519 ^ -1010846105), Definitions.PublisherConsumer.CollectWrapper(-384376539 ^ -384147283), Definitions.PublisherConsumer.CollectWrapper(-193735 ^ -954211), AdapterContainer.annotationContainer.m_ManagerAttribute.ToString()));
+            AdapterContainer.annotationContainer.m_BridgeAttribute = int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(-739510315 ^ -506300627 ^ 842398582), Definitions.PublisherConsumer.CollectWrapper(625869748 << 1 ^ 1250985696), Definitions.PublisherConsumer.CollectWrapper(95868000 ^ 96120782), AdapterContainer.annotationContainer.m_BridgeAttribute.ToString()));
+            AdapterContainer.annotationContainer.m_PropertyAttribute = int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(~578237711 ^ -578506370), Definitions.PublisherConsumer.CollectWrapper(-2079800974 ^ 1224512671 ^ -856107931), Definitions.PublisherConsumer.CollectWrapper(-666551805 ^ -521879760 ^ 950927097), AdapterContainer.annotationContainer.m_PropertyAttribute.ToString()));
+            AdapterContainer.annotationContainer.m_MappingAttribute = int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(355292865 ^ 354495823), Definitions.PublisherConsumer.CollectWrapper(-92178510 ^ -153116895 ^ 206727451), Definitions.PublisherConsumer.CollectWrapper(1670719953 ^ 1670992491), AdapterContainer.annotationContainer.m_MappingAttribute.ToString()));
+
             // && short-circuits, so CountContainer is only called when the flag matches. Checking
             // Visible keeps an open tool window from being shown a second time.
             if (CountAlgo(Definitions.PublisherConsumer.CollectWrapper(-1565043020 ^ -1706527352 ^ 955472050), Definitions.PublisherConsumer.CollectWrapper(873684000 ^ 1460155470 ^ 1662511590), Definitions.PublisherConsumer.CollectWrapper(~-58467288 ^ 57713267), Definitions.PublisherConsumer.CollectWrapper(1421440634 << 6 ^ 777894154)) == Definitions.PublisherConsumer.CollectWrapper(651230404 ^ 651202904) && !Adapter.ConsumerManagerAdapter.CountContainer().Visible)
@@ -506,11 +514,45 @@ namespace mentor.Visitors
                 Adapter.ConsumerManagerAdapter.CountContainer().Show(Managers.ManagerDatabase.GetClient());
             }
 
+            // The clock window takes its position, font, colours and date flag from these at Load.
+            AdapterContainer.m_ProcContainer.m_ManagerAttribute = int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(-875163803 ^ -874875669), Definitions.PublisherConsumer.CollectWrapper(-875163803 ^ -875379207), Definitions.PublisherConsumer.CollectWrapper(355292865 ^ 354495845), AdapterContainer.m_ProcContainer.m_ManagerAttribute.ToString()));
+            AdapterContainer.m_ProcContainer.m_BridgeAttribute = int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(-384376539 ^ -384132437), Definitions.PublisherConsumer.CollectWrapper(94195047 << 5 ^ -1280481668), Definitions.PublisherConsumer.CollectWrapper(unchecked(478703976 + 158313102) ^ 636772440), AdapterContainer.m_ProcContainer.m_BridgeAttribute.ToString()));
+            AdapterContainer.m_ProcContainer.m_PropertyAttribute = int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(1945809164 ^ 1945553538), Definitions.PublisherConsumer.CollectWrapper(-362224918 ^ -362010506), Definitions.PublisherConsumer.CollectWrapper(282535672 ^ 282811698), AdapterContainer.m_ProcContainer.m_PropertyAttribute.ToString()));
+            AdapterContainer.m_ProcContainer.m_MappingAttribute = int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(833909565 ^ 834144435), Definitions.PublisherConsumer.CollectWrapper(862273283 ^ -779221730 ^ -487591807), Definitions.PublisherConsumer.CollectWrapper(336080535 << 4 ^ 1083085514), AdapterContainer.m_ProcContainer.m_MappingAttribute.ToString()));
+            // With nothing stored, the clock label keeps the font and back colour of its designer.
+            System.Drawing.FontStyle fontStyle = System.Drawing.FontStyle.Regular;
+            if (CountAlgo(Definitions.PublisherConsumer.CollectWrapper(19681376 ^ 18885614), Definitions.PublisherConsumer.CollectWrapper(604242820 ^ 604031256), Definitions.PublisherConsumer.CollectWrapper(1778028235 ^ 1777733415), Definitions.PublisherConsumer.CollectWrapper(2112102648 ^ -1923836216 ^ -256863814)) == Definitions.PublisherConsumer.CollectWrapper(833909565 ^ 833887905))
+            {
+                fontStyle |= System.Drawing.FontStyle.Italic;
+            }
+            if (CountAlgo(Definitions.PublisherConsumer.CollectWrapper(-67209517 ^ -68022947), Definitions.PublisherConsumer.CollectWrapper(~1688721436 ^ -1688408705), Definitions.PublisherConsumer.CollectWrapper(unchecked(-1209614737 - -1027427993) ^ -181891326), Definitions.PublisherConsumer.CollectWrapper(-92178510 ^ -153116895 ^ 207521039)) == Definitions.PublisherConsumer.CollectWrapper(-92178510 ^ -153116895 ^ 207521039))
+            {
+                fontStyle |= System.Drawing.FontStyle.Bold;
+            }
+            if (CountAlgo(Definitions.PublisherConsumer.CollectWrapper(-383933750 ^ -384706236), Definitions.PublisherConsumer.CollectWrapper(unchecked(-1209614737 - -1027427993) ^ -182401132), Definitions.PublisherConsumer.CollectWrapper(-666551805 ^ -521879760 ^ 950863639), Definitions.PublisherConsumer.CollectWrapper(-362224918 ^ -362232480)) == Definitions.PublisherConsumer.CollectWrapper(1421440634 << 6 ^ 777909020))
+            {
+                fontStyle |= System.Drawing.FontStyle.Strikeout;
+            }
+            if (CountAlgo(Definitions.PublisherConsumer.CollectWrapper(-2079800974 ^ 1224512671 ^ -856150429), Definitions.PublisherConsumer.CollectWrapper(-525251264 >> 3 ^ -65871052), Definitions.PublisherConsumer.CollectWrapper(~1552958181 ^ -1553776814), Definitions.PublisherConsumer.CollectWrapper(712880184 ^ 712873906)) == Definitions.PublisherConsumer.CollectWrapper(-1680602337 ^ -1680578941))
+            {
+                fontStyle |= System.Drawing.FontStyle.Underline;
+            }
+            Resolver.AttributeInterpreter._WrapperInterpreter = new System.Drawing.Font(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(-31534796 >> 1 ^ -16575724), Definitions.PublisherConsumer.CollectWrapper(-774542018 << 6 ^ 1969194268), Definitions.PublisherConsumer.CollectWrapper(-1011626519 ^ -1010873263), Definitions.PublisherConsumer.CollectWrapper(-739510315 ^ -506300627 ^ 842630462)), float.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(-1445545121 ^ -1828325916 ^ 987706677), Definitions.PublisherConsumer.CollectWrapper(unchecked(1388960730 - -1437216794) ^ -1469005464), Definitions.PublisherConsumer.CollectWrapper(712880184 ^ 712061418), 10.8F.ToString())), fontStyle);
+            Resolver.AttributeInterpreter.taskInterpreter = System.Drawing.Color.FromArgb(int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(-1327211176 ^ -1326962986), Definitions.PublisherConsumer.CollectWrapper(-953852391 << 2 ^ 479310584), Definitions.PublisherConsumer.CollectWrapper(-163098292 ^ -162802912), System.Drawing.SystemColors.ControlText.ToArgb().ToString())));
+            Resolver.AttributeInterpreter.consumerInterpreter = System.Drawing.Color.FromArgb(int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(1111744931 ^ 1112513069), Definitions.PublisherConsumer.CollectWrapper(unchecked(848751081 - -329863724) ^ 1178924681), Definitions.PublisherConsumer.CollectWrapper(-815998929 ^ -816817489), System.Drawing.Color.LightSkyBlue.ToArgb().ToString())));
+            Resolver.AttributeInterpreter.rulesInterpreter = CountAlgo(Definitions.PublisherConsumer.CollectWrapper(-92178510 ^ -153116895 ^ 206738205), Definitions.PublisherConsumer.CollectWrapper(unchecked(1271835339 - 2091848708) ^ -820290469), Definitions.PublisherConsumer.CollectWrapper(255643143 ^ 254823573), Definitions.PublisherConsumer.CollectWrapper(1670719953 ^ 1670712923)) == Definitions.PublisherConsumer.CollectWrapper(-267676675 ^ -267649439);
+
             // Opened as an owned window only when its saved flag matches.
             if (CountAlgo(Definitions.PublisherConsumer.CollectWrapper(1421440634 << 6 ^ 777118990), Definitions.PublisherConsumer.CollectWrapper(625869748 << 1 ^ 1251528180), Definitions.PublisherConsumer.CollectWrapper(-774542018 << 6 ^ 1968688676), Definitions.PublisherConsumer.CollectWrapper(-59042519 ^ -2109609422 ^ 2117785745)) == Definitions.PublisherConsumer.CollectWrapper(~1068303928 ^ -1068329893))
             {
                 Resolver.AttributeInterpreter.InterruptIssuer().Show(Managers.ManagerDatabase.GetClient());
             }
+
+            // The four fields CheckAlgo writes last, for resolverCode.
+            AdapterContainer.resolverCode.m_ManagerAttribute = int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(unchecked(-(1655371632)) ^ -1655082210), Definitions.PublisherConsumer.CollectWrapper(1538621723 ^ 1538851761), Definitions.PublisherConsumer.CollectWrapper(-1849492733 << 1 ^ 596217250), AdapterContainer.resolverCode.m_ManagerAttribute.ToString()));
+            AdapterContainer.resolverCode.m_BridgeAttribute = int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(439760775 ^ 440028169), Definitions.PublisherConsumer.CollectWrapper(unchecked(-1656173073 - 1812255537) ^ 827291668), Definitions.PublisherConsumer.CollectWrapper(293226007 ^ 292961721), AdapterContainer.resolverCode.m_BridgeAttribute.ToString()));
+            AdapterContainer.resolverCode.m_PropertyAttribute = int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(508907435 ^ 509162533), Definitions.PublisherConsumer.CollectWrapper(-1565043020 ^ -1706527352 ^ 955490710), Definitions.PublisherConsumer.CollectWrapper(unchecked(-(796822391)) ^ -796061885), AdapterContainer.resolverCode.m_PropertyAttribute.ToString()));
+            AdapterContainer.resolverCode.m_MappingAttribute = int.Parse(CountAlgo(Definitions.PublisherConsumer.CollectWrapper(-815998929 ^ -816798815), Definitions.PublisherConsumer.CollectWrapper(-745788104 >> 1 ^ -372599754), Definitions.PublisherConsumer.CollectWrapper(unchecked(-(-12509618)) ^ 11704840), AdapterContainer.resolverCode.m_MappingAttribute.ToString()));
 
             // Opened as an owned window only when its saved flag matches; this is the last step of
             // the restore.
