@@ -462,7 +462,10 @@ namespace mentor.Managers
         /// The enum defaults to FormWindowState.Normal until it is assigned.
         /// </summary>
         private FormWindowState identifierRepository;
-        internal int _ParserRepository;
+        /// <summary>
+        /// The selected contract's index; -1, as InsertDatabase sets it, until one is chosen.
+        /// </summary>
+        internal int _ParserRepository = -1;
         internal string algoRepository;
         internal bool _ExpressionRepository;
     }
