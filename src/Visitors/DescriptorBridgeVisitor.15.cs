@@ -11,10 +11,37 @@ namespace mentor.Visitors
         /// Builds the 23 column entries with defaults, then overlays three stored lists: visible
         /// column order, then widths, then colours. Widths and colours are matched by position, so
         /// they must be applied after the reordering, or they would land on the columns' default
-        /// slots.
+        /// slots. The order list's columns are built first; nothing stores them.
         /// </summary>
         internal static void RegisterTemplate()
         {
+            // The order list: one entry per key AdapterTask.InstantiateDic fills. The columns it
+            // shares with the position list (m_ObserverCode) take that list's titles and widths;
+            // the others show their key. As there, exchange, category, contract name and date
+            // start hidden, and the columns that follow the quotes refresh on every tick.
+            AdapterContainer._SerializerCode = new ConnectionContextWorker[]
+            {
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(-929956908 ^ -929975100), m_RecordAttribute = PublisherConsumer.CollectWrapper(-1747715642 ^ -1747759234), _IndexerAttribute = 60 },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(480449590 ^ -2125944588 ^ -1645480982), m_RecordAttribute = PublisherConsumer.CollectWrapper(-790105775 ^ -789893429), _IndexerAttribute = 120 },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(-591342539 >> 2 ^ -147817911), m_RecordAttribute = PublisherConsumer.CollectWrapper(1537227377 << 4 ^ -1174149852), _IndexerAttribute = 80 },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(~33683919 ^ -33666708), m_RecordAttribute = PublisherConsumer.CollectWrapper(2067899414 << 1 ^ -159136146), _IndexerAttribute = 120 },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(unchecked(-1472682636 + 1289640606) ^ -183021718), m_RecordAttribute = PublisherConsumer.CollectWrapper(910192922 ^ 910186786), _IndexerAttribute = 80, _DefinitionAttribute = true },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(1285679734 ^ 1654752862 ^ 771761080), m_RecordAttribute = PublisherConsumer.CollectWrapper(255643143 ^ 255650667), _IndexerAttribute = 120 },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(-1360532851 ^ -1360550523), m_RecordAttribute = PublisherConsumer.CollectWrapper(439760775 ^ 439809021), _IndexerAttribute = 50, _DefinitionAttribute = true },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(~-1265185017 ^ 1264969940), m_RecordAttribute = PublisherConsumer.CollectWrapper(~-1265185017 ^ 1264969940), _IndexerAttribute = 50, _DefinitionAttribute = true },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(604242820 ^ 604558966), m_RecordAttribute = PublisherConsumer.CollectWrapper(604242820 ^ 604558966), _IndexerAttribute = 70, _DefinitionAttribute = true, _ParameterAttribute = true },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(-1095171111 >> 6 ^ -17431341), m_RecordAttribute = PublisherConsumer.CollectWrapper(-1095171111 >> 6 ^ -17431341), _IndexerAttribute = 70, _DefinitionAttribute = true, _ParameterAttribute = true },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(185934115 ^ 185954023), m_RecordAttribute = PublisherConsumer.CollectWrapper(185934115 ^ 185954023), _IndexerAttribute = 70, _DefinitionAttribute = true, _ParameterAttribute = true, _EventAttribute = true },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(-92178510 ^ -153116895 ^ 206703035), m_RecordAttribute = PublisherConsumer.CollectWrapper(-92178510 ^ -153116895 ^ 206703035), _IndexerAttribute = 90 },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(unchecked(1910314862 - 310104919) ^ 1601021265), m_RecordAttribute = PublisherConsumer.CollectWrapper(unchecked(1910314862 - 310104919) ^ 1601021265), _IndexerAttribute = 80, _DefinitionAttribute = true },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(-384376539 ^ -384334643), m_RecordAttribute = PublisherConsumer.CollectWrapper(-384376539 ^ -384334643), _IndexerAttribute = 70, _DefinitionAttribute = true, _ParameterAttribute = true },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(-931686993 ^ -931728467), m_RecordAttribute = PublisherConsumer.CollectWrapper(-931686993 ^ -931728467), _IndexerAttribute = 70, _DefinitionAttribute = true, _ParameterAttribute = true },
+                new ConnectionContextWorker { factoryAttribute = PublisherConsumer.CollectWrapper(unchecked(-902941156 + 1003001108) ^ 100280880), m_RecordAttribute = PublisherConsumer.CollectWrapper(unchecked(-902941156 + 1003001108) ^ 100280880), _IndexerAttribute = 70, _DefinitionAttribute = true, _ParameterAttribute = true, _EventAttribute = true },
+            };
+            for (int i = 0; i < AdapterContainer._SerializerCode.Length; i++)
+            {
+                AdapterContainer._SerializerCode[i].tokenizerAttribute = Color.Black;
+            }
             // Array.Resize creates the array when it is null, keeps existing entries up to index
             // 22 and drops any beyond. Every slot is then overwritten below, so calling this again
             // resets all columns to defaults.
