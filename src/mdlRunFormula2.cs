@@ -12,13 +12,15 @@ public partial class mdlRunFormula2
 
 	internal static System.Reflection.Assembly systemTemplate;
 
-	public static System.Drawing.Font TxtFont;
+	// The fonts and the row height start as the display dialog's defaults (its font reset and its
+	// row-height box); the scheme routines set only colours.
+	public static System.Drawing.Font TxtFont = new System.Drawing.Font("Microsoft YaHei UI", 10.5f);
 
-	public static System.Drawing.Font NumberFont;
+	public static System.Drawing.Font NumberFont = new System.Drawing.Font("Microsoft YaHei UI", 10.5f);
 
-	public static System.Drawing.Font BuySellFont;
+	public static System.Drawing.Font BuySellFont = new System.Drawing.Font("Microsoft YaHei", 15);
 
-	public static int BoardRowHeight;
+	public static int BoardRowHeight = 25;
 
 	public static string PriceColorType;
 

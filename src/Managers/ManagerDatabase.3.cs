@@ -31,7 +31,16 @@ namespace mentor.Managers
             _AdapterComposer.Renderer = new ToolStripProfessionalRenderer(new ProcConsumer());
             mapperRepository.Renderer = new ToolStripProfessionalRenderer(new CallbackMapperResolver());
             _GlobalDatabase.Renderer = new ToolStripProfessionalRenderer(new SchemaContextWorker());
-            PrintDatabase(AdapterContainer.initializerCode);
+            // The current scheme is applied through the scheme menu's own routine, which sets the
+            // shared display colours and then calls PrintDatabase. Any code but 1 is the light one.
+            if (AdapterContainer.initializerCode == 1)
+            {
+                WriteClient(null, null);
+            }
+            else
+            {
+                RunClient(null, null);
+            }
             Text = AdapterContainer.m_InterceptorContainer;
             if (AdapterContainer.m_WriterContainer != 1)
             {
