@@ -413,8 +413,7 @@ namespace mentor.Managers
             GetClient().PrintDatabase(AdapterContainer.initializerCode);
 
             // These calls run only when the window is visible, so hidden windows are not touched
-            // by the scheme change.
-            if (ThreadIssuer.QueryManager().Visible) { ThreadIssuer.QueryManager().LogoutManager(); }
+            // by the scheme change. The quote board reads the colours below, so it follows them.
             if (CallbackProperty.ResetStub().Visible) { CallbackProperty.ResetStub().CancelStub(); }
 
             // Up is red and down is green in both schemes. Only the neutral, text, number,
@@ -430,6 +429,7 @@ namespace mentor.Managers
             mdlRunFormula2.FrameColor2 = Color.FromArgb(96, 96, 96);
             mdlRunFormula2.GridColor = Color.FromArgb(32, 32, 32);
             mdlRunFormula2.CoorValueColor = Color.FromArgb(150, 150, 150);
+            if (ThreadIssuer.QueryManager().Visible) { ThreadIssuer.QueryManager().LogoutManager(); }
 
             // Colours are set above before this loop, so each chart it refreshes is drawn with the
             // new values.
@@ -468,7 +468,6 @@ namespace mentor.Managers
             AdapterContainer.m_DefinitionCode = 2;
             GetClient().PrintDatabase(AdapterContainer.initializerCode);
 
-            if (ThreadIssuer.QueryManager().Visible) { ThreadIssuer.QueryManager().LogoutManager(); }
             if (CallbackProperty.ResetStub().Visible) { CallbackProperty.ResetStub().CancelStub(); }
 
             mdlRunFormula2.PriceColorUp = Color.Red;
@@ -481,6 +480,7 @@ namespace mentor.Managers
             mdlRunFormula2.FrameColor2 = Color.FromArgb(96, 96, 96);
             mdlRunFormula2.GridColor = Color.FromArgb(192, 192, 192);
             mdlRunFormula2.CoorValueColor = Color.Black;
+            if (ThreadIssuer.QueryManager().Visible) { ThreadIssuer.QueryManager().LogoutManager(); }
 
             for (int e = 0; e < AdapterContainer._AccountContainer.Length; e++)
             {
