@@ -102,10 +102,11 @@ namespace mentor.Consumers
         #region Form Event
 
         /// <summary>
-        /// Settings object read and written by almost every handler. It must be assigned before the
-        /// form loads, because OnFormLoad dereferences it at once.
+        /// Settings object read and written by almost every handler and kept between openings. Its
+        /// lists start empty, as the handlers reset them, and the pick count at the count box's
+        /// minimum of 1.
         /// </summary>
-        internal static MappingListenerConsumer _WriterExpression;
+        internal static MappingListenerConsumer _WriterExpression = new MappingListenerConsumer { m_ProxyWrapper = new ListenerAttribute[0], comparatorWrapper = new ListenerAttribute[0], _FieldWrapper = new ListenerAttribute[0], _GetterWrapper = new ListenerAttribute[0], _ResolverTask = 1 };
 
         private void OnFormLoad(object sender, EventArgs e)
         {

@@ -108,6 +108,24 @@ namespace mentor.Tests
             }
         }
 
+        [Fact]
+        public void ReplaySetupFillsItsProductTreesBeforeAnythingIsChosen()
+        {
+            var dialog = AnnotationConsumer.InterruptTag();
+            try
+            {
+                dialog.IncludeTag();
+                dialog.CustomizeTag();
+                Assert.Empty(dialog.getterExpression.Nodes);
+                Assert.Empty(dialog.productExpression.Nodes);
+            }
+            finally
+            {
+                dialog.Dispose();
+                AnnotationConsumer.ValidateTag(null);
+            }
+        }
+
         private class ResizedWindow : ManagerDatabase
         {
             internal void EndResize() => OnResizeEnd(EventArgs.Empty);
