@@ -507,8 +507,15 @@ namespace mentor.Managers
             Visitors.AdapterContainer._AccountContainer[c].BringToFront();
         }
 
+        /// <summary>
+        /// Toolbar toggle of the menu's first entry. The menu lists the toolbar's buttons in their
+        /// order, so this one shows or hides the first, as CountComposer does the second.
+        /// </summary>
         private void CompareMerchant(object asset, EventArgs cust)
         {
+            Visitors.AdapterContainer._DescriptorCode.objectTemplate = !Visitors.AdapterContainer._DescriptorCode.objectTemplate;
+            _ConfigurationComposer.Visible = Visitors.AdapterContainer._DescriptorCode.objectTemplate;
+            writerComposer.Show();
         }
 
         private void PushMerchant(object asset, EventArgs counter)
