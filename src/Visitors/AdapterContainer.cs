@@ -69,7 +69,21 @@ namespace mentor.Visitors {
         /// start unsignaled.
         /// </summary>
         internal static System.Threading.ManualResetEvent _QueueContainer = new System.Threading.ManualResetEvent(initialState:true);
-		internal static mentor.Consumers.VisitorListenerConsumer _DescriptorCode = new mentor.Consumers.VisitorListenerConsumer();
+		/// <summary>
+		/// Every flag shows or hides one toolbar button, and every button starts visible, so every
+		/// flag starts set.
+		/// </summary>
+		internal static mentor.Consumers.VisitorListenerConsumer _DescriptorCode = new mentor.Consumers.VisitorListenerConsumer
+		{
+			objectTemplate = true, schemaTemplate = true, _PolicyTemplate = true, testsTemplate = true, _BaseTemplate = true, _StrategyTemplate = true, _ConnectionTemplate = true,
+			m_AuthenticationTemplate = true, _ExceptionTemplate = true, serverTemplate = true, facadeTemplate = true, _SpecificationTemplate = true, _RequestTemplate = true, paramsTemplate = true,
+			_StatusTemplate = true, filterTemplate = true, _AdapterTemplate = true, _WriterTemplate = true, _InterceptorTemplate = true, m_ProductTemplate = true, _ProducerTemplate = true,
+			m_CustomerTemplate = true, _ExporterTemplate = true, _CollectionTemplate = true, _InvocationTemplate = true, m_DispatcherTemplate = true, readerTemplate = true, _InstanceTemplate = true,
+			methodTemplate = true, _AdvisorTemplate = true, m_AccountTemplate = true, modelTemplate = true, _ServiceTemplate = true, m_RegTemplate = true, m_AttrTemplate = true,
+			_ProcessTemplate = true, mockTemplate = true, messageTemplate = true, _ImporterTemplate = true, pageTemplate = true, _CallbackTemplate = true, _HelperTemplate = true,
+			m_ConfigurationTemplate = true, registryTemplate = true, _BroadcasterTemplate = true, workerTemplate = true, proxyTemplate = true, m_ComparatorTemplate = true, fieldTemplate = true,
+			_GetterTemplate = true, queueTemplate = true, poolTemplate = true, singletonTemplate = true, _AnnotationTemplate = true, m_ProcTemplate = true, _ResolverAttribute = true
+		};
 		internal static bool merchantCode = false;
 		internal static bool m_FieldContainer = true;
 		internal static bool _GetterContainer= true;
