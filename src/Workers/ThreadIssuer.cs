@@ -66,6 +66,7 @@ namespace mentor.Workers
             }
             m_BoardGrid.CellValueNeeded += new DataGridViewCellValueEventHandler(GetManager);
             m_BoardGrid.CellFormatting += new DataGridViewCellFormattingEventHandler(FormatManager);
+            m_BoardGrid.CellDoubleClick += new DataGridViewCellEventHandler(OpenManager);
             ClientSize = new Size(800, 400);
             Controls.Add(m_BoardGrid);
             Name = "ThreadIssuer";
@@ -97,6 +98,17 @@ namespace mentor.Workers
         private void ShowManager(object sender, EventArgs e)
         {
             m_BoundsLoaded = true;
+        }
+
+        /// <summary>
+        /// A row's double-click opens that contract's chart with the default layout.
+        /// </summary>
+        private void OpenManager(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.RowIndex < ServerMappingMapper._ExporterCode.Length)
+            {
+                ManagerDatabase.GetClient().ExcludeMerchant(AdapterContainer.AddCode(AdapterContainer.m_ReponseCode), false, ServerMappingMapper._ExporterCode[e.RowIndex].ContractID);
+            }
         }
 
         private void SaveManager(object sender, EventArgs e)
