@@ -244,6 +244,11 @@ namespace mentor.Workers
                 advisorRepository.Checked = true;
             }
             if (info == Definitions.PublisherConsumer.CollectWrapper(
+                -784077456 >> 4 ^ -49004607))
+            {
+                workerRepository.Checked = true;
+            }
+            if (info == Definitions.PublisherConsumer.CollectWrapper(
                 293226007 ^ 293226411))
             {
                 accountRepository.Checked = true;
@@ -305,6 +310,7 @@ namespace mentor.Workers
             instanceRepository.Checked = false;
             methodRepository.Checked = false;
             advisorRepository.Checked = false;
+            workerRepository.Checked = false;
             accountRepository.Checked = false;
             m_ComparatorRepository.Checked = false;
             fieldRepository.Checked = false;

@@ -212,5 +212,18 @@ namespace mentor.Tests
             p.Dispose();
             ProcessParser.m_ProxyParser = false;
         }
+
+        // Drawing palette: the tool of NewState is among those AssetClient clears before a tool is
+        // ticked or when drawing ends, so no two stay checked.
+        [Fact]
+        public void Palette_AssetClientClearsTheNewStateTool()
+        {
+            using (var p = new ObjectContextWorker())
+            {
+                p.workerRepository.Checked = true;
+                p.AssetClient();
+                Assert.False(p.workerRepository.Checked);
+            }
+        }
     }
 }
