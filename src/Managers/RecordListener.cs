@@ -49,6 +49,7 @@ namespace mentor.Managers
         private SplitContainer textSplitContainer;
         internal RichTextBox _ObjectListener;
         internal RichTextBox readerListener;
+        private ColorDialog colourDialog = new ColorDialog();
 
         internal RecordListener()
         {
@@ -86,6 +87,7 @@ namespace mentor.Managers
             m_ConnectionListener.Click += new EventHandler(SaveRecord);
             authenticationListener.ForeColor = Color.Silver;
             authenticationListener.Size = new Size(60, 23);
+            authenticationListener.Click += new EventHandler(ColourRecord);
             closeButton.ForeColor = Color.Silver;
             closeButton.Size = new Size(60, 23);
             closeButton.Click += new EventHandler(CloseRecord);
@@ -195,8 +197,9 @@ namespace mentor.Managers
         /// <summary>
         /// Writes the fields into the catalogue entry (a new entry must pass
         /// CollectionListenerConfig.LoginAttribute), compiles it the way
-        /// CollectionListenerConfig.DisableTemplate compiles a pending entry, stores the catalogue
-        /// and, on success, rebuilds the formula assembly.
+        /// CollectionListenerConfig.DisableTemplate compiles a pending entry, stores the catalogue,
+        /// on success rebuilds the formula assembly, and hands the entry's parameters to the open
+        /// charts as ClassList does.
         /// </summary>
         private void SaveRecord(object sender, EventArgs e)
         {
@@ -259,10 +262,26 @@ namespace mentor.Managers
             tokenizerListener.Text = entry.globalValue;
             CollectionListenerConfig.TestAttribute();
             if (result._TokenValue == 0) HelperMapperResolver.RemovePrototype();
+            CollectionListenerConfig.MapAttribute(name);
             Cursor = Cursors.Default;
             TabPage page = Parent as TabPage;
             if (page != null) page.Text = name;
             if (result._TokenValue != 0) MessageBox.Show(result.m_InitializerValue);
+        }
+
+        /// <summary>
+        /// Puts a font tag of the chosen colour in place of the selection, as ClassList.PopValue
+        /// does, and raises the Enter hook.
+        /// </summary>
+        private void ColourRecord(object sender, EventArgs e)
+        {
+            if (colourDialog.ShowDialog() == DialogResult.Cancel) return;
+            string fontTag = "<font color=\"#" + colourDialog.Color.R.ToString() + colourDialog.Color.G.ToString() + colourDialog.Color.B.ToString() + "\">WWW</font>";
+            int selectionStart = _ObjectListener.SelectionStart;
+            _ObjectListener.Text = _ObjectListener.Text.Remove(selectionStart, _ObjectListener.SelectionLength).Insert(selectionStart, fontTag);
+            _ObjectListener.Focus();
+            _ObjectListener.Select(selectionStart, fontTag.Length);
+            if (enterPressed != null) enterPressed(this, '\r');
         }
 
         /// <summary>
