@@ -132,10 +132,10 @@ namespace mentor.Pools
         internal static List<UtilsPropertyWrapper> CompileStrategies(ConfigurationMapperResolver connectionSerializer)
         {
             List<UtilsPropertyWrapper> formulaInfos = new List<UtilsPropertyWrapper>();
-            string source = "";
             string paramName, textA, textB, paramValue, textC;
             for (int strategyIndex = 0; strategyIndex < connectionSerializer._EventPrototype.Count; strategyIndex++)
             {
+                string source = "";
                 for (int paramIndex = 0; paramIndex < connectionSerializer._EventPrototype[strategyIndex].m_FacadePrototype.Count; paramIndex++)
                 {
                     paramName = connectionSerializer._EventPrototype[strategyIndex].m_FacadePrototype[paramIndex].paramsPrototype;

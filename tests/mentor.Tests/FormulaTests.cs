@@ -1,13 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using mentor.Adapter;
+using mentor.Composer;
 using mentor.Configurations;
 using mentor.Consumers;
 using mentor.Definitions;
+using mentor.Mappers;
 using mentor.Pools;
 using mentor.Resolver;
 using mentor.Serialization;
@@ -258,6 +261,26 @@ namespace mentor.Tests
                 ThreadManagerAdapter.m_ResolverList = savedKind;
                 ThreadManagerAdapter.m_VisitorList = savedQty;
             }
+        }
+
+        // Backtest compile step: each strategy's parameter text, stored with its formulas, holds its
+        // own parameters and not those of the strategies before it.
+        [Fact]
+        public void CompileStrategies_GivesEachStrategyOnlyItsOwnParameterText()
+        {
+            var saved = CollectionListenerConfig.mapperError;
+            // With the stand-in the compiled line is one word; as the name of a catalogue entry it
+            // passes stage 2 as a call of that entry.
+            CollectionListenerConfig.mapperError = new[] { new UtilsPropertyWrapper { _DefinitionValue = W(93134) + W(8860) } };
+            Func<string, AttrIssuerComp> strategy = name => new AttrIssuerComp { testsPrototype = name, _BasePrototype = W(845192),
+                m_FacadePrototype = new List<RequestPrototype> { new RequestPrototype { paramsPrototype = name, _StatusPrototype = 1 } },
+                _SpecificationPrototype = new List<RulesManagerAdapter> { new RulesManagerAdapter() } };
+            try
+            {
+                var infos = AttributeInterpreterPool.CompileStrategies(new ConfigurationMapperResolver { _EventPrototype = new List<AttrIssuerComp> { strategy("A"), strategy("B") } });
+                Assert.Equal(infos[0].testsValue.Replace("A", "B"), infos[1].testsValue);
+            }
+            finally { CollectionListenerConfig.mapperError = saved; }
         }
     }
 }
