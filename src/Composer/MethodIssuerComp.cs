@@ -73,7 +73,8 @@ namespace mentor.Composer
             List<UtilsPropertyWrapper> formulaInfos = AttributeInterpreterPool.CompileStrategies(res);
             if (formulaInfos == null)
             {
-                m_Cancelled = true;
+                ListenerListenerConsumer._ServerParser = new List<struOptimizeFinish>();
+                ListenerListenerConsumer.facadeParser = new List<PublisherPropertyWrapper>();
                 return;
             }
             Assembly formulaAssembly = HelperMapperResolver.SelectAlgo(formulaInfos, res.iteratorPrototype);
@@ -97,6 +98,7 @@ namespace mentor.Composer
             ListenerListenerConsumer._ServerParser = new List<struOptimizeFinish>();
             ListenerListenerConsumer._AuthenticationParser = false;
             ListenerListenerConsumer.m_StrategyParser.Reset();
+            bool testsParser = ListenerListenerConsumer.testsParser;
             ListenerListenerConsumer.testsParser = true;
             try
             {
@@ -144,7 +146,7 @@ namespace mentor.Composer
             }
             finally
             {
-                ListenerListenerConsumer.testsParser = false;
+                ListenerListenerConsumer.testsParser = testsParser;
             }
         }
 
