@@ -176,7 +176,15 @@ namespace mentor.Serialization
             mentor.Managers.MessageBridgeManager.ViewIdentifier();
             // The shared list is replaced as a whole, and the grid rebuilt from it, each time the
             // window is shown.
-            _TokenizerParam = mentor.Visitors.ObserverError.AssetAttribute();
+            try
+            {
+                _TokenizerParam = mentor.Visitors.ObserverError.AssetAttribute();
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+                return;
+            }
 
             // Clearing first means ForgotParam appends a fresh row for every entry in list order.
             // Without the clear it would merge by key into the old rows, and their old positions
@@ -2157,7 +2165,7 @@ namespace mentor.Serialization
             // and VisitRule still read Value, which ForgotParam always fills.
             dataGridViewCellStyle11.NullValue = false; 
             this._RegParam.DefaultCellStyle = dataGridViewCellStyle11; 
-            this._RegParam.FlatStyle = System.Windows.Forms.FlatStyle.Popup; 
+            this._RegParam.FlatStyle = System.Windows.Forms.FlatStyle.Flat; 
             this._RegParam.HeaderText = mentor.Definitions.PublisherConsumer.CollectWrapper(unchecked(-(796822391)) ^ -796799799); 
             this._RegParam.MinimumWidth = 6; 
             this._RegParam.Name = mentor.Definitions.PublisherConsumer.CollectWrapper(-59042519 ^ -2109609422 ^ 2117750993); 

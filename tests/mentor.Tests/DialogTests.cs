@@ -263,6 +263,15 @@ namespace mentor.Tests
             try { Assert.Equal(match, ProcessParser.AwakeIdentifier(contract, 0, k, value, "c", 0, k, other)); }
             finally { ProcessParser.taskAlgo = ProcessParser.m_ConsumerAlgo = true; }
         }
+
+        // Job monitor: the limited window's accessor builds it under Mono, which refuses the
+        // Popup flat style on a check-box column.
+        [Fact]
+        public void JobMonitor_IsBuiltUnderMono()
+        {
+            try { IndexerParam.InitRule().Dispose(); }
+            finally { IndexerParam.DefineRule(null); }
+        }
     }
 
     class TestStrip : ToolStrip
