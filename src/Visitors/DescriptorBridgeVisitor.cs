@@ -208,6 +208,8 @@ namespace mentor.Visitors
             PrintTemplate();
             RegisterTemplate();
             InstantiateTemplate();
+            LoadHotKeyTemplate();
+            LoadOrderTemplate();
             SetTemplate();
             SortTemplate();
             ListTemplate();
@@ -237,6 +239,8 @@ namespace mentor.Visitors
             AddTemplate();
             CreateTemplate();
             CalculateTemplate();
+            SaveHotKeyTemplate();
+            SaveOrderTemplate();
             ChangeTemplate();
             FillTemplate();
             InitTemplate();

@@ -277,5 +277,41 @@ namespace mentor.Tests
                 ListManagerAdapter.AddExpression(null);
             }
         }
+
+        // Options dialog settings: what the save on close writes under the field names, the load
+        // at the next start reads back, and a colour never set stays unset.
+        [Fact]
+        public void HotKeySettingsSavedOnCloseReadBackAtStart()
+        {
+            var kept = new[] { typeof(Pools.ExceptionAlgo), typeof(Wrappers.ProcessParser), typeof(ThreadManagerAdapter), typeof(DescriptorBridgeVisitor) }
+                .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.NonPublic)).Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, v: f.GetValue(null))).ToList();
+            try
+            {
+                DescriptorBridgeVisitor.listenerError = new List<ReaderListenerConfig>();
+                Pools.ExceptionAlgo.methodAlgo = "F9";
+                Pools.ExceptionAlgo._AdapterAlgo = 2.5f;
+                Pools.ExceptionAlgo._QueueAlgo = -3;
+                Pools.ExceptionAlgo.accountAlgo = true;
+                ThreadManagerAdapter.m_ContextList.templateValue = "P";
+                Wrappers.ProcessParser._FactoryAlgo = Color.Teal;
+                Wrappers.ProcessParser.definitionAlgo = Color.Empty;
+                DescriptorBridgeVisitor.SaveHotKeyTemplate();
+                Pools.ExceptionAlgo.methodAlgo = "X";
+                Pools.ExceptionAlgo._AdapterAlgo = 9f;
+                Pools.ExceptionAlgo._QueueAlgo = 9;
+                Pools.ExceptionAlgo.accountAlgo = false;
+                ThreadManagerAdapter.m_ContextList.templateValue = "X";
+                Wrappers.ProcessParser._FactoryAlgo = Color.Red;
+                DescriptorBridgeVisitor.LoadHotKeyTemplate();
+                Assert.Equal("F9", Pools.ExceptionAlgo.methodAlgo);
+                Assert.Equal(2.5f, Pools.ExceptionAlgo._AdapterAlgo);
+                Assert.Equal(-3, Pools.ExceptionAlgo._QueueAlgo);
+                Assert.True(Pools.ExceptionAlgo.accountAlgo);
+                Assert.Equal("P", ThreadManagerAdapter.m_ContextList.templateValue);
+                Assert.Equal(Color.Teal.ToArgb(), Wrappers.ProcessParser._FactoryAlgo.ToArgb());
+                Assert.True(Wrappers.ProcessParser.definitionAlgo.IsEmpty);
+            }
+            finally { kept.ForEach(k => k.f.SetValue(null, k.v)); }
+        }
     }
 }
