@@ -205,6 +205,8 @@ namespace mentor.Visitors
             PrintTemplate();
             RegisterTemplate();
             InstantiateTemplate();
+            LoadHotKeyTemplate();
+            LoadOrderTemplate();
             SetTemplate();
             SortTemplate();
             ListTemplate();
@@ -236,6 +238,8 @@ namespace mentor.Visitors
             AddTemplate();
             CreateTemplate();
             CalculateTemplate();
+            SaveHotKeyTemplate();
+            SaveOrderTemplate();
             ChangeTemplate();
             FillTemplate();
             InitTemplate();
