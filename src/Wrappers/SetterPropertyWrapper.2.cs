@@ -69,6 +69,9 @@ namespace mentor.Wrappers
                     return;
                 }
                 DescriptorBridgeVisitor.VisitTemplate();
+                mentor.Resolver.HelperMapperResolver.RemovePrototype();
+                AdapterContainer.algoCode.Set();
+                AdapterContainer.m_TemplateCode.Set();
 
 
                 AdapterContainer.merchantCode = true;
@@ -184,13 +187,13 @@ namespace mentor.Wrappers
                         record = 0;
                     Int32
                         len = 0;
-                    if (num == ObserverError.m_DatabaseError.Length - 1)
+                    if (num == ObserverError.m_DatabaseError.Length)
                     {
 
 
                         for (int position = 4; position < stream.Length; )
                         {
-                            record = BitConverter.ToInt32(buffer, position);
+                            record = BitConverter.ToInt32(buffer, position) - 1;//block numbers are stored from 1
                             len = BitConverter.ToInt32(buffer, position + 4);
                             ObserverError.m_DatabaseError[record]._RecordTemplate = new Byte[len - 1 + 1];
                             Array.Copy(buffer, position + 8, ObserverError.m_DatabaseError[record]._RecordTemplate, 0, len);
