@@ -166,6 +166,7 @@ namespace mentor.Mappers
             _ImporterReponse.WorkerReportsProgress = true;
             _ImporterReponse.WorkerSupportsCancellation = true;
             _ImporterReponse.DoWork += LogoutDatabase;
+            _ImporterReponse.RunWorkerCompleted += ReleaseDatabase;
             registryReponse.WorkerReportsProgress = true;
             registryReponse.WorkerSupportsCancellation = true;
             registryReponse.DoWork += MoveDatabase;
@@ -461,7 +462,8 @@ namespace mentor.Mappers
             }
             // This runs on the UI thread after the connection worker finishes and blocks until
             // algoCode is signalled. LogoutDatabase sets it at the end of a successful settings
-            // load, so the main window is never sized or shown before the settings are in place.
+            // load, so the main window is never sized or shown before the settings are in place;
+            // a failed load sets it too, and ReleaseDatabase shows the load's message.
             AdapterContainer.algoCode.WaitOne();
             // The options go into static fields so that PopDatabase can restore them the next time
             // the form is shown.
@@ -594,8 +596,8 @@ namespace mentor.Mappers
         }
         /// <summary>
         /// Loads settings on a background worker. The steps in the try block run in this order. The
-        /// first exception stops the rest, puts its message in Result and returns before
-        /// merchantCode and algoCode are set.
+        /// first exception stops the rest, puts its message in Result for ReleaseDatabase to show,
+        /// and returns before merchantCode is set; algoCode is set either way.
         /// </summary>
         private void LogoutDatabase(object value, DoWorkEventArgs map)
         {
@@ -618,11 +620,23 @@ namespace mentor.Mappers
             catch (Exception vEx)
             {
                 map.Result = vEx.Message;
+                AdapterContainer.algoCode.Set();
                 return;
             }
             DescriptorBridgeVisitor.VisitTemplate();
             AdapterContainer.merchantCode = true;
             AdapterContainer.algoCode.Set();
+        }
+        private void ReleaseDatabase(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // A load that threw before its try block is released here too. merchantCode stays false
+            // after a failed load, so the settings are not saved on close.
+            AdapterContainer.algoCode.Set();
+            string message = e.Error != null ? e.Error.Message : (string)e.Result;
+            if (!string.IsNullOrEmpty(message))
+            {
+                MessageBox.Show(message);
+            }
         }
         private void RemoveDatabase(object spec, LinkLabelLinkClickedEventArgs vis)
         {
