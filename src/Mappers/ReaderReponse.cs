@@ -550,8 +550,13 @@ namespace mentor.Mappers
             // "12", "34" and "56".
             _MessageReponse.Text = PublisherConsumer.CollectWrapper(-875163803 ^ -875112189) + strCompany.Substring(0, 2) + PublisherConsumer.CollectWrapper(1282978579 ^ 1282979821) + strCompany.Substring(2, 2) + PublisherConsumer.CollectWrapper(1514014283 ^ 1514013365) + strCompany.Substring(4, 2);
             _WorkerReponse.Text = AdapterContainer.m_ProductContainer;
-            m_ServiceReponse.Text = ObserverError._ExpressionError;
-            _ModelReponse.Text = ObserverError.tagError;
+            // Registration and the new-password dialog fill the boxes before the form is shown;
+            // only an empty account box takes the remembered account.
+            if (string.IsNullOrEmpty(m_ServiceReponse.Text))
+            {
+                m_ServiceReponse.Text = ObserverError._ExpressionError;
+                _ModelReponse.Text = ObserverError.tagError;
+            }
             m_ProcessReponse.Checked = AdapterContainer.m_PoolContainer;
             m_AttrReponse.Checked = AdapterContainer.singletonContainer;
             m_AccountReponse.Checked = ObserverError.containerError;
