@@ -308,7 +308,7 @@ namespace mentor.Workers
             if (comparatorMapping.Text.Trim() == "")
             {
                 MessageBox.Show(PublisherConsumer.CollectWrapper(1514014283 ^ 1514046501));
-                m_QueueMapping.Focus();
+                comparatorMapping.Focus();
                 return;
             }
 
