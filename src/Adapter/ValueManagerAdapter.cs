@@ -62,7 +62,7 @@ internal class ValueManagerAdapter : Form
 	{
 		m_DefinitionVisitor = null;
 	}
-	internal string _ParameterVisitor;
+	internal string _ParameterVisitor = "";
 	internal System.Net.CookieContainer m_EventVisitor;
 	internal bool indexerVisitor = false;
 
@@ -111,7 +111,7 @@ internal class ValueManagerAdapter : Form
 				req.ContentType = PublisherConsumer.CollectWrapper(unchecked(1271835339 - 2091848708) ^ -820003841);
 				req.Timeout = 5000;
 				req.Method = PublisherConsumer.CollectWrapper(508907435 ^ 508912341);
-				// Shares the logged-in session's cookies with every request.
+				// Shares the cookies of earlier responses, in the container the opener gives.
 				req.CookieContainer = m_EventVisitor;
 				System.IO.Stream newStream = req.GetRequestStream();
 				newStream.Write(postData, 0, postData.Length);

@@ -61,6 +61,9 @@ namespace mentor.Workers
 
         private void PrintInterpreter(object setup, EventArgs token)
         {
+            // Every request of the download shares this container, so a cookie set by one response
+            // goes with the next request.
+            mentor.Adapter.ValueManagerAdapter.VerifyInterpreter().m_EventVisitor = new System.Net.CookieContainer();
             mentor.Adapter.ValueManagerAdapter.VerifyInterpreter().ShowDialog();
         }
 
