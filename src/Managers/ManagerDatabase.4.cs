@@ -647,8 +647,15 @@ namespace mentor.Managers
             _ExpressionRepository = true;
 
             // Windows grants RealTime only with the increase-base-priority privilege; otherwise
-            // the process gets High.
-            System.Diagnostics.Process.GetCurrentProcess().PriorityClass = System.Diagnostics.ProcessPriorityClass.RealTime;
+            // the process gets High. Mono refuses it outright to a user who is not root, and the
+            // run goes on at the priority it has.
+            try
+            {
+                System.Diagnostics.Process.GetCurrentProcess().PriorityClass = System.Diagnostics.ProcessPriorityClass.RealTime;
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
             mentor.Visitors.AdapterContainer._GetterContainer = false;
             mentor.Visitors.AdapterContainer._QueueContainer.Reset();
             m_ProductDatabase.Image = mentor.Visitors.AdapterContainer.initializerCode == 1 ? _MappingRepository.Images[ PublisherConsumer.CollectWrapper(unchecked(-2073732053 + -1447861608) ^ 773436439)] : _MappingRepository.Images[ PublisherConsumer.CollectWrapper(~217886587 ^ -217949638)];
