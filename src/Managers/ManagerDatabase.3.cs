@@ -492,7 +492,7 @@ namespace mentor.Managers
                     m_BaseComposer.CallValue(ServerMappingMapper._ExporterCode[_ParserRepository].PriceDecimalSize);
                     m_BaseComposer.CollectValue((decimal)ServerMappingMapper._ExporterCode[_ParserRepository].PriceTick);
                     m_BaseComposer.Value = (decimal)ServerMappingMapper._ExporterCode[_ParserRepository].CurrentPrice;
-                    m_BaseComposer.Text = AdapterTask.accountTask;
+                    m_BaseComposer.Text = AdapterTask.comparatorTask;
                 }
             }
             if (num9 > 0)
