@@ -533,7 +533,13 @@ namespace mentor.Adapter {
                 orderButtons[i].Size = new System.Drawing.Size(68, 26);
                 orderButtons[i].Click += orderHandlers[i];
             }
-            _StateProcessor.Controls.AddRange(new Control[] { m_ProcessorClass, m_ComposerProcessor, predicateClass, m_ExpressionProcessor, m_TagProcessor, identifierClass, _TokenClass, _SingletonClass, m_AnnotationClass, m_ClientProcessor, errorClass, _CodeClass, prototypeClass, _ContainerClass });
+            // Opens the planned-order dialog, under that dialog's own title.
+            LinkLabel plannedOrderLink = new LinkLabel();
+            plannedOrderLink.Location = new System.Drawing.Point(4 + orderButtons.Length * 72, 64);
+            plannedOrderLink.AutoSize = true;
+            plannedOrderLink.Text = PublisherConsumer.CollectWrapper(0x35b0);
+            plannedOrderLink.LinkClicked += DisableProcessor;
+            _StateProcessor.Controls.AddRange(new Control[] { m_ProcessorClass, m_ComposerProcessor, predicateClass, m_ExpressionProcessor, m_TagProcessor, identifierClass, _TokenClass, _SingletonClass, m_AnnotationClass, m_ClientProcessor, errorClass, _CodeClass, prototypeClass, _ContainerClass, plannedOrderLink });
 
             // Take-profit and stop-loss distances sent with each order.
             _ValClass.Dock = DockStyle.Top;
