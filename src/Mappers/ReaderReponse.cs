@@ -166,6 +166,7 @@ namespace mentor.Mappers
             _ImporterReponse.WorkerReportsProgress = true;
             _ImporterReponse.WorkerSupportsCancellation = true;
             _ImporterReponse.DoWork += LogoutDatabase;
+            _ImporterReponse.RunWorkerCompleted += ReleaseDatabase;
             registryReponse.WorkerReportsProgress = true;
             registryReponse.WorkerSupportsCancellation = true;
             registryReponse.DoWork += MoveDatabase;
@@ -461,7 +462,8 @@ namespace mentor.Mappers
             }
             // This runs on the UI thread after the connection worker finishes and blocks until
             // algoCode is signalled. LogoutDatabase sets it at the end of a successful settings
-            // load, so the main window is never sized or shown before the settings are in place.
+            // load, so the main window is never sized or shown before the settings are in place;
+            // a failed load sets it too, and ReleaseDatabase shows the load's message.
             AdapterContainer.algoCode.WaitOne();
             // The options go into static fields so that PopDatabase can restore them the next time
             // the form is shown.
@@ -548,8 +550,13 @@ namespace mentor.Mappers
             // "12", "34" and "56".
             _MessageReponse.Text = PublisherConsumer.CollectWrapper(-875163803 ^ -875112189) + strCompany.Substring(0, 2) + PublisherConsumer.CollectWrapper(1282978579 ^ 1282979821) + strCompany.Substring(2, 2) + PublisherConsumer.CollectWrapper(1514014283 ^ 1514013365) + strCompany.Substring(4, 2);
             _WorkerReponse.Text = AdapterContainer.m_ProductContainer;
-            m_ServiceReponse.Text = ObserverError._ExpressionError;
-            _ModelReponse.Text = ObserverError.tagError;
+            // Registration and the new-password dialog fill the boxes before the form is shown;
+            // only an empty account box takes the remembered account.
+            if (string.IsNullOrEmpty(m_ServiceReponse.Text))
+            {
+                m_ServiceReponse.Text = ObserverError._ExpressionError;
+                _ModelReponse.Text = ObserverError.tagError;
+            }
             m_ProcessReponse.Checked = AdapterContainer.m_PoolContainer;
             m_AttrReponse.Checked = AdapterContainer.singletonContainer;
             m_AccountReponse.Checked = ObserverError.containerError;
@@ -594,8 +601,8 @@ namespace mentor.Mappers
         }
         /// <summary>
         /// Loads settings on a background worker. The steps in the try block run in this order. The
-        /// first exception stops the rest, puts its message in Result and returns before
-        /// merchantCode and algoCode are set.
+        /// first exception stops the rest, puts its message in Result for ReleaseDatabase to show,
+        /// and returns before merchantCode is set; algoCode is set either way.
         /// </summary>
         private void LogoutDatabase(object value, DoWorkEventArgs map)
         {
@@ -618,11 +625,23 @@ namespace mentor.Mappers
             catch (Exception vEx)
             {
                 map.Result = vEx.Message;
+                AdapterContainer.algoCode.Set();
                 return;
             }
             DescriptorBridgeVisitor.VisitTemplate();
             AdapterContainer.merchantCode = true;
             AdapterContainer.algoCode.Set();
+        }
+        private void ReleaseDatabase(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // A load that threw before its try block is released here too. merchantCode stays false
+            // after a failed load, so the settings are not saved on close.
+            AdapterContainer.algoCode.Set();
+            string message = e.Error != null ? e.Error.Message : (string)e.Result;
+            if (!string.IsNullOrEmpty(message))
+            {
+                MessageBox.Show(message);
+            }
         }
         private void RemoveDatabase(object spec, LinkLabelLinkClickedEventArgs vis)
         {
