@@ -276,11 +276,7 @@ namespace mentor.Managers
         private void ColourRecord(object sender, EventArgs e)
         {
             if (colourDialog.ShowDialog() == DialogResult.Cancel) return;
-            string fontTag = "<font color=\"#" + colourDialog.Color.R.ToString() + colourDialog.Color.G.ToString() + colourDialog.Color.B.ToString() + "\">WWW</font>";
-            int selectionStart = _ObjectListener.SelectionStart;
-            _ObjectListener.Text = _ObjectListener.Text.Remove(selectionStart, _ObjectListener.SelectionLength).Insert(selectionStart, fontTag);
-            _ObjectListener.Focus();
-            _ObjectListener.Select(selectionStart, fontTag.Length);
+            ClassList.InsertColourTag(_ObjectListener, colourDialog.Color);
             if (enterPressed != null) enterPressed(this, '\r');
         }
 

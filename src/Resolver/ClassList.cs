@@ -883,6 +883,24 @@ namespace mentor.Resolver
             return "";
         }
 
+        /// <summary>
+        /// Replaces the box's selection by a font tag of the colour, then selects the tag. Used by
+        /// PopValue and by RecordListener's colour button.
+        /// </summary>
+        internal static void InsertColourTag(RichTextBox box, Color colour)
+        {
+            string fontTag = "";
+            // Each colour channel is appended in decimal with no padding. For example, R=255,
+            // G=0, B=16 gives "#255016".
+            fontTag = "<font color=\"#" + colour.R.ToString() + colour.G.ToString() + colour.B.ToString() + "\">WWW</font>";
+            int selectionStart = box.SelectionStart;
+            box.Text = box.Text.Remove(selectionStart, box.SelectionLength);
+            box.Text = box.Text.Insert(selectionStart, fontTag);
+            box.Focus();
+            box.SelectionStart = selectionStart;
+            box.SelectionLength = fontTag.Length;
+        }
+
         internal void PopValue(object sender, EventArgs e)
         {
             if (this.m_PrototypeList.ShowDialog() == DialogResult.Cancel)
@@ -890,18 +908,8 @@ namespace mentor.Resolver
             }
             else
             {
-                string fontTag = "";
-                // Each colour channel is appended in decimal with no padding. For example, R=255,
-                // G=0, B=16 gives "#255016".
-                fontTag = "<font color=\"#" + this.m_PrototypeList.Color.R.ToString() + this.m_PrototypeList.Color.G.ToString() + this.m_PrototypeList.Color.B.ToString() + "\">WWW</font>";
-                int selectionStart = this.processorList.SelectionStart;
-                // The selection is replaced by the tag, and the inserted tag is then selected.
+                InsertColourTag(this.processorList, this.m_PrototypeList.Color);
                 // Afterwards, enterPressed is raised with '\r' as though Enter had been typed.
-                this.processorList.Text = this.processorList.Text.Remove(selectionStart, this.processorList.SelectionLength);
-                this.processorList.Text = this.processorList.Text.Insert(selectionStart, fontTag);
-                this.processorList.Focus();
-                this.processorList.SelectionStart = selectionStart;
-                this.processorList.SelectionLength = fontTag.Length;
                 if (this.enterPressed != null)
                 {
                     this.enterPressed.Invoke(this, '\r');
