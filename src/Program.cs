@@ -10,7 +10,8 @@ namespace mentor
     internal static class Program
     {
         /// <summary>
-        /// Sets the folders and identity that nothing else assigns, loads the settings store, opens
+        /// Sets the folders and identity that nothing else assigns, creates the large-trade lists
+        /// with their default entry, loads the settings store, opens
         /// the server connection and shows the updater, which hands over to the login and the main
         /// window. Each start-up form closes itself as it hands over, so the loop ends when no form
         /// is left open.
@@ -35,6 +36,11 @@ namespace mentor
             AdapterContainer.m_PageContainer = File.Exists(dataFolderFile) ? File.ReadAllText(dataFolderFile) : folder;
             AdapterContainer._HelperContainer = AdapterContainer.m_PageContainer + PublisherConsumer.CollectWrapper(-28374064 ^ -28344410);
             AdapterContainer._BroadcasterContainer = AdapterContainer.m_PageContainer + PublisherConsumer.CollectWrapper(~-888753555 ^ 888748310);
+
+            // The large-trade entries per contract and per product start empty, and the default
+            // entry as the ClassVisitor dialog's boxes start: amount 0, multiplier 1, multiplier
+            // mode. Nothing stores them.
+            AdapterContainer.MoveCode(0, 1, false);
 
             DescriptorBridgeVisitor.RateAlgo();
 
