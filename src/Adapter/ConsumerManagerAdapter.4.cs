@@ -68,13 +68,13 @@ namespace mentor.Adapter
                                 message = PublisherConsumer.CollectWrapper(-800765876 >> 3 ^ -100036699);
                             }
                         }
-                        // The cell is rewritten from InstantiateDic whether or not the input was
-                        // accepted, so typed text never stays on screen as entered. This happens
-                        // before the edited copy is stored back below.
-                        m_ParamClass.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = AdapterTask.InstantiateDic(index, PublisherConsumer.CollectWrapper(-662181988 ^ -662273420), AdapterContainer.m_FactoryCode == 2 ? true : false).objectAttribute;
                         // Stores the edited copy back at the same index. When the input was
                         // refused, the copy is unchanged, so the stored diff is too.
                         mdlRunFormula2.Commission[index] = commission;
+                        // The cell is rewritten from InstantiateDic whether or not the input was
+                        // accepted, so typed text never stays on screen as entered. This happens
+                        // after the edited copy is stored back above.
+                        m_ParamClass.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = AdapterTask.InstantiateDic(index, PublisherConsumer.CollectWrapper(-662181988 ^ -662273420), AdapterContainer.m_FactoryCode == 2 ? true : false).objectAttribute;
                         break;
                     }
                 }
@@ -110,8 +110,8 @@ namespace mentor.Adapter
                                 message = PublisherConsumer.CollectWrapper(-1568049671 >> 5 ^ -48927485);
                             }
                         }
-                        m_ParamClass.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = AdapterTask.InstantiateDic(index, PublisherConsumer.CollectWrapper(~1443813108 ^ -1443868919), AdapterContainer.m_FactoryCode == 2 ? true : false).objectAttribute;
                         mdlRunFormula2.Commission[index] = commission;
+                        m_ParamClass.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = AdapterTask.InstantiateDic(index, PublisherConsumer.CollectWrapper(~1443813108 ^ -1443868919), AdapterContainer.m_FactoryCode == 2 ? true : false).objectAttribute;
                         break;
                     }
                 }
@@ -158,7 +158,7 @@ namespace mentor.Adapter
         internal void AwakeProcessor(object sender, DataGridViewCellEventArgs e)
         {
             m_ValueProcessor = false;
-            m_RuleClass.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = m_ParamClass.Columns[e.ColumnIndex].DefaultCellStyle.BackColor;
+            m_RuleClass.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = m_RuleClass.Columns[e.ColumnIndex].DefaultCellStyle.BackColor;
             string message = "";
             string cellText = "";
             if (m_RuleClass.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
@@ -190,7 +190,7 @@ namespace mentor.Adapter
                                 message = PublisherConsumer.CollectWrapper(-910676134 << 4 ^ -1685859572);
                             }
                         }
-                        // Unlike the order grid, the hold is stored back before the cell is
+                        // As in the order grid, the hold is stored back before the cell is
                         // rewritten from AddDic.
                         mdlRunFormula2.Hold[index] = hold;
                         m_RuleClass.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = AdapterTask.AddDic(index, PublisherConsumer.CollectWrapper(-1057435676 ^ -1057379876), AdapterContainer.m_FactoryCode == 2 ? true : false).objectAttribute;
