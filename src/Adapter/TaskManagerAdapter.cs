@@ -216,6 +216,7 @@ namespace mentor.Adapter
             int row = _CollectionDescriptor.SelectedCells[0].RowIndex;
             _CollectionDescriptor.Rows.RemoveAt(row);
             m_ConnectionDescriptor._EventPrototype[authenticationDescriptor]._SpecificationPrototype.RemoveAt(row);
+            ResolveSerializer(m_ConnectionDescriptor._EventPrototype[authenticationDescriptor]._SpecificationPrototype);
         }
 
         /// <summary>
