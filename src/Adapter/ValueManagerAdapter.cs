@@ -702,6 +702,8 @@ internal class ValueManagerAdapter : Form
 	{
 		string url = PublisherConsumer.CollectWrapper(651230404 ^ 651218564);
 		string post = PublisherConsumer.CollectWrapper(185934115 ^ 185930681);
+		try
+		{
 		System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
 
 		byte[] postData = System.Text.Encoding.Default.GetBytes(post);
@@ -720,6 +722,10 @@ internal class ValueManagerAdapter : Form
 		string content = sr.ReadToEnd();
 		sr.Close();
 		s.Close();
+		}
+		catch (WebException)
+		{
+		}
 	}
 
 	private void PushInterpreter()
