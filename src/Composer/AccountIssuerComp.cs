@@ -204,6 +204,7 @@ namespace mentor.Composer
             if (RVar2._TokenValue != 0)
             {
                 MessageBox.Show(mentor.Definitions.PublisherConsumer.CollectWrapper(-525251264 >> 3 ^ -65663474) + RVar2.m_InitializerValue);
+                cfg.Cancel = true;
                 return;
             }
             // m_ThreadParam gathers what the formula needs. CollectAlgo turns it into the assembly
@@ -337,6 +338,10 @@ namespace mentor.Composer
         /// </summary>
         private void AwakeParam(object reference, System.ComponentModel.RunWorkerCompletedEventArgs cust)
         {
+            if (cust.Cancelled)
+            {
+                return;
+            }
             this.m_CreatorParam.Text = mentor.Definitions.PublisherConsumer.CollectWrapper(2112102648 ^ -1923836216 ^ -256894128) + this._WrapperParam.itemPrototype[this.m_RulesParam].m_PredicateError;
             this._IteratorParam.Text = mentor.Definitions.PublisherConsumer.CollectWrapper(-1445545121 ^ -1828325916 ^ 986963531) + (this.m_RulesParam + 1).ToString() + mentor.Definitions.PublisherConsumer.CollectWrapper(-739510315 ^ -506300627 ^ 842608006) + this._WrapperParam.itemPrototype.Count.ToString() + mentor.Definitions.PublisherConsumer.CollectWrapper(65890311 ^ 65914249);
             GC.Collect();
@@ -388,7 +393,7 @@ namespace mentor.Composer
                 // (2,20) (3,20).
                 for (int i = 0; i < _WrapperParam.utilsPrototype.Count; i++)
                 {
-                    if (_WrapperParam.utilsPrototype[i].itemError + _WrapperParam.utilsPrototype[i].refError <= _WrapperParam.utilsPrototype[i]._StructError)
+                    if (Math.Round(_WrapperParam.utilsPrototype[i].itemError + _WrapperParam.utilsPrototype[i].refError, 8) <= _WrapperParam.utilsPrototype[i]._StructError)
                     {
                         flag = false;
                         break;
@@ -398,7 +403,7 @@ namespace mentor.Composer
                 {
                     for (int i = 0; i < _WrapperParam.utilsPrototype.Count; i++)
                     {
-                        if (_WrapperParam.utilsPrototype[i].itemError + _WrapperParam.utilsPrototype[i].refError <= _WrapperParam.utilsPrototype[i]._StructError)
+                        if (Math.Round(_WrapperParam.utilsPrototype[i].itemError + _WrapperParam.utilsPrototype[i].refError, 8) <= _WrapperParam.utilsPrototype[i]._StructError)
                         {
                             mentor.Managers.MockBridgeManager uVar = _WrapperParam.utilsPrototype[i];
                             uVar.itemError = uVar.itemError + uVar.refError;
@@ -625,15 +630,15 @@ namespace mentor.Composer
             {
                 return;
             }
-            mentor.Visitors.StubBridgeVisitor tVar = (mentor.Visitors.StubBridgeVisitor)cont.Result;
+            mentor.Visitors.StubBridgeVisitor tVar = (cont.Error == null) ? (mentor.Visitors.StubBridgeVisitor)cont.Result : default(mentor.Visitors.StubBridgeVisitor);
             // Only combinations that produced finish records are kept.
-            if (tVar.definitionError.Count > 0)
+            if (tVar.definitionError != null && tVar.definitionError.Count > 0)
             {
                 this.configParam.Add(tVar);
             }
             // Rows line up with utilsPrototype because StartParam added one row per parameter in
             // that order.
-            for (int i = 0; i < tVar.m_PrinterError.Length; i++)
+            for (int i = 0; tVar.m_PrinterError != null && i < tVar.m_PrinterError.Length; i++)
             {
                 this._UtilsParam.Rows[i].Cells[mentor.Definitions.PublisherConsumer.CollectWrapper(-815998929 ^ -816024137)].Value = tVar.m_PrinterError[i].m_IteratorError;
             }
