@@ -150,8 +150,9 @@ namespace mentor.Composer
 			string text3 = (string)this.m_AttributeParam.SelectedItem;
 			// Items are built as "code : name" in CalculateParam, so the text before the first
 			// space is the code, e.g. "A01 : Oil" gives "A01". The saved code is read back by
-			// matching stubParam entries.
-			this.mapperParam._PoolSerializer = text3.Substring(0, text3.IndexOf(" "));
+			// matching stubParam entries. The placeholder at index 0, shown for the all-groups
+			// value that FieldSerializer starts with, stores that value back.
+			this.mapperParam._PoolSerializer = this.m_AttributeParam.SelectedIndex <= 0 ? PublisherConsumer.CollectWrapper(36502) : text3.Substring(0, text3.IndexOf(" "));
 			// Only the date part is kept, so any time of day picked is dropped.
 			this.mapperParam.m_SingletonSerializer = this.m_StateParam.Value.Date;
 			this.mapperParam.m_AnnotationSerializer = this.m_ExpressionParam.Value.Date;
@@ -339,6 +340,7 @@ namespace mentor.Composer
 				0,
 				131072
 			});
+			this.databaseParam.Maximum = decimal.MaxValue;
 			this.databaseParam.Location = new Point(358, 133);
 			this.databaseParam.Name = "udbBudget";
 			this.databaseParam.Size = new Size(98, 25);
@@ -352,6 +354,7 @@ namespace mentor.Composer
 				0,
 				131072
 			});
+			this._ComposerParam.Maximum = decimal.MaxValue;
 			this._ComposerParam.Location = new Point(358, 173);
 			this._ComposerParam.Name = "udbSKJRAmtT";
 			this._ComposerParam.Size = new Size(98, 25);
