@@ -408,7 +408,10 @@ namespace mentor.Composer
                 }
             }
 
+            graphics.Dispose();
+            Image oldImage = _PublisherStub.Image;
             _PublisherStub.Image = bitmap;
+            if (oldImage != null) { oldImage.Dispose(); }
         }
 
         /// <summary>
