@@ -553,11 +553,11 @@ namespace mentor.Composer
 				}
 				// An order priced at the best bid or best ask queues behind that level's volume.
 				// Any other price gets int.MaxValue.
-				if (mdlRunFormula2.Commission[num4].CmmPrice == ServerMappingMapper._ExporterCode[m_InterceptorIssuer].BuyPrice1)
+				if (num5 == ServerMappingMapper._ExporterCode[m_InterceptorIssuer].BuyPrice1)
 				{
 					value.QueueStation = (int)ServerMappingMapper._ExporterCode[m_InterceptorIssuer].BuyVol1;
 				}
-				else if (mdlRunFormula2.Commission[num4].CmmPrice == ServerMappingMapper._ExporterCode[m_InterceptorIssuer].SellPrice1)
+				else if (num5 == ServerMappingMapper._ExporterCode[m_InterceptorIssuer].SellPrice1)
 				{
 					value.QueueStation = (int)ServerMappingMapper._ExporterCode[m_InterceptorIssuer].SellVol1;
 				}
