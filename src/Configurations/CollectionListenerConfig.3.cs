@@ -698,8 +698,13 @@ namespace mentor.Configurations
 						}
 					}
 					// A leftover second element means two operands with no operator between them,
-					// and the message names that element. Element 0 is read without a length
-					// check, so at least one non-empty token must reach this point.
+					// and the message names that element. An empty result is a syntax error.
+					if (s0ParsInternal2.Length == 0)
+					{
+						apis._TokenValue = (int)20;
+						apis.m_InitializerValue = mentor.Definitions.PublisherConsumer.CollectWrapper(-784077456 >> 4 ^ -48691687);
+						return apis;
+					}
 					if (s0ParsInternal2.Length > 1)
 					{
 						apis._TokenValue = (int)20;

@@ -77,6 +77,13 @@ namespace mentor.Tests
         }
 
         [Fact]
+        public void FlushTemplate_EmptyBracketsAfterAnOperandAreASyntaxError()
+        {
+            var r = (ManagerListenerConsumer)Call(typeof(CollectionListenerConfig), null, "FlushTemplate", new[] { "f", W(33698), W(43366) }, "");
+            Assert.Equal(20, r._TokenValue);
+        }
+
+        [Fact]
         public void DeleteAttribute_CutsTheOutputIntoNonEmptyLinesAtTheSeparator()
         {
             string b = W(142), s = W(8860);
