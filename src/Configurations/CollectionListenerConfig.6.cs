@@ -43,7 +43,7 @@ namespace mentor.Configurations
         // closing tokens, and asset[4] becomes the saved value.
         if (asset.Length >= 4 && asset[3] == PublisherConsumer.CollectWrapper(1378))
         {
-          if (asset[5] != PublisherConsumer.CollectWrapper(1384))
+          if (asset.Length < 6 || asset[5] != PublisherConsumer.CollectWrapper(1384))
           {
             result._TokenValue = 14;
             result.m_InitializerValue = asset[1] + PublisherConsumer.CollectWrapper(869530);
@@ -291,7 +291,7 @@ namespace mentor.Configurations
         if (str4 == PublisherConsumer.CollectWrapper(92912))
         {
           int ind = InterruptAttribute(ctxArr, 0);
-          if (ind == ctxArr.Length - 1)
+          if (ind < 0 || ind == ctxArr.Length - 1)
           {
             result._TokenValue = 14;
             result.m_InitializerValue = str4 + PublisherConsumer.CollectWrapper(869890);
