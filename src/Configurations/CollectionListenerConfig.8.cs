@@ -28,7 +28,7 @@ namespace mentor.Configurations
 			List<string> groupNames = new List<string>();
 			// Repeatedly cuts a block from its start marker through its end marker, which is
 			// treated as two characters long (commentEnd + 2). The loop ends once no start marker
-			// remains. A start marker with no end marker anywhere throws.
+			// remains. A start marker with no end marker after it throws.
 			while (true)
 			{
 				int commentStart = last.IndexOf(PublisherConsumer.CollectWrapper(-1445545121 ^ -1828325916 ^ 987629327));
@@ -36,7 +36,7 @@ namespace mentor.Configurations
 				{
 					break;
 				}
-				int commentEnd = last.IndexOf(PublisherConsumer.CollectWrapper(-774542018 << 6 ^ 1968571964));
+				int commentEnd = last.IndexOf(PublisherConsumer.CollectWrapper(-774542018 << 6 ^ 1968571964), commentStart);
 				if (commentEnd == -1)
 				{
 					throw new Exception(PublisherConsumer.CollectWrapper(236375648 ^ 236685220));

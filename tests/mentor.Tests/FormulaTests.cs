@@ -72,6 +72,11 @@ namespace mentor.Tests
                 Assert.Equal(31, r._TokenValue);
                 Assert.Equal(1, r.m_DecoratorValue);
                 Assert.Equal("nothing" + W(866368), r.m_InitializerValue);
+                // A read script with an end marker before a comment's start marker: the comment is
+                // cut and the stray end marker stays as text, which here lacks the terminator.
+                r = CollectionListenerConfig.CheckTemplate(W(870844) + W(870836) + W(870844), W(28192), "");
+                Assert.Equal(20, r._TokenValue);
+                Assert.Equal(W(870880), r.m_InitializerValue);
             }
             finally { CollectionListenerConfig.mapperError = saved; }
         }
