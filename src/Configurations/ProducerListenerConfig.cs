@@ -256,6 +256,9 @@ namespace mentor.Configurations {
     /// baseline, refreshes the other windows and closes the dialog.
     /// </summary>
     internal void CheckProperty(object asset, EventArgs pred) {
+      // Moving focus to the save button raises Leave on the edit box that still holds focus
+      // (as when Enter triggers the accept button), so its typed value reaches the working copy.
+      m_InterceptorBridge.Focus();
       struProduct b;
       int c = 0;
       while (c < statusBridge.Length) {
