@@ -996,8 +996,8 @@ namespace mentor.Configurations
 					if (modelValue == "V")
 					{
 						bool wrapperValue2;
-						// After upper-casing, only "F" gives false. "ON" and every other text show
-						// as checked.
+						// After upper-casing, only "F" and "FALSE" give false. "ON" and every
+						// other text show as checked.
 						switch (text3.ToUpper())
 						{
 						case "ON":
@@ -1006,10 +1006,10 @@ namespace mentor.Configurations
 						case "F":
 							wrapperValue2 = false;
 							break;
-						case "true":
+						case "TRUE":
 							wrapperValue2 = true;
 							break;
-						case "false":
+						case "FALSE":
 							wrapperValue2 = false;
 							break;
 						default:

@@ -88,6 +88,22 @@ namespace mentor.Tests
             Assert.Equal(20, r._TokenValue);
         }
 
+        // Pane formula dialog: a switch parameter stored as "false" shows unchecked.
+        [Fact]
+        public void PaneFormulaDialog_ShowsAStoredFalseSwitchUnchecked()
+        {
+            var form = new ProductListenerConfig();
+            try
+            {
+                var field = new WorkerMapperResolver { _CollectionValue = "s", _ModelValue = "V", m_ReaderValue = new[] { "false" } };
+                form._SetterBridge = new[] { new ContextListenerConsumer { wrapperValue = new[] { field } } };
+                form.rulesBridge = 0;
+                Call(typeof(ProductListenerConfig), form, "EnableProperty", "s");
+                Assert.Equal(false, form.m_ObserverBridge.Rows[0].Cells["column_Process"].Value);
+            }
+            finally { form.Dispose(); ProductListenerConfig.MapProperty(null); }
+        }
+
         [Fact]
         public void DeleteAttribute_CutsTheOutputIntoNonEmptyLinesAtTheSeparator()
         {
