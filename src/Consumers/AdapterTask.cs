@@ -1277,27 +1277,27 @@ namespace mentor.Consumers
             float cfg = 0f;
             if (testTask[index].bridgeWrapper == mentor.Definitions.PublisherConsumer.CollectWrapper(-1094925427 ^ -1094912389))
             {
-                cfg = curType ? mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].BuyPrice1 : mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].SellPrice1;
+                cfg = curType ? mentor.Mappers.ServerMappingMapper._ExporterCode[conType].BuyPrice1 : mentor.Mappers.ServerMappingMapper._ExporterCode[conType].SellPrice1;
             }
             if (testTask[index].bridgeWrapper == mentor.Definitions.PublisherConsumer.CollectWrapper(unchecked(-(1932599474)) ^ -1932596914))
             {
-                cfg = curType ? mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].SellPrice1 : mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].BuyPrice1;
+                cfg = curType ? mentor.Mappers.ServerMappingMapper._ExporterCode[conType].SellPrice1 : mentor.Mappers.ServerMappingMapper._ExporterCode[conType].BuyPrice1;
             }
             if (testTask[index].bridgeWrapper == mentor.Definitions.PublisherConsumer.CollectWrapper(1538621723 ^ 1538635537))
             {
-                int productIndex = mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].ProductIndex;
-                cfg = curType ? mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].UpperLimitPrice : mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].LowerLimitPrice;
+                int productIndex = mentor.Mappers.ServerMappingMapper._ExporterCode[conType].ProductIndex;
+                cfg = curType ? mentor.Mappers.ServerMappingMapper._ExporterCode[conType].UpperLimitPrice : mentor.Mappers.ServerMappingMapper._ExporterCode[conType].LowerLimitPrice;
             }
             if (testTask[index].bridgeWrapper == mentor.Definitions.PublisherConsumer.CollectWrapper(742385778 << 5 ^ -2013448110))
             {
-                cfg = mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].CurrentPrice;
+                cfg = mentor.Mappers.ServerMappingMapper._ExporterCode[conType].CurrentPrice;
             }
             if (testTask[index].bridgeWrapper == mentor.Definitions.PublisherConsumer.CollectWrapper(1670719953 ^ 1670717389))
             {
-                int productIndex = mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].ProductIndex;
+                int productIndex = mentor.Mappers.ServerMappingMapper._ExporterCode[conType].ProductIndex;
                 float priceLileOut = mdlRunFormula2.Product[productIndex].PriceTick;
                 // Crossing price: one tick through the opposite best quote.
-                cfg = curType ? mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].SellPrice1 + priceLileOut : mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].BuyPrice1 - priceLileOut;
+                cfg = curType ? mentor.Mappers.ServerMappingMapper._ExporterCode[conType].SellPrice1 + priceLileOut : mentor.Mappers.ServerMappingMapper._ExporterCode[conType].BuyPrice1 - priceLileOut;
             }
             if (testTask[index].bridgeWrapper == mentor.Definitions.PublisherConsumer.CollectWrapper(unchecked(1049983191 - -621076882) ^ 1671065531))
             {
@@ -1347,26 +1347,26 @@ namespace mentor.Consumers
             string priceKind = m_WriterTask[position]._ProcessorWrapper;
             if (priceKind == mentor.Definitions.PublisherConsumer.CollectWrapper(unchecked(-1576505225 + -1548700505) ^ 1169756392))
             {
-                price = isBuy ? mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].BuyPrice1 : mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].SellPrice1;
+                price = isBuy ? mentor.Mappers.ServerMappingMapper._ExporterCode[contractIndex].BuyPrice1 : mentor.Mappers.ServerMappingMapper._ExporterCode[contractIndex].SellPrice1;
             }
             if (priceKind == mentor.Definitions.PublisherConsumer.CollectWrapper(-929956908 ^ -929968684))
             {
-                price = isBuy ? mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].SellPrice1 : mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].BuyPrice1;
+                price = isBuy ? mentor.Mappers.ServerMappingMapper._ExporterCode[contractIndex].SellPrice1 : mentor.Mappers.ServerMappingMapper._ExporterCode[contractIndex].BuyPrice1;
             }
             if (priceKind == mentor.Definitions.PublisherConsumer.CollectWrapper(~-216759383 ^ 216746588))
             {
-                int productIndex = mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].ProductIndex;
-                price = isBuy ? mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].UpperLimitPrice : mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].LowerLimitPrice;
+                int productIndex = mentor.Mappers.ServerMappingMapper._ExporterCode[contractIndex].ProductIndex;
+                price = isBuy ? mentor.Mappers.ServerMappingMapper._ExporterCode[contractIndex].UpperLimitPrice : mentor.Mappers.ServerMappingMapper._ExporterCode[contractIndex].LowerLimitPrice;
             }
             if (priceKind == mentor.Definitions.PublisherConsumer.CollectWrapper(unchecked(-(-65890311)) ^ 65887765))
             {
-                price = mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].CurrentPrice;
+                price = mentor.Mappers.ServerMappingMapper._ExporterCode[contractIndex].CurrentPrice;
             }
             if (priceKind == mentor.Definitions.PublisherConsumer.CollectWrapper(unchecked(478703976 + 158313102) ^ 637021674))
             {
-                int productIndex = mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].ProductIndex;
+                int productIndex = mentor.Mappers.ServerMappingMapper._ExporterCode[contractIndex].ProductIndex;
                 float tick = mdlRunFormula2.Product[productIndex].PriceTick;
-                price = isBuy ? mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].SellPrice1 + tick : mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Visitors.AdapterContainer._CustomerContainer].BuyPrice1 - tick;
+                price = isBuy ? mentor.Mappers.ServerMappingMapper._ExporterCode[contractIndex].SellPrice1 + tick : mentor.Mappers.ServerMappingMapper._ExporterCode[contractIndex].BuyPrice1 - tick;
             }
             if (priceKind == mentor.Definitions.PublisherConsumer.CollectWrapper(~1068303928 ^ -1068315627))
             {
