@@ -283,10 +283,10 @@ namespace mentor.Consumers
             {
                 if (randomDateRadio.Checked)
                 {
-                    // The pick count is capped at the product count. For example, 5 products with
-                    // a count of 8 gives d = 5.
+                    // The pick count is capped at the number of distinct product names not already
+                    // present. For example, 5 such names with a count of 8 gives d = 5.
                     int d = (int)randomCountUpDown.Value;
-                    d = Math.Min(d, _WriterExpression.comparatorWrapper.Length);
+                    d = Math.Min(d, _WriterExpression.comparatorWrapper.Select(p => p._InterpreterAttribute).Distinct().Count(s => !operation.contextTask.Any(t => t._InterpreterAttribute == s)));
                     int q = 0;
                     // Draws with replacement and skips names already present, dependents included.
                     // It stops once d new entries have been added.
