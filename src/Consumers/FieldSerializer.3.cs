@@ -620,7 +620,7 @@ namespace mentor.Consumers
             }
 
             threadObserver.Rows.Clear();
-            threadObserver.Rows.Add(m_GetterSerializer.itemPrototype.Count);
+            if (m_GetterSerializer.itemPrototype.Count > 0) threadObserver.Rows.Add(m_GetterSerializer.itemPrototype.Count);
             for (int i = 0; i < m_GetterSerializer.itemPrototype.Count; i++)
             {
                 threadObserver.Rows[i].Cells[PublisherConsumer.CollectWrapper(1804737188 ^ 865839016 ^ 1476996398)].Value = m_GetterSerializer.itemPrototype[i]._SetterError;
