@@ -131,7 +131,7 @@ namespace mentor.Consumers
 				DateTime tradeDate = mdlRunFormula2.getTradeDate(baseContextWorker3.schemaParser.Date);
 				// The finished day's peak is emitted before the current event is applied, and the
 				// peak restarts for the new day.
-				if (date != tradeDate || j == list.Count - 1)
+				if (date != tradeDate)
 				{
 					PublisherPropertyWrapper item = new PublisherPropertyWrapper();
 					item.indexerParser = date;
@@ -152,6 +152,7 @@ namespace mentor.Consumers
 				}
 				num3 = Math.Max(num3, num2);
 			}
+			list2.Add(new PublisherPropertyWrapper { indexerParser = date, _TokenizerParser = num3 });
 
 
 			return list2;
