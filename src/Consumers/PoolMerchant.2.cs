@@ -13,15 +13,21 @@ namespace mentor.Consumers
 		private static PoolMerchant m_ExpressionExpression;
 
 		/// <summary>
-		/// Constructing directly also claims the shared slot when it is empty. Only
-		/// InterruptExpression hooks FormClosed, so a form that got the slot here stays in it after
-		/// closing until ValidateExpression replaces it.
+		/// Constructing directly also claims the shared slot when it is empty. A form that got the
+		/// slot here empties it again on closing if it still holds it.
 		/// </summary>
 		internal PoolMerchant()
 		{
 			GetExpression();
 			if (m_ExpressionExpression is null)
+			{
 				m_ExpressionExpression = this;
+				FormClosed += (s, e) =>
+				{
+					if (ReferenceEquals(m_ExpressionExpression, this))
+						m_ExpressionExpression = null;
+				};
+			}
 		}
 
 		/// <summary>
