@@ -225,7 +225,11 @@ namespace mentor.Consumers {
             // to 6 decimals, then _IndexerStub.
             string title = mentor.Definitions.PublisherConsumer.CollectWrapper(unchecked(1755779084 - -1242133180) ^ -1297081254) + factoryStub + mentor.Definitions.PublisherConsumer.CollectWrapper(-267676675 ^ -267711135) + _DefinitionStub + mentor.Definitions.PublisherConsumer.CollectWrapper(-1094925427 ^ -1094951645) + m_EventStub + mentor.Definitions.PublisherConsumer.CollectWrapper(~471614233 ^ -471653852) + Math.Round(minValue, 6).ToString() + mentor.Definitions.PublisherConsumer.CollectWrapper(-800765876 >> 3 ^ -100124711) + Math.Round(maxValue, 6).ToString() + mentor.Definitions.PublisherConsumer.CollectWrapper(unchecked(-(-12509618)) ^ 12484434) + _IndexerStub;
             graphics.DrawString(title, new Font(mentor.Definitions.PublisherConsumer.CollectWrapper(-1568049671 >> 5 ^ -49001501), 10f), new SolidBrush(Color.Black), m_ObjectStub + 10, 3f);
+            Image previous = _BaseStub.Image;
             _BaseStub.Image = bitmap;
+            if (previous != null) {
+                previous.Dispose();
+            }
         }
 
         /// <summary>
