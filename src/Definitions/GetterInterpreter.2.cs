@@ -486,7 +486,7 @@ namespace mentor.Definitions
         startStatus = ReadCount(spec, currAlgo);
         currAlgo += 4;
         // CallbackDic records share the 54-byte fixed part, followed by a variable tail whose
-        // length is not taken from this stream.
+        // length comes from a count stored in this stream.
         paramBridge.m_BridgeIdentifier._DatabaseIdentifier = new CallbackDic[startStatus];
         for (int inc_j = 0; inc_j < startStatus; inc_j++)
         {
@@ -512,17 +512,14 @@ namespace mentor.Definitions
           currAlgo += 4;
           paramBridge.m_BridgeIdentifier._DatabaseIdentifier[inc_j].m_FieldDic = BitConverter.ToInt32(spec, currAlgo);
           currAlgo += 4;
-          // Four bytes are stepped over without being read, then four more for each value counted
-          // in the loop below. With a _ProcDic.Count of 3, this entry ends 16 bytes after
-          // m_FieldDic (4 + 3 * 4).
+          // A four-byte count is read, then one four-byte float for each value it counts in the
+          // loop below. With a count of 3, this entry ends 16 bytes after m_FieldDic (4 + 3 * 4).
+          iter_proc = ReadCount(spec, currAlgo);
           currAlgo += 4;
-          // The number of 4-byte values skipped here comes from ProcessParser.testsAlgo at the
-          // same item and entry index, not from the stream. The read stays aligned only while that
-          // in-memory data has at least as many items as the stream and each _ProcDic.Count equals
-          // the number of values stored for this entry. It must therefore be populated before this
-          // method runs.
-          for (int inc_k = 0; inc_k < ProcessParser.testsAlgo[inc_i].m_BridgeIdentifier._DatabaseIdentifier[inc_j]._ProcDic.Count; inc_k++)
+          paramBridge.m_BridgeIdentifier._DatabaseIdentifier[inc_j]._ProcDic = new List<float>();
+          for (int inc_k = 0; inc_k < iter_proc; inc_k++)
           {
+            paramBridge.m_BridgeIdentifier._DatabaseIdentifier[inc_j]._ProcDic.Add(BitConverter.ToSingle(spec, currAlgo));
             currAlgo += 4;
           }
         }

@@ -223,7 +223,11 @@ namespace mentor.Tests
             w.Write(0);
             // One m_PropertyIdentifier record; its stored name gives way to the file name.
             w.Write(1); Text("old"); w.Write(7); w.Write(1.5); w.Write(2.5); w.Write(9); w.Write(0); w.Write(ticks); w.Write(ticks); w.Write(4); w.Write(5);
-            for (int i = 0; i < 17; i++) w.Write(0);
+            for (int i = 0; i < 11; i++) w.Write(0);
+            // One _DatabaseIdentifier record: the fixed fields, then the count of its level values and the values.
+            w.Write(1); Text("old"); w.Write(0); w.Write(0.0); w.Write(0.0); w.Write(0); w.Write(0); w.Write(ticks); w.Write(ticks); w.Write(0); w.Write(0);
+            w.Write(2); w.Write(0.5f); w.Write(0.25f);
+            for (int i = 0; i < 5; i++) w.Write(0);
             FieldInfo shared = typeof(GetterInterpreter).GetField("m_MapperInterpreter", BindingFlags.NonPublic | BindingFlags.Static);
             object savedWindow = shared.GetValue(null);
             using (var window = new GetterInterpreter())
@@ -235,6 +239,7 @@ namespace mentor.Tests
                 Assert.Equal(("CL", 5f, "M", 3), (entry.m_InterpreterIdentifier, entry.issuerIdentifier, entry.contextIdentifier, entry._ManagerIdentifier));
                 var record = Assert.Single(entry.m_BridgeIdentifier.m_PropertyIdentifier);
                 Assert.Equal(("file", 7, 2.5, 5), (record._PredicateIdentifier, record.m_ItemIdentifier, record.m_StructIdentifier, record._ValIdentifier));
+                Assert.Equal(new[] { 0.5f, 0.25f }, Assert.Single(entry.m_BridgeIdentifier._DatabaseIdentifier)._ProcDic);
 
                 var into = new RefPropertyWrapper { m_PropertyIdentifier = new mentor.Mappers.FilterMappingMapper[1] };
                 Call(typeof(GetterInterpreter), null, "JoinContext", into, entry.m_BridgeIdentifier);
