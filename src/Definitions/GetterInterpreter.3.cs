@@ -593,7 +593,9 @@ namespace mentor.Definitions
 							continue;
 						}
 						tabx   = System.Text.Encoding.Unicode.GetBytes(a.m_BridgeIdentifier.mappingIdentifier[x].m_AdapterIdentifier);
+						System.Array.Copy(BitConverter.GetBytes(tabx.Length),0,canRaiseSub,size,2);
 						size += 2;
+						System.Array.Copy(tabx,0,canRaiseSub,size,tabx.Length);
 						size += tabx.Length;
 						// productIdentifier and m_ProducerIdentifier take four bytes each.
 						System.Array.Copy(BitConverter.GetBytes(a.m_BridgeIdentifier.mappingIdentifier[x].productIdentifier),0,canRaiseSub,size,4);
