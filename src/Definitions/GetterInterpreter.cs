@@ -490,7 +490,7 @@ private mentor.Resolver.ProxyInterpreter MoveContext(byte[] var1, string caller)
         }
 
         // 58 covers the ten fixed fields, which take 54 bytes as in the lists above, plus the
-        // 4-byte word skipped after them.
+        // 4-byte count of values after them.
         count = ReadRecordCount(var1, ref offset, 58);
         field.m_BridgeIdentifier._DatabaseIdentifier = new mentor.Configurations.CallbackDic[count];
         for (int i16 = 0; i16 < count; i16++)
@@ -526,8 +526,8 @@ private mentor.Resolver.ProxyInterpreter MoveContext(byte[] var1, string caller)
             field.m_BridgeIdentifier._DatabaseIdentifier[i16].m_FieldDic = BitConverter.ToInt32(var1, offset);
             offset += 4;
 
-            offset += 4;
-            for (int x1 = 0; x1 < mentor.Wrappers.ProcessParser.testsAlgo[x].m_BridgeIdentifier._DatabaseIdentifier[i16]._ProcDic.Count; x1++)
+            int procCount = ReadRecordCount(var1, ref offset, 4);
+            for (int x1 = 0; x1 < procCount; x1++)
                 offset += 4;
         }
 
