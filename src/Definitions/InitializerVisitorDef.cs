@@ -100,8 +100,11 @@ namespace mentor.Definitions
             ManagerDatabase.GetClient().Cursor = Cursors.Default;
             this.Cursor = Cursors.Default;
             this.m_RegInterpreter.Text = m_DispatcherInterpreter;
-            this.m_RegistryInterpreter.Text = AdapterContainer.GetCode(_MethodInterpreter);
-            this.attrInterpreter.Value = _MethodInterpreter;
+            if (_MethodInterpreter >= this.attrInterpreter.MinDate)
+            {
+                this.m_RegistryInterpreter.Text = AdapterContainer.GetCode(_MethodInterpreter);
+                this.attrInterpreter.Value = _MethodInterpreter;
+            }
             _ProcessInterpreter.Checked = readerInterpreter;
             _MockInterpreter.Checked = instanceInterpreter;
             // When the assignment above changed the picker's value, ValueChanged has already run
