@@ -178,8 +178,8 @@ internal class RecordMapper : Form {
 			_ProducerMapper.Checked = true;
 			customerMapper.Value = (decimal) _DefinitionMapper.structPrototype;
 		} else {
-			_ProductMapper.Checked = true;
 			_InterceptorMapper.Value = (decimal) (_DefinitionMapper.structPrototype / 1440f);
+			_ProductMapper.Checked = true;
 		}
 		// A repeat value of 0 means run once. Any other value is the gap in minutes, which the box
 		// limits to 1..1440.
@@ -293,6 +293,7 @@ internal class RecordMapper : Form {
 		int itemIndex = serverMapper.SelectedCells[0].RowIndex;
 		serverMapper.Rows.RemoveAt(itemIndex);
 		_DefinitionMapper.itemPrototype.RemoveAt(itemIndex);
+		AssetStub(_DefinitionMapper.itemPrototype);
 	}
 
 
