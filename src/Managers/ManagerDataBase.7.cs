@@ -242,6 +242,7 @@ namespace mentor.Managers
                     // m_MethodManager time. With ticks at 10:00, 10:01 and 10:02, a next index of
                     // 2 and the account at 10:00, the scan stops at j = 0 and replay starts at
                     // index 1. If no tick qualifies, only the new tick is fed.
+                    newEffectiveId = nextEffectiveId;
                     for (int j = nextEffectiveId - 1; j >= 0; j--)
                     {
                         if (ServerMappingMapper._ExporterCode[param].predicateTemplate[j].ActionDateTime <= AdapterContainer._AccountContainer[i].m_MethodManager)
