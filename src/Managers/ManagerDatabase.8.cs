@@ -197,9 +197,17 @@ namespace mentor.Managers
                         InstantiateRepository();
                         return;
                     }
-                    mentor.Visitors.AdapterContainer.m_AttrContainer = mentor.Mappers.ServerMappingMapper._ExporterCode
-                        [mentor.Managers.ManagerDatabase._ProcessorRepository].predicateTemplate[mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Managers.ManagerDatabase._ProcessorRepository].TickPlayIndex
-                        + 1].ActionDateTime;
+                    if (mentor.Managers.ManagerDatabase._ProcessorRepository == -1)
+                    {
+                        mentor.Visitors.AdapterContainer.m_AttrContainer =
+                            mentor.Mappers.ServerMappingMapper.helperCode[mentor.Mappers.ServerMappingMapper.helperCode.Length - 1].m_ModelAttribute;
+                    }
+                    else
+                    {
+                        mentor.Visitors.AdapterContainer.m_AttrContainer = mentor.Mappers.ServerMappingMapper._ExporterCode
+                            [mentor.Managers.ManagerDatabase._ProcessorRepository].predicateTemplate[mentor.Mappers.ServerMappingMapper._ExporterCode[mentor.Managers.ManagerDatabase._ProcessorRepository].TickPlayIndex
+                            + 1].ActionDateTime;
+                    }
                     if (IsPeriodCrossed(mdlRunFormula2.CurrentDateTime, mentor.Visitors.AdapterContainer.m_AttrContainer))
                     {
                         InstantiateRepository();
