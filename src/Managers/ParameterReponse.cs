@@ -692,7 +692,7 @@ namespace mentor.Managers
             // comes at the end.
             PrintReponse(asset._ObjectListener.Handle, regReponse, 0, IntPtr.Zero);
             int ivkReponse = asset._ObjectListener.GetLineFromCharIndex(asset._ObjectListener.SelectionStart);
-            string stateReponse = asset._ObjectListener.Lines[ivkReponse];
+            string stateReponse = asset._ObjectListener.Lines.Length != 0 ? asset._ObjectListener.Lines[ivkReponse] : "";
 
             int offsetReponse = 0;
             string[] countReponse = new string[0];

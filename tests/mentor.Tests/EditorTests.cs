@@ -130,6 +130,26 @@ namespace mentor.Tests
         }
 
         [Fact]
+        public void OpeningAStoredEntryWithAnEmptyScriptShowsItsTab()
+        {
+            UtilsPropertyWrapper[] saved = CollectionListenerConfig.mapperError;
+            CollectionListenerConfig.mapperError = new[] { new UtilsPropertyWrapper { _DefinitionValue = "A", tokenizerValue = "x", _BaseValue = "" } };
+            ParameterReponse form = OpenEditor();
+            try
+            {
+                form.InsertReponse("A");
+                RecordListener record = (RecordListener)form._SchemaReponse.SelectedTab.Controls[0];
+                Assert.Equal("A", record._IndexerListener.Text);
+                Assert.Equal(new object[] { "x" }, record.m_PolicyListener.Items.Cast<object>().ToArray());
+            }
+            finally
+            {
+                CloseEditor(form);
+                CollectionListenerConfig.mapperError = saved;
+            }
+        }
+
+        [Fact]
         public void EscapeClosesEditorWithNothingUnsavedAndNextOpenBuildsNewWindow()
         {
             ParameterReponse form = OpenEditor();
