@@ -454,12 +454,12 @@ namespace mentor.Mappers
             List<ErrorPrototype> list0 = new List<ErrorPrototype>();
             for (int j = 0; j < _FilterStub.Count; j++)
             {
-                // Rows whose name starts with the fixed prefix are left out of the comparison
-                // entirely. Nothing else in this method filters rows.
-                if (_FilterStub[j].m_MockError.StartsWith(PublisherConsumer.CollectWrapper(833909565 ^ 833945003))) continue;
+                // Rows whose name starts with the fixed prefix, and rows without trades, are left
+                // out of the comparison entirely. Nothing else in this method filters rows.
+                if (_FilterStub[j].m_MockError.StartsWith(PublisherConsumer.CollectWrapper(833909565 ^ 833945003)) || _FilterStub[j].messageError.Count == 0) continue;
                 List<ThreadPropertyWrapper> list1 = new List<ThreadPropertyWrapper>();
-                // Reads element 0 before the loop. Every row that is not skipped must have at
-                // least one trade, or this throws ArgumentOutOfRangeException.
+                // Reads element 0 before the loop. Rows without trades were skipped above, so
+                // the element exists.
                 DateTime index = _FilterStub[j].messageError[0].ExitDateTime.Date;
                 double list2 = 0.0;
                 double lNumbers = 0.0;

@@ -116,6 +116,22 @@ namespace mentor.Tests
             finally { form.Dispose(); }
         }
 
+        // Portfolio backtest result, comparison of the combinations: one without trades is left
+        // out, and the window still opens.
+        [Fact]
+        public void ComparisonOpensWhenACombinationMadeNoTrades()
+        {
+            var form = new mentor.Mappers.BaseMappingMapper();
+            try
+            {
+                form._FilterStub = new List<InvocationListenerConfig> { new InvocationListenerConfig { m_MockError = "a", messageError = new List<struOptimizeFinish>() } };
+                try { typeof(mentor.Mappers.BaseMappingMapper).GetMethod("CheckObserver", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }); }
+                catch (TargetInvocationException e) { throw e.InnerException; }
+                Assert.Empty(form.OwnedForms.OfType<mentor.Visitors.MappingBridgeVisitor>().Single()._StructStub);
+            }
+            finally { form.Dispose(); }
+        }
+
         // Per-product fees: picking a product shows its values (ratios per ten thousand, margin in
         // percent); a flag box edits only the product shown. The list is set as Load would set it.
         [Fact]
