@@ -399,7 +399,7 @@ internal class ExceptionMappingMapper : Form
 		InitializeComponent();
 		// The first form built becomes the default, even without GetDefaultInstance.
 		if (defaultInstance == null)
-		{ defaultInstance = this; }
+		{ defaultInstance = this; FormClosed += OnDefaultInstanceClosed; }
 	}
 
 	[SpecialName]
