@@ -313,7 +313,7 @@ namespace mentor.Mappers
             string nc1 = m_BaseInterpreter.Text.Trim() + @"\";
 
 
-            DateTime nc6 = m_ObjectInterpreter.Value;
+            DateTime nc6 = m_ObjectInterpreter.Value.Date;
             DateTime nc7 = _SchemaInterpreter.Value;
 
             for (int r1 = 0; r1 < t.Count; r1++)
