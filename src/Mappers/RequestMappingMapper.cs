@@ -32,6 +32,10 @@ namespace mentor.Mappers
                     int num2 = 0;
                     do
                     {
+                        if (index + num2 >= def.Length - 1)
+                        {
+                            break;
+                        }
                         num2++;
                         if (def[index + num2].collectionAttribute == PublisherConsumer.CollectWrapper(-1747715642 ^ -1747714908))
                         {
@@ -268,7 +272,10 @@ namespace mentor.Mappers
                 }
                 executionIdentifiers[index]._CollectionValue = init[index]._CollectionValue;
                 executionIdentifiers[index].dispatcherValue = init[index].dispatcherValue;
-                executionIdentifiers[index].m_ReaderValue = (string[])init[index].m_ReaderValue.Clone();
+                if (init[index].m_ReaderValue != null)
+                {
+                    executionIdentifiers[index].m_ReaderValue = (string[])init[index].m_ReaderValue.Clone();
+                }
                 executionIdentifiers[index]._ModelValue = init[index]._ModelValue;
                 executionIdentifiers[index].m_ServiceValue = init[index].m_ServiceValue;
             }
