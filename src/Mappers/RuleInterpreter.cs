@@ -403,9 +403,9 @@ namespace mentor.Mappers
             // Ten matched pairs are the minimum for a result; this also keeps i above zero for the
             // divisions below.
             if (i < 10) return null;
-            float f1 = (float)(l1 / i);
-            float f2 = (float)(l2 / i);
-            float f3 = (float)(m / i);
+            double f1 = l1 / i;
+            double f2 = l2 / i;
+            double f3 = m / i;
             double j3 = 0, j4 = 0, j5 = 0;
             j1 = 0;
             j2 = 0;
@@ -452,9 +452,9 @@ namespace mentor.Mappers
             // A zero sum of squared deviations means a flat series, which would make the
             // denominator zero.
             if ((j3 == 0) || (j4 == 0)) return null;
-            // Covariance from raw moments (mean of products minus product of means) over the root
-            // of both variances; a series matched against its own doubled values gives 1.00.
-            float j6 = (float)Math.Round((f3 - f1 * f2) / Math.Sqrt(j3 / i * (j4 / i)), 2);
+            // Covariance from the summed products of deviations over the root of both variances;
+            // a series matched against its own doubled values gives 1.00.
+            float j6 = (float)Math.Round((j5 / i) / Math.Sqrt(j3 / i * (j4 / i)), 2);
             return j6;
         }
 

@@ -169,6 +169,19 @@ namespace mentor.Tests
             Assert.Equal(new[] { double.MinValue, double.MaxValue }, range(Drawn(ell: new[] { ellipse }, arr: arrows), 14, 20));
         }
 
+        // Product correlation (RuleInterpreter.CustomizeIssuer, a run's result cell): closes at a price
+        // level of 10000 against their own doubles give 1. The dialog cannot be built (its button image
+        // has no resources), and the method uses nothing of the instance.
+        [Fact]
+        public void Correlation_OfClosesWithTheirDoublesIsOne()
+        {
+            var run = FormatterServices.GetUninitializedObject(typeof(mentor.Mappers.RuleInterpreter));
+            DateTime t = new DateTime(2020, 1, 2, 9, 0, 0);
+            var a = Enumerable.Range(0, 12).Select(k => new struBarData { EndDateTime = t.AddMinutes(k), ClosePrice = 10000 + k }).ToList();
+            var b = a.Select(x => new struBarData { EndDateTime = x.EndDateTime, ClosePrice = 2 * x.ClosePrice }).ToList();
+            Assert.Equal(1f, (float?)Call(run, "CustomizeIssuer", a, b));
+        }
+
         // Quote board: InitManager selects the row of a chart's contract; an index outside the rows is
         // ignored. The rows are set as RunManager sets them (RunManager itself reads ServerMappingMapper).
         [Fact]
