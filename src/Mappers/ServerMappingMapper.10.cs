@@ -84,7 +84,8 @@ namespace mentor.Mappers
 					bar.TradeVol += taken;
 					bar.OpenInt = bars[index].OpenInt;
 					bar.Amount += bars[index].AveragePrice * taken;
-					bar.AveragePrice = (float)(bar.Amount / bar.TradeVol);
+					if (bar.TradeVol > 0)
+						bar.AveragePrice = (float)(bar.Amount / bar.TradeVol);
 					bar.BuyPrice1 = bars[index].BuyPrice1;
 					bar.BuyVol1 = bars[index].BuyVol1;
 					bar.SellPrice1 = bars[index].SellPrice1;
