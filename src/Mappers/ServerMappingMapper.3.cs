@@ -626,6 +626,7 @@ namespace mentor.Mappers
 								TickDataTemp.LowPrice = arrAssetTemp[i].m_AdapterWrapper[j].LowPrice;
 								TickDataTemp.ClosePrice = arrAssetTemp[i].m_AdapterWrapper[j].ClosePrice;
 								TickDataTemp.AveragePrice = arrAssetTemp[i].m_AdapterWrapper[j].AveragePrice;
+								TickDataTemp.Amount = arrAssetTemp[i].m_AdapterWrapper[j].Amount;
 
 								if (!(TickDataTemp.LowPrice <= 0 && TickDataTemp.TradeVol > 0))
 								{
