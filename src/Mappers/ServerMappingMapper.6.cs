@@ -33,9 +33,9 @@ namespace mentor.Mappers
 			else
 			{
 				List<struMainInstrument2> contracts = new List<struMainInstrument2>();
-				// monthStart is the first day of second's month and keeps second's time of day.
+				// monthStart is midnight on the first day of second's month.
 				// For the 15th at 00:00 it is the 1st at 00:00.
-				DateTime monthStart = second.AddDays((double)(1 - second.Day));
+				DateTime monthStart = second.Date.AddDays((double)(1 - second.Day));
 				for (int i = 0; i < mdlRunFormula2.MainInstrument.Count; i++)
 				{
 					bool isProduct = mdlRunFormula2.MainInstrument[i].ProductID == v;
