@@ -635,6 +635,8 @@ namespace mentor.Mappers
 
                             tmpTicks.AveragePrice = returnWrapper[cc]._FactoryWrapper[ii].AveragePrice;
 
+                            tmpTicks.Amount = returnWrapper[cc]._FactoryWrapper[ii].Amount;
+
                             if (tmpTicks.LowPrice <= 0)
                                 if (tmpTicks.TradeVol > 0)
                                     continue;
