@@ -760,6 +760,12 @@ namespace mentor.Mappers
         }
 
         /// <summary>
+        /// Guards m_InstanceCode with _MethodCode and _AdvisorCode. It is never reassigned, unlike
+        /// m_InstanceCode, so every holder locks the same object.
+        /// </summary>
+        internal static readonly object instanceCodeLock = new object();
+
+        /// <summary>
         /// Loads data up to instance and rebuilds the contracts. If no contract has any ticks, it
         /// moves to the date DeleteDic gives and tries again.
         /// </summary>
@@ -768,7 +774,7 @@ namespace mentor.Mappers
             DateTime instance = (DateTime)result.Argument;
             // The result is set first so the completion handler always receives a date.
             result.Result = instance;
-            lock (ServerMappingMapper.m_InstanceCode)
+            lock (ServerMappingMapper.instanceCodeLock)
             {
                 while (true)
                 {
