@@ -397,7 +397,9 @@ namespace mentor.Mappers {
                             // AveragePrice stays volume-weighted, because Amount sums AveragePrice
                             // × TradeVol of each merged bar. Example: 10 at 100 and 30 at 104 give
                             // 4120 / 40 = 103.
-                            item2.AveragePrice = (float)(item2.Amount / (double)item2.TradeVol);
+                            if (item2.TradeVol != 0f) {
+                                item2.AveragePrice = (float)(item2.Amount / (double)item2.TradeVol);
+                            }
                             item2.OpenInt = value[i].OpenInt;
                             item2.BuyPrice1 = value[i].BuyPrice1;
                             item2.BuyVol1 = value[i].BuyVol1;
@@ -476,7 +478,9 @@ namespace mentor.Mappers {
                     item2.ClosePrice = key[i].ClosePrice;
                     item2.TradeVol += key[i].TradeVol;
                     item2.Amount += (double)(key[i].AveragePrice * (float)key[i].TradeVol);
-                    item2.AveragePrice = (float)(item2.Amount / (double)item2.TradeVol);
+                    if (item2.TradeVol != 0f) {
+                        item2.AveragePrice = (float)(item2.Amount / (double)item2.TradeVol);
+                    }
                     item2.OpenInt = key[i].OpenInt;
                     item2.BuyPrice1 = key[i].BuyPrice1;
                     item2.BuyVol1 = key[i].BuyVol1;
@@ -537,7 +541,9 @@ namespace mentor.Mappers {
                     item2.ClosePrice = config[i].ClosePrice;
                     item2.TradeVol += config[i].TradeVol;
                     item2.Amount += (double)(config[i].AveragePrice * (float)config[i].TradeVol);
-                    item2.AveragePrice = (float)(item2.Amount / (double)item2.TradeVol);
+                    if (item2.TradeVol != 0f) {
+                        item2.AveragePrice = (float)(item2.Amount / (double)item2.TradeVol);
+                    }
                     item2.OpenInt = config[i].OpenInt;
                     item2.BuyPrice1 = config[i].BuyPrice1;
                     item2.BuyVol1 = config[i].BuyVol1;
@@ -598,7 +604,9 @@ namespace mentor.Mappers {
                     item2.ClosePrice = res[i].ClosePrice;
                     item2.TradeVol += res[i].TradeVol;
                     item2.Amount += (double)(res[i].AveragePrice * (float)res[i].TradeVol);
-                    item2.AveragePrice = (float)(item2.Amount / (double)item2.TradeVol);
+                    if (item2.TradeVol != 0f) {
+                        item2.AveragePrice = (float)(item2.Amount / (double)item2.TradeVol);
+                    }
                     item2.OpenInt = res[i].OpenInt;
                     item2.BuyPrice1 = res[i].BuyPrice1;
                     item2.BuyVol1 = res[i].BuyVol1;
