@@ -854,7 +854,7 @@ namespace mentor.Pools
 			}
 			if (key == ExceptionAlgo.filterAlgo && ServerMappingMapper.m_CallbackCode >= 0.01)
 			{
-				float num2 = ServerMappingMapper._PageCode / 2f;
+				float num2 = ServerMappingMapper.m_CallbackCode / 2f;
 				ManagerDatabase.GetClient().CustomizeClient(num2);
 			}
 			// The remaining keys set fixed values, taken from the float fields, through
