@@ -57,7 +57,10 @@ namespace mentor.Resolver
             this.InitializeComponent();
 
             if (defaultInstance == null)
+            {
                 defaultInstance = this;
+                this.FormClosed += new FormClosedEventHandler(OnDefaultInstanceClosed);
+            }
         }
 
         /// <summary>
