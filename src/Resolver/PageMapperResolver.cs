@@ -323,10 +323,14 @@ namespace mentor.Resolver
 						}
 					}
 					string str = "";
-					// One source shows its name and two show both names joined. Any other count
-					// shows the first name and the total; for example, five sources give the first
-					// name followed by 5.
-					if (strs.Count == 1)
+					// One source shows its name and two show both names joined. No source leaves the
+					// text empty. Any other count shows the first name and the total; for example,
+					// five sources give the first name followed by 5.
+					if (strs.Count == 0)
+					{
+						str = "";
+					}
+					else if (strs.Count == 1)
 					{
 						str = strs[0];
 					}
@@ -461,7 +465,11 @@ namespace mentor.Resolver
 					string str2 ="";
 					// Same one / two / other-count rule as the first tab, written as a conditional
 					// expression.
-					if (strs1.Count != 1)
+					if (strs1.Count == 0)
+					{
+						str2 = "";
+					}
+					else if (strs1.Count != 1)
 					{
 						str2 = ((strs1.Count != 2 ? string.Concat(strs1[0], PublisherConsumer.CollectWrapper(-1360532851 ^ -1360540273), strs1.Count.ToString(), PublisherConsumer.CollectWrapper(1538621723 ^ 1538631185)) : string.Concat(strs1[0], PublisherConsumer.CollectWrapper(unchecked(-(1867027060)) ^ -1867028272), strs1[1])));
 					}
@@ -620,7 +628,11 @@ namespace mentor.Resolver
 			}
 			// One name, two names joined, or the first name plus the count, as in the full fill.
 			string str = "";
-			if (strs.Count == 1)
+			if (strs.Count == 0)
+			{
+				str = "";
+			}
+			else if (strs.Count == 1)
 			{
 				str = strs[0];
 			}
@@ -1060,7 +1072,11 @@ namespace mentor.Resolver
 							}
 						}
 						string str1 ="";
-						if (strs.Count == 1)
+						if (strs.Count == 0)
+						{
+							str1 = "";
+						}
+						else if (strs.Count == 1)
 						{
 							str1 = strs[0];
 						}
@@ -1360,7 +1376,11 @@ namespace mentor.Resolver
 							}
 						}
 						string str = "";
-						if (strs.Count == 1)
+						if (strs.Count == 0)
+						{
+							str = "";
+						}
+						else if (strs.Count == 1)
 						{
 							str = strs[0];
 						}
