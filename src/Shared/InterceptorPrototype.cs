@@ -3678,7 +3678,6 @@ namespace mentor.Shared
                         w1.HighPrice += Value;
                         w1.LowPrice += Value;
                         w1.ClosePrice += Value;
-                        w1.AveragePrice += Value;
                         w1.DayOpenPrice += Value;
                         w1.DayHighPrice += Value;
                         w1.DayLowPrice += Value;
