@@ -209,7 +209,7 @@ namespace mentor.Shared
             {
                 m_InfoReponse.Image = null;              // キャッシュ無し ?
             }
-            else
+            else if (m_InfoReponse.Width > 0 & m_InfoReponse.Height > 0)
             {
                 DateTime stateConsumer = iteratorReponse[0].expressionConsumer;
                 DateTime processorConsumer = iteratorReponse[iteratorReponse.Count - 1].expressionConsumer;
