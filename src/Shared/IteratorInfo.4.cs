@@ -238,7 +238,11 @@ namespace mentor.Shared
 			var idx = 0;
 			while ((idx <= num))
 			{
-				sizeF = Graphics.FromHwnd(_CustomerInfo.Handle).MeasureString(roleReponse[idx].stubConsumer, new Font(mentor.Definitions.PublisherConsumer.CollectWrapper(~1552958181 ^ -1552958122), 10f));
+				using (var graphics = Graphics.FromHwnd(_CustomerInfo.Handle))
+				using (var font = new Font(mentor.Definitions.PublisherConsumer.CollectWrapper(~1552958181 ^ -1552958122), 10f))
+				{
+					sizeF = graphics.MeasureString(roleReponse[idx].stubConsumer, font);
+				}
 				if (((e.Y >= (_RecordReponse + (idx * 20))) && (e.Y <= (_RecordReponse + (idx * 20) + sizeF.Height)) && (e.X >= (_TokenReponse - _PrinterReponse + 5)) && (e.X <= (_TokenReponse - _PrinterReponse + 5 + sizeF.Width + 15f))))
 				{
 					_CustomerInfo.Cursor = Cursors.Hand;
