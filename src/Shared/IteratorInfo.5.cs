@@ -161,7 +161,10 @@ namespace mentor.Shared
 
             for (index = 0; index < count; index++)
             {
-                var size = Graphics.FromHwnd(m_InfoReponse.Handle).MeasureString(m_RefReponse[index].stubConsumer, new Font(mentor.Definitions.PublisherConsumer.CollectWrapper(~578237711 ^ -578237764), 10f));
+                SizeF size;
+                using (var g = Graphics.FromHwnd(m_InfoReponse.Handle))
+                using (var font = new Font(mentor.Definitions.PublisherConsumer.CollectWrapper(~578237711 ^ -578237764), 10f))
+                    size = g.MeasureString(m_RefReponse[index].stubConsumer, font);
 
                 // Legend rows are spaced 20 px apart starting at _RecordReponse. A row counts as
                 // hit within its measured text height, so index 2 spans _RecordReponse+40 to
