@@ -426,11 +426,18 @@ namespace mentor.Shared
                 {
                     last = byDate.Length - 1;
                 }
-                // The search starts from the day's midnight and looks only strictly after it, so
-                // an exit stamped exactly at midnight is never appended here. Reaching SYEndDate
-                // ends the run.
+                // The first collection uses the day's midnight as the current time, so an exit
+                // stamped exactly at midnight is appended first. Reaching SYEndDate ends the run.
                 while (true)
                 {
+                    for (int j = first; j <= last; j++)
+                    {
+                        if (byDate[j].FshExitDateTime == current)
+                        {
+                            m_CandidateReponse[count] = byDate[j];
+                            count++;
+                        }
+                    }
                     previous = current;
                     current = mdlRunFormula2.SYEndDate;
                     for (int j = first; j <= last; j++)
@@ -445,14 +452,6 @@ namespace mentor.Shared
                         first = last + 1;
                         break;
                     }
-                    for (int j = first; j <= last; j++)
-                    {
-                        if (byDate[j].FshExitDateTime == current)
-                        {
-                            m_CandidateReponse[count] = byDate[j];
-                            count++;
-                        }
-                    }
                 }
             }
             if (count != _ProcessInfo.Rows.Count)
@@ -462,9 +461,7 @@ namespace mentor.Shared
         }
 
         /// <summary>
-        /// This matches CallInfo except in the second pass. Here trades at the current time are
-        /// appended before moving to the next time, so exits at exactly midnight of their day are
-        /// included.
+        /// This matches CallInfo apart from the hidden strings it passes.
         /// </summary>
         private void ReflectInfo()
         {
