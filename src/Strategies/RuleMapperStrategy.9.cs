@@ -928,6 +928,7 @@ namespace mentor.Strategies
 														}
 												}
 										}
+										statusGraphics.Dispose();
 										int tmpErrNo = errorListener;
 										errorListener = -1;
 										if (ivk.Button == MouseButtons.None && printerListener == false)
@@ -1071,6 +1072,7 @@ namespace mentor.Strategies
 																errorListener = 0;
 														}
 												}
+												captionGraphics.Dispose();
 										}
 										bool pw = false;
 										if (errorListener >= 0 || printerListener == true)
