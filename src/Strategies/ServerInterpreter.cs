@@ -9,8 +9,8 @@ namespace mentor.Strategies
     class ServerInterpreter : Form
     {
         /// <summary>
-        /// Shared instance handed out by AssetIssuer. It is cleared on close only when AssetIssuer
-        /// created it.
+        /// Shared instance handed out by AssetIssuer. It is cleared on close unless it was set
+        /// through AwakeIssuer.
         /// </summary>
         static ServerInterpreter mKhienMc;
         /// <summary>
@@ -21,9 +21,13 @@ namespace mentor.Strategies
         internal ServerInterpreter()
         {
             StartIssuer();
-            // A form built directly claims the shared slot only when it is empty. It gets no
-            // FormClosed hook, so the slot is not cleared when it closes.
-            if (mKhienMc == null) mKhienMc = this;
+            // A form built directly claims the shared slot only when it is empty. It then gets a
+            // FormClosed hook, so the slot is cleared when it closes.
+            if (mKhienMc == null)
+            {
+                mKhienMc = this;
+                FormClosed += new FormClosedEventHandler(CalculateIssuer);
+            }
         }
         #region Singleton
         /// <summary>
@@ -82,12 +86,12 @@ namespace mentor.Strategies
             int mDoanhTCL = mTDuyC.Nodes.Count;
             
             int i;
-            int mDocAng = 0;
+            int mDocAng = -1;
             int mDuKhTCL = 0;
 
             // Numbers the children across all roots in order. Roots with 2 and 3 children give
             // indices 0 to 4, and the first child of the second root is 2. If no child is
-            // selected, the start stays 0.
+            // selected, the start stays -1.
             for (i = 0; i < mDoanhTCL; i++)
             {
                 for (int j = 0; j < mTDuyC.Nodes[i].Nodes.Count; j++)

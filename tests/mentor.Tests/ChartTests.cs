@@ -46,6 +46,8 @@ namespace mentor.Tests
                 f.m_AdapterInterpreter.PerformClick();
                 return f;
             };
+            run("alpha");                                    // nothing selected: the first match from the top
+            Assert.Same(tree.Nodes[0].Nodes[0], tree.SelectedNode);
             tree.SelectedNode = tree.Nodes[0].Nodes[0];
             var d = run("ALPHA");
             Assert.True(d.IsDisposed);
