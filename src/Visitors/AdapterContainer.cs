@@ -530,8 +530,8 @@ namespace mentor.Visitors {
 				// Adding 1 keeps the leading zeros of the fraction. For 3.0625 with 2 digits this
 				// gives 106, and dropping the first character leaves "06". Digits are cut, not
 				// rounded.
-				var fraction= (int)((value - whole + 1d) * Math.Pow(10d, (double)digits));
-				return whole.ToString()+ mentor.Definitions.PublisherConsumer.CollectWrapper(~1068303928^-1068313715)+ fraction.ToString().Substring(1);
+				var fraction= (int)((Math.Abs(value - whole) + 1d) * Math.Pow(10d, (double)digits));
+				return (value < 0d && whole == 0 ? "-" : "")+ whole.ToString()+ mentor.Definitions.PublisherConsumer.CollectWrapper(~1068303928^-1068313715)+ fraction.ToString().Substring(1);
 			}
 			if (Math.Abs(value) < 1e+08)
 			{
