@@ -484,14 +484,14 @@ namespace mentor.Visitors
                 int exitDays = (int)mdlRunFormula2.DateDiff(enumDateInterval.Day, mdlRunFormula2.SYBeginDate, mdlRunFormula2.Finish[i].FshExitDateTime);
                 int entrySeconds = (int)mdlRunFormula2.Finish[i].FshEntryDateTime.TimeOfDay.TotalSeconds;
                 int exitSeconds = (int)mdlRunFormula2.Finish[i].FshExitDateTime.TimeOfDay.TotalSeconds;
-                // Amounts are scaled to hundredths and truncated toward zero, so 3850.25 is stored
-                // as 385025.
-                int entryPrice = (int)(mdlRunFormula2.Finish[i].FshEntryPrice * 100f);
-                int exitPrice = (int)(mdlRunFormula2.Finish[i].FshExitPrice * 100f);
-                long profitAmount = (long)(mdlRunFormula2.Finish[i].FshProfitAmount * 100.0);
-                long entryFeeAmount = (long)(mdlRunFormula2.Finish[i].EntryFeeAmount * 100f);
-                long exitFeeAmount = (long)(mdlRunFormula2.Finish[i].ExitFeeAmount * 100f);
-                long feeAmount = (long)(mdlRunFormula2.Finish[i].FeeAmount * 100f);
+                // Amounts are scaled to hundredths and rounded to the nearest integer, so 3850.25
+                // is stored as 385025.
+                int entryPrice = (int)Math.Round(mdlRunFormula2.Finish[i].FshEntryPrice * 100f);
+                int exitPrice = (int)Math.Round(mdlRunFormula2.Finish[i].FshExitPrice * 100f);
+                long profitAmount = (long)Math.Round(mdlRunFormula2.Finish[i].FshProfitAmount * 100.0);
+                long entryFeeAmount = (long)Math.Round(mdlRunFormula2.Finish[i].EntryFeeAmount * 100f);
+                long exitFeeAmount = (long)Math.Round(mdlRunFormula2.Finish[i].ExitFeeAmount * 100f);
+                long feeAmount = (long)Math.Round(mdlRunFormula2.Finish[i].FeeAmount * 100f);
                 // The fixed part is 78 bytes. That is 12 bytes of times, 1 direction byte, 20
                 // bytes for five integers, 32 bytes for four amounts, 12 bytes for six length
                 // fields and 1 flag byte. A 2-character contract adds 4 bytes.
