@@ -277,12 +277,24 @@ namespace mentor.Visitors
                                 // with the first at slot 2 and the second at slot 6, slots 3 to 5
                                 // move to 4 to 6 and the second lands in slot 3. This applies when
                                 // the second entry lies after the first in the array.
-                                for (int myTime2 = myTimer - 1; myTime2 >= myTime + 1; myTime2--)
+                                if (myTimer > myTime)
                                 {
-                                    AdapterContainer.m_ObserverCode[myTime2 + 1] = AdapterContainer.m_ObserverCode[myTime2];
-                                }
+                                    for (int myTime2 = myTimer - 1; myTime2 >= myTime + 1; myTime2--)
+                                    {
+                                        AdapterContainer.m_ObserverCode[myTime2 + 1] = AdapterContainer.m_ObserverCode[myTime2];
+                                    }
 
-                                AdapterContainer.m_ObserverCode[myTime + 1] = temp;
+                                    AdapterContainer.m_ObserverCode[myTime + 1] = temp;
+                                }
+                                else
+                                {
+                                    for (int myTime2 = myTimer; myTime2 < myTime; myTime2++)
+                                    {
+                                        AdapterContainer.m_ObserverCode[myTime2] = AdapterContainer.m_ObserverCode[myTime2 + 1];
+                                    }
+
+                                    AdapterContainer.m_ObserverCode[myTime] = temp;
+                                }
                                 break;
                             }
                         }
