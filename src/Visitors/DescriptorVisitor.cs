@@ -188,7 +188,7 @@ namespace mentor.Visitors
                 {
                     str = list[0] + PublisherConsumer.CollectWrapper(355292865 ^ 355292061) + list[1];
                 }
-                else
+                else if (list.Count > 2)
                 {
                     str = list[0] + PublisherConsumer.CollectWrapper(unchecked(-1589588732 - -78628267) ^ -1510951507) +
                       list.Count + PublisherConsumer.CollectWrapper(19681376 ^ 19691370);
