@@ -280,14 +280,16 @@ namespace mentor.Visitors {
 
                     // Checking m_PageVisitor also enables the exit panel, through
                     // ReflectInterpreter.
-                    if ( AdapterTask.testTask[_PaletteValue]._VisitorWrapper
+                    if ( AdapterTask.testTask[_PaletteValue].m_ListenerWrapper
+                        && AdapterTask.testTask[_PaletteValue]._VisitorWrapper
                         == PublisherConsumer.CollectWrapper( 0x35dc ) ) {
                         m_PageVisitor.Checked = true;
                         interpreterInterpreter.Checked = true;
                         _ListenerInterpreter.Text = AdapterTask.testTask[_PaletteValue].m_InterpreterWrapper._InfoWrapper;
                         _ResolverInterpreter.Value = (decimal)AdapterTask.testTask[_PaletteValue].m_InterpreterWrapper.reponseWrapper;
                     }
-                    if ( AdapterTask.testTask[_PaletteValue]._VisitorWrapper
+                    if ( AdapterTask.testTask[_PaletteValue].m_ListenerWrapper
+                        && AdapterTask.testTask[_PaletteValue]._VisitorWrapper
                         == PublisherConsumer.CollectWrapper( 0x35ea ) ) {
                         m_PageVisitor.Checked = true;
                         m_VisitorInterpreter.Checked = true;
@@ -480,10 +482,11 @@ namespace mentor.Visitors {
                             return;
                         }
                         TimeSpan _CodeValue;
-                        // The pickers use the Time format, so their Text is a time string.
+                        // The pickers use the Time format, whose Text follows the system format,
+                        // so the check reads the picker's time of day as text instead.
                         // TryParse only confirms it reads as a TimeSpan, and the parsed value is
                         // thrown away. Saving uses Value.TimeOfDay instead.
-                        if ( serviceVisitor.Text == "" || !TimeSpan.TryParse( serviceVisitor.Text, out _CodeValue ) ) {
+                        if ( serviceVisitor.Text == "" || !TimeSpan.TryParse( serviceVisitor.Value.TimeOfDay.ToString(), out _CodeValue ) ) {
                             MessageBox.Show( PublisherConsumer.CollectWrapper( 0x36b0 ) );
                             return;
                         }
@@ -508,7 +511,7 @@ namespace mentor.Visitors {
                                 return;
                             }
                             TimeSpan _Image;
-                            if ( m_AnnotationVisitor.Text == "" || !TimeSpan.TryParse( m_AnnotationVisitor.Text, out _Image ) ) {
+                            if ( m_AnnotationVisitor.Text == "" || !TimeSpan.TryParse( m_AnnotationVisitor.Value.TimeOfDay.ToString(), out _Image ) ) {
                                 MessageBox.Show( PublisherConsumer.CollectWrapper( 0x36f8 ) );
                                 return;
                             }
