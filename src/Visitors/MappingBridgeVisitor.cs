@@ -50,10 +50,18 @@ namespace mentor.Visitors
 			if (cursorX > 0 && cursorY > 0)
 			{
 				Bitmap overlay = (Bitmap)this.chartImage.Clone();
-				Graphics overlayGraphics = Graphics.FromImage(overlay);
-				overlayGraphics.DrawLine(new Pen(Color.Blue, 1f), (float)cursorX, (float)this.marginTop, (float)cursorX, (float)(this.chartBox.Height - this.marginBottom));
-				overlayGraphics.DrawLine(new Pen(Color.Blue, 1f), (float)this.marginLeft, (float)cursorY, (float)(this.chartBox.Width - this.marginRight), (float)cursorY);
+				using (Graphics overlayGraphics = Graphics.FromImage(overlay))
+				using (Pen crossPen = new Pen(Color.Blue, 1f))
+				{
+					overlayGraphics.DrawLine(crossPen, (float)cursorX, (float)this.marginTop, (float)cursorX, (float)(this.chartBox.Height - this.marginBottom));
+					overlayGraphics.DrawLine(crossPen, (float)this.marginLeft, (float)cursorY, (float)(this.chartBox.Width - this.marginRight), (float)cursorY);
+				}
+				Image previousImage = this.chartBox.Image;
 				this.chartBox.Image = overlay;
+				if (previousImage != null && previousImage != this.chartImage)
+				{
+					previousImage.Dispose();
+				}
 				return;
 			}
 
@@ -373,10 +381,18 @@ namespace mentor.Visitors
 			if (cursorX > 0 && cursorY > 0)
 			{
 				Bitmap overlay = (Bitmap)this.chartImage.Clone();
-				Graphics overlayGraphics = Graphics.FromImage(overlay);
-				overlayGraphics.DrawLine(new Pen(Color.Blue, 1f), (float)cursorX, (float)this.marginTop, (float)cursorX, (float)(this.chartBox.Height - this.marginBottom));
-				overlayGraphics.DrawLine(new Pen(Color.Blue, 1f), (float)this.marginLeft, (float)cursorY, (float)(this.chartBox.Width - this.marginRight), (float)cursorY);
+				using (Graphics overlayGraphics = Graphics.FromImage(overlay))
+				using (Pen crossPen = new Pen(Color.Blue, 1f))
+				{
+					overlayGraphics.DrawLine(crossPen, (float)cursorX, (float)this.marginTop, (float)cursorX, (float)(this.chartBox.Height - this.marginBottom));
+					overlayGraphics.DrawLine(crossPen, (float)this.marginLeft, (float)cursorY, (float)(this.chartBox.Width - this.marginRight), (float)cursorY);
+				}
+				Image previousImage = this.chartBox.Image;
 				this.chartBox.Image = overlay;
+				if (previousImage != null && previousImage != this.chartImage)
+				{
+					previousImage.Dispose();
+				}
 				return;
 			}
 
@@ -604,10 +620,18 @@ namespace mentor.Visitors
 			if (cursorX > 0 && cursorY > 0)
 			{
 				Bitmap overlay = (Bitmap)this.chartImage.Clone();
-				Graphics overlayGraphics = Graphics.FromImage(overlay);
-				overlayGraphics.DrawLine(new Pen(Color.Blue, 1f), (float)cursorX, (float)this.marginTop, (float)cursorX, (float)(this.chartBox.Height - this.marginBottom));
-				overlayGraphics.DrawLine(new Pen(Color.Blue, 1f), (float)this.marginLeft, (float)cursorY, (float)(this.chartBox.Width - this.marginRight), (float)cursorY);
+				using (Graphics overlayGraphics = Graphics.FromImage(overlay))
+				using (Pen crossPen = new Pen(Color.Blue, 1f))
+				{
+					overlayGraphics.DrawLine(crossPen, (float)cursorX, (float)this.marginTop, (float)cursorX, (float)(this.chartBox.Height - this.marginBottom));
+					overlayGraphics.DrawLine(crossPen, (float)this.marginLeft, (float)cursorY, (float)(this.chartBox.Width - this.marginRight), (float)cursorY);
+				}
+				Image previousImage = this.chartBox.Image;
 				this.chartBox.Image = overlay;
+				if (previousImage != null && previousImage != this.chartImage)
+				{
+					previousImage.Dispose();
+				}
 				return;
 			}
 			// This starts from the swapped pair, so the range can never start after SYEndDate nor
