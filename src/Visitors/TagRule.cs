@@ -84,7 +84,10 @@ namespace mentor.Visitors
 			this.containerRule.Rows.Clear();
 			// Adds all rows in one call and then fills them by index, so row i always holds trade
 			// i. The clear above keeps a second fill from appending duplicate rows.
-			this.containerRule.Rows.Add(this._ClassRule.Count);
+			if (this._ClassRule.Count > 0)
+			{
+				this.containerRule.Rows.Add(this._ClassRule.Count);
+			}
 			for (int expand = 0; expand < this._ClassRule.Count; expand++)
 			{
 				// Cells are looked up by column name, so renaming a column in InitializeComponent

@@ -132,6 +132,17 @@ namespace mentor.Tests
             finally { form.Dispose(); }
         }
 
+        // Result browser, trade list of a run that made no trades: the list opens empty.
+        [Fact]
+        public void TradeListOfARunWithoutTradesOpensEmpty()
+        {
+            using (var list = new mentor.Visitors.TagRule { _ClassRule = new List<struOptimizeFinish>() })
+            {
+                typeof(mentor.Visitors.TagRule).GetMethod("FillGrid", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, null);
+                Assert.Equal(0, list.containerRule.Rows.Count);
+            }
+        }
+
         // Per-product fees: picking a product shows its values (ratios per ten thousand, margin in
         // percent); a flag box edits only the product shown. The list is set as Load would set it.
         [Fact]
