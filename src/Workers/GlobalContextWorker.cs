@@ -184,12 +184,12 @@ namespace mentor.Workers
             // The link is disabled before the worker starts so a second click cannot call
             // RunWorkerAsync on a busy worker, which would throw.
             m_ProcMapping.Enabled = false;
-            m_ListenerProperty.RunWorkerAsync();
+            m_ListenerProperty.RunWorkerAsync(handphone);
         }
 
         private void TestDescriptor(object last, DoWorkEventArgs reg)
         {
-            string handphone = m_QueueMapping.Text.Trim();
+            string handphone = (string)reg.Argument;
             byte[] handphonebytes = Encoding.Unicode.GetBytes(handphone);
             // Frame is opcode 0x1c, a 2-byte length, then the UTF-16 phone number. For 11
             // characters that is 22 bytes, so the length bytes are 0x16 0x00 and the frame totals
@@ -314,7 +314,7 @@ namespace mentor.Workers
 
             // Starting the worker before disabling the panel cannot race. The completion handler
             // runs on this UI thread only after this method returns.
-            m_InterpreterProperty.RunWorkerAsync();
+            m_InterpreterProperty.RunWorkerAsync(new string[] { handphone, comparatorMapping.Text.Trim() });
 
             // Disabling the panel disables every child, including both buttons and the code link,
             // until InterruptDescriptor re-enables it.
@@ -326,9 +326,9 @@ namespace mentor.Workers
         {
             byte[] smsBytes = Encoding.ASCII.GetBytes(ObserverError._ExpressionError);
             byte bytelenSmsData = (byte)smsBytes.Length;
-            byte[] handphonebytes = Encoding.Unicode.GetBytes(m_QueueMapping.Text.Trim());
+            byte[] handphonebytes = Encoding.Unicode.GetBytes(((string[])map.Argument)[0]);
             byte bytelenHandphone = (byte)handphonebytes.Length;
-            byte[] newPassword = Encoding.Unicode.GetBytes(comparatorMapping.Text.Trim());
+            byte[] newPassword = Encoding.Unicode.GetBytes(((string[])map.Argument)[1]);
             byte bytelenPassword = (byte)newPassword.Length;
             // Frame is opcode 0x40, then three length-prefixed parts: ASCII account, UTF-16 phone
             // and UTF-16 code. For example, 5 + 22 + 12 bytes gives 4 + 39 = 43 bytes. Each length
