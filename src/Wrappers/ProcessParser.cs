@@ -1126,6 +1126,28 @@ namespace mentor.Wrappers
             for (var num11 = 0; num11 < first._TagIdentifier.Length; num11++)
                 first._TagIdentifier[num11].m_RecordIdentifier = mdlRunFormula2.getBonusRightPrice(offset_ivk, first._TagIdentifier[num11].initializerIdentifier,
                     (float)first._TagIdentifier[num11].factoryIdentifier, helper);
+
+            for (var num12 = 0; num12 < first.composerIdentifier.Length; num12++)
+            {
+                first.composerIdentifier[num12].visitorDic = mdlRunFormula2.getBonusRightPrice(offset_ivk, first.composerIdentifier[num12]._ProcIdentifier,
+                    (float)first.composerIdentifier[num12]._ListenerDic, helper);
+                first.composerIdentifier[num12].managerDic = mdlRunFormula2.getBonusRightPrice(offset_ivk, first.composerIdentifier[num12]._InterpreterDic,
+                    (float)first.composerIdentifier[num12].contextDic, helper);
+                first.composerIdentifier[num12]._MapperDic = mdlRunFormula2.getBonusRightPrice(offset_ivk, first.composerIdentifier[num12]._BridgeDic,
+                    (float)first.composerIdentifier[num12].m_PropertyDic, helper);
+            }
+
+            for (var num13 = 0; num13 < first.mappingIdentifier.Length; num13++)
+            {
+                var anchors = first.mappingIdentifier[num13].interceptorIdentifier;
+                for (var p = 0; p < anchors.Count; p++)
+                {
+                    var anchor = anchors[p];
+                    anchor.m_ReaderIdentifier = mdlRunFormula2.getBonusRightPrice(offset_ivk, anchor.collectionIdentifier,
+                        (float)anchor._DispatcherIdentifier, helper);
+                    anchors[p] = anchor;
+                }
+            }
         }
 
         /// <summary>
