@@ -122,7 +122,7 @@ namespace mentor.Wrappers
             // RunWorkerAsync throws if the worker is still busy.
             this.Cursor = Cursors.WaitCursor;
             _GlobalMapping.Enabled = false;
-            m_TokenizerMapping.RunWorkerAsync();
+            m_TokenizerMapping.RunWorkerAsync(new String[] { _item, _token });
         }
 
         private void initializerMapping_Click(object sender, EventArgs e)
@@ -164,12 +164,12 @@ namespace mentor.Wrappers
             // The link stays disabled until the reply arrives, so the worker cannot be started
             // twice.
             m_RecordMapping.Enabled = false;
-            eventMapping.RunWorkerAsync();
+            eventMapping.RunWorkerAsync(_item);
         }
 
         private void eventMapping_DoWork(object sender, DoWorkEventArgs e)
         {
-            String _item = m_DecoratorMapping.Text.Trim();
+            String _item = (String)e.Argument;
             Byte[] _index = Encoding.Unicode.GetBytes(_item);
 
             // Request layout: byte 0 = 46, bytes 1-2 = payload byte count, then the UTF-16 number.
@@ -253,8 +253,8 @@ namespace mentor.Wrappers
 
         private void m_TokenizerMapping_DoWork(object sender, DoWorkEventArgs e)
         {
-            String _item = m_DecoratorMapping.Text.Trim();
-            String _token = definitionMapping.Text.Trim();
+            String _item = ((String[])e.Argument)[0];
+            String _token = ((String[])e.Argument)[1];
 
             Byte[] _teller;
             Byte[] _iteratorMapping = Encoding.Unicode.GetBytes(_item);
