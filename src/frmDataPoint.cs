@@ -21,9 +21,13 @@ namespace mentor
         public frmDataPoint()
         {
             CollectIssuer();
-            // A form built directly takes the shared slot only if it is empty, and gets no
-            // FormClosed hook to clear it.
-            if (mVtar == null) mVtar = this;
+            // A form built directly takes the shared slot only if it is empty, and clears it
+            // again when it closes.
+            if (mVtar == null)
+            {
+                mVtar = this;
+                this.FormClosed += new FormClosedEventHandler(ReflectIssuer);
+            }
         }
 
         #region Singleton
