@@ -690,7 +690,7 @@ namespace mentor
             struRuningFormula rlt = new struRuningFormula();
 
             Type t = mdlRunFormula2.systemTemplate.GetType(mentor.Definitions.PublisherConsumer.CollectWrapper(1845708199 ^ 1846415807) + Args.FormulaName);
-            rlt.objClass = System.Activator.CreateInstance(t, new object[] { Args });
+            rlt.objClass = (t == null) ? null : System.Activator.CreateInstance(t, new object[] { Args });
             if (rlt.objClass == null)
             {
                 System.Windows.Forms.MessageBox.Show(mentor.Definitions.PublisherConsumer.CollectWrapper(-666551805 ^ -521879760 ^ 950926841) + Args.FormulaName);
