@@ -245,8 +245,8 @@ namespace mentor
         public static struProductTradeResult ProductBP(string SubTaskName, string Category, int TradeQty, double? PriceType, float AddPoint, int BatchQty, int IntervalSecond, string FormulaName, System.DateTime CurrentTradeDate, string Memo) {
             float tradePrice = 0f;
             int holdQty = mentor.Consumers.AdapterTask.CollectDic(SubTaskName, Category, false);
-            // When the hold is zero or less, no order is sent, and TradeQty comes back unchanged
-            // as Vol with TradePrice 0.
+            // When the hold is zero or less, no order is sent, and Vol comes back 0 with
+            // TradePrice 0.
             if (holdQty > 0)
             {
                 TradeQty = Math.Min(TradeQty, holdQty);
@@ -298,7 +298,7 @@ namespace mentor
             return new struProductTradeResult()
             {
                 TradePrice = tradePrice,
-                Vol = TradeQty
+                Vol = holdQty > 0 ? TradeQty : 0
             };
 
         }
@@ -442,7 +442,7 @@ namespace mentor
             return new struProductTradeResult()
             {
                 TradePrice = tradePrice,
-                Vol = TradeQty
+                Vol = holdQty > 0 ? TradeQty : 0
             };
 
         }
