@@ -831,7 +831,7 @@ namespace mentor
                         // The other direction is re-placed only when its price is above the market
                         // by more than TriggerPoint. Example: market 100, TriggerPoint 2, AddPoint
                         // 1, order at 103: 103 > 102, so it is re-placed at 101.
-                        if (Commission[i].CmmPrice > TradePrice + TriggerPoint)
+                        if (TradePrice != 0 && Commission[i].CmmPrice > TradePrice + TriggerPoint)
                         {
                             // Fields are copied before CalcDic so that MapDic re-places the same
                             // order at the new price.
