@@ -100,7 +100,7 @@ namespace mentor
 							// Mirror of the direction-true rule: with reference 100, TriggerPoint
 							// 2 and AddPoint 1, an order at 103 becomes one at 101, while one at
 							// 102 is kept.
-							if (OptimizeMulti.m_RequestParser[tempValue].CmmPrice > newPrice + TriggerPoint)
+							if (newPrice != 0 && OptimizeMulti.m_RequestParser[tempValue].CmmPrice > newPrice + TriggerPoint)
 							{
 								#region "增加新委托"
 								string paramInstrumentID = OptimizeMulti.m_RequestParser[tempValue].InstrumentID;
@@ -197,7 +197,7 @@ namespace mentor
 						{
 							price1 = float.MaxValue;
 						}
-						if (Consumers.InfoParser.databaseParser[index2].CmmPrice > price1 + second3)
+						if (price1 != 0 && Consumers.InfoParser.databaseParser[index2].CmmPrice > price1 + second3)
 						{
 							#region "增加新委托"
 							string valueInstrumentID = Consumers.InfoParser.databaseParser[index2].InstrumentID;
