@@ -343,6 +343,7 @@ public partial class mdlRunFormula2
 			struDateTimePeriod[] lastPeriods = GetDateTimePeriod(productIndex, lastTradeDate);
 			int lastDayIndex = CancelDic(lastPeriods, bars[count - 1].BeginDateTime);
 			int lastDayMaxIndex = LogoutDic(lastPeriods);
+			lastIndex = -1;
 			for (int j = lastDayIndex + 1; j <= lastDayMaxIndex; j++)
 			{
 				struBarData item = default(struBarData);
