@@ -690,7 +690,6 @@ namespace mentor
                         tmp_RecvMboData.HighPrice += tmpFAmount;
                         tmp_RecvMboData.LowPrice += tmpFAmount;
                         tmp_RecvMboData.ClosePrice += tmpFAmount;
-                        tmp_RecvMboData.AveragePrice += tmpFAmount;
                         tmp_RecvMboData.DayOpenPrice += tmpFAmount;
                         tmp_RecvMboData.DayHighPrice += tmpFAmount;
                         tmp_RecvMboData.DayLowPrice += tmpFAmount;
