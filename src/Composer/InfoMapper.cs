@@ -163,6 +163,7 @@ namespace mentor.Composer
         int index = this.periodGrid.SelectedRows[0].Index;
         this.periodGrid.Rows.RemoveAt(index);
         this._ReponseMapper.m_ProcessPrototype.RemoveAt(index);
+        this.FillPeriods(this._ReponseMapper.m_ProcessPrototype);
       }
     }
 
