@@ -524,6 +524,8 @@ internal PredicateTag()
         }
         internal void OkButton_Click(object sender, System.EventArgs e)
         {
+            // Enter on a text box clicks OK without raising its Leave; moving the focus stores the typed value.
+            this.okButton.Focus();
             for (int b = 0; b < products.Length; b++)
             {
                 for (int c = 0; c < mdlRunFormula2.Product.Count; c++)
