@@ -358,7 +358,9 @@ namespace mentor.Shared
                 }
             }
 
+            Image oldImage = target.Image;
             target.Image = bitmap;
+            if (oldImage != null) { oldImage.Dispose(); }
         }
         internal void ComputeInfo(object param, System.EventArgs caller)
         {
