@@ -659,8 +659,10 @@ namespace mentor.Workers
 				graphics.DrawRectangle(new Pen(mdlRunFormula2.TxtColor, 2f), num4, 0f, sizeF.Width + 4f, (float)_PropertyManager.Height);
 				graphics.DrawString(text, new Font(PublisherConsumer.CollectWrapper(unchecked(-(-2088798262)) ^ 2088798326), 9.5f), new SolidBrush(mdlRunFormula2.TxtColor), num4 + 2f, 2f);
 			}
-			// The bitmap stays with the control. Only the Graphics is disposed here.
+			// The new bitmap stays with the control; the one it replaces is disposed.
+			Image oldImage = _PropertyManager.Image;
 			_PropertyManager.Image = image;
+			if (oldImage != null) { oldImage.Dispose(); }
 			graphics.Dispose();
 		}
 	}
