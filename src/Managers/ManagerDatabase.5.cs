@@ -490,9 +490,9 @@ namespace mentor.Managers
 			// Stepping within the same session keeps the current _ExporterCode.
 			if (ServerMappingMapper._InvocationCode != tradeDate || ServerMappingMapper._ReaderCode != ServerMappingMapper.configurationCode)
 			{
-				// _ExporterCode and its date and configuration stamps are swapped under the lock
-				// on m_InstanceCode, so other code that locks it never sees a half-switched state.
-				lock (ServerMappingMapper.m_InstanceCode)
+				// _ExporterCode and its date and configuration stamps are swapped under
+				// instanceCodeLock, so other code that locks it never sees a half-switched state.
+				lock (ServerMappingMapper.instanceCodeLock)
 				{
 					ServerMappingMapper._InvocationCode = tradeDate;
 					ServerMappingMapper._ReaderCode = ServerMappingMapper.configurationCode;
@@ -619,7 +619,7 @@ namespace mentor.Managers
 			DateTime tradeDate = mdlRunFormula2.getTradeDate(AdapterContainer.m_ProcessContainer);
 			if (ServerMappingMapper._InvocationCode != tradeDate || ServerMappingMapper._ReaderCode != ServerMappingMapper.configurationCode)
 			{
-				lock (ServerMappingMapper.m_InstanceCode)
+				lock (ServerMappingMapper.instanceCodeLock)
 				{
 					ServerMappingMapper._InvocationCode = tradeDate;
 					ServerMappingMapper._ReaderCode = ServerMappingMapper.configurationCode;

@@ -473,7 +473,7 @@ namespace mentor.Managers
             // take both the old and the new date.
             DateTime yTradeTime = mentor.Mappers.ServerMappingMapper._InvocationCode;
             DateTime yCalculate;
-            lock (mentor.Mappers.ServerMappingMapper.m_InstanceCode)
+            lock (mentor.Mappers.ServerMappingMapper.instanceCodeLock)
             {
                 DateTime yTrading = def;
                 struContract[] yContracts;

@@ -91,9 +91,9 @@ namespace mentor.Managers
 			// CurrentDateTime is pulled back.
 			AdapterContainer.m_ProcessContainer = mdlRunFormula2.CurrentDateTime;
 			ServerMappingMapper.configurationCode = issuerTask.m_BridgeTask;
-			// The three trade-date fields change together under m_InstanceCode, and the worker is
-			// started inside the same lock with the new date.
-			lock (ServerMappingMapper.m_InstanceCode)
+			// The three trade-date fields change together under instanceCodeLock, and the worker
+			// is started inside the same lock with the new date.
+			lock (ServerMappingMapper.instanceCodeLock)
 			{
 				ServerMappingMapper._InvocationCode = dateTime;
 				ServerMappingMapper._ReaderCode = ServerMappingMapper.configurationCode;
