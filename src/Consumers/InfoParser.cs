@@ -2197,7 +2197,6 @@ namespace mentor.Consumers
                         value.HighPrice += bonusAmount;
                         value.LowPrice += bonusAmount;
                         value.ClosePrice += bonusAmount;
-                        value.AveragePrice += bonusAmount;
                         value.DayOpenPrice += bonusAmount;
                         value.DayHighPrice += bonusAmount;
                         value.DayLowPrice += bonusAmount;
@@ -2231,7 +2230,6 @@ namespace mentor.Consumers
                         value.HighPrice += bonusAmount;
                         value.LowPrice += bonusAmount;
                         value.ClosePrice += bonusAmount;
-                        value.AveragePrice += bonusAmount;
                         value.DayOpenPrice += bonusAmount;
                         value.DayHighPrice += bonusAmount;
                         value.DayLowPrice += bonusAmount;
