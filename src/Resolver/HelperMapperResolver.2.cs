@@ -154,7 +154,7 @@ namespace mentor.Resolver {
             // The type name is a fixed prefix plus the formula name. The type must exist in the
             // assembly and have a public constructor taking one struCreateFormulaArgs.
             Type t1 = instance.GetType(PublisherConsumer.CollectWrapper(2067899414 << 1 ^ -158388084) + caller.FormulaName);
-            formula.objClass = Activator.CreateInstance(t1, new object[] { caller });
+            formula.objClass = (t1 == null) ? null : Activator.CreateInstance(t1, new object[] { caller });
             if (formula.objClass == null) {
                 MessageBox.Show(PublisherConsumer.CollectWrapper(2058502531 ^ 2059286857) + caller.FormulaName);
                 return (formula);
@@ -257,7 +257,7 @@ namespace mentor.Resolver {
             // The type name is consumer, a fixed separator and the formula name. The same
             // constructor rule as in InvokeAlgo applies.
             Type t1 = ident.GetType(consumer + PublisherConsumer.CollectWrapper(-751595732 ^ -751590042) + result.FormulaName);
-            formula.objClass = Activator.CreateInstance(t1, new object[] { result });
+            formula.objClass = (t1 == null) ? null : Activator.CreateInstance(t1, new object[] { result });
             if (formula.objClass == null) {
                 MessageBox.Show(PublisherConsumer.CollectWrapper(~-58467288 ^ 57695005) + result.FormulaName);
                 // Returns a fresh empty formula, so nothing from the arguments is carried over on
