@@ -77,15 +77,15 @@ namespace mentor.Composer
                     // Disabling the panel blocks a second confirm while the worker is busy,
                     // because RunWorkerAsync throws if it is already running.
                     this.m_StrategyMapping.Enabled = false;
-                    this.changePasswordWorker.RunWorkerAsync();
+                    this.changePasswordWorker.RunWorkerAsync(new string[] { this._ConnectionMapping.Text.Trim(), this.m_AuthenticationMapping.Text.Trim() });
                 }
             }
         }
 
         private void OnWorkerDoWork(object sender, DoWorkEventArgs e)
         {
-            string account = this._ConnectionMapping.Text.Trim();
-            string password = this.m_AuthenticationMapping.Text.Trim();
+            string account = ((string[])e.Argument)[0];
+            string password = ((string[])e.Argument)[1];
             byte[] request;
             byte[] accountBytes = Encoding.Unicode.GetBytes(account);
             byte[] passwordBytes = Encoding.Unicode.GetBytes(password);
