@@ -416,7 +416,7 @@ namespace mentor.Mappers
             // Disabling the panel also disables the connect button, so a second click cannot call
             // RunWorkerAsync while the worker is still busy, which would throw.
             ManageDatabase(false);
-            m_InstanceReponse.RunWorkerAsync();
+            m_InstanceReponse.RunWorkerAsync(new string[] { server, dbName });
         }
         private void ManageDatabase(bool isfirst)
         {
@@ -430,8 +430,8 @@ namespace mentor.Mappers
         /// </summary>
         internal void EnableDatabase(object sender, DoWorkEventArgs vis)
         {
-            string server = m_ServiceReponse.Text.Trim();
-            string dbName = _ModelReponse.Text.Trim();
+            string server = ((string[])vis.Argument)[0];
+            string dbName = ((string[])vis.Argument)[1];
             TestWrapper vTestWrapper = ObserverError.StopAttribute(server, dbName);
             if ((vTestWrapper._WriterWrapper != 0))
             {
