@@ -76,7 +76,8 @@ namespace mentor
 					// (30300) gives 40300/40 = 1007.5.
 					tmpBarData2.Amount = tmpBarData2.Amount + tick.AveragePrice * tick.TradeVol;
 					tmpBarData2.TradeVol += tick.TradeVol;
-					tmpBarData2.AveragePrice = (float)(tmpBarData2.Amount / tmpBarData2.TradeVol);
+					if (tmpBarData2.TradeVol != 0)
+						tmpBarData2.AveragePrice = (float)(tmpBarData2.Amount / tmpBarData2.TradeVol);
 					tmpBarData2.OpenInt = tick.OpenInt;
 					tmpBarData2.BuyPrice1 = tick.BuyPrice1;
 					tmpBarData2.BuyVol1 = tick.BuyVol1;

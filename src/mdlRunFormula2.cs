@@ -193,7 +193,8 @@ public partial class mdlRunFormula2
 			item.Amount += tick.AveragePrice * take;
 			// Volume-weighted average. 10 at 5.0 then 30 at 6.0 give Amount 230 over volume 40, so
 			// 5.75.
-			item.AveragePrice = (float)(item.Amount / (double)item.TradeVol);
+			if (item.TradeVol != 0)
+				item.AveragePrice = (float)(item.Amount / (double)item.TradeVol);
 			item.BuyPrice1 = tick.BuyPrice1;
 			item.BuyVol1 = tick.BuyVol1;
 			item.SellPrice1 = tick.SellPrice1;
@@ -322,7 +323,8 @@ public partial class mdlRunFormula2
 			struBarData.ClosePrice = tick.ClosePrice;
 			struBarData.TradeVol += tick.TradeVol;
 			struBarData.Amount += tick.AveragePrice * tick.TradeVol;
-			struBarData.AveragePrice = (float)(struBarData.Amount / (double)struBarData.TradeVol);
+			if (struBarData.TradeVol != 0)
+				struBarData.AveragePrice = (float)(struBarData.Amount / (double)struBarData.TradeVol);
 			struBarData.OpenInt = tick.OpenInt;
 			struBarData.BuyPrice1 = tick.BuyPrice1;
 			struBarData.BuyVol1 = tick.BuyVol1;
@@ -618,7 +620,8 @@ public partial class mdlRunFormula2
 			struBarData.ClosePrice = tick.ClosePrice;
 			struBarData.TradeVol += tick.TradeVol;
 			struBarData.Amount += tick.AveragePrice * tick.TradeVol;
-			struBarData.AveragePrice = (float)(struBarData.Amount / (double)struBarData.TradeVol);
+			if (struBarData.TradeVol != 0)
+				struBarData.AveragePrice = (float)(struBarData.Amount / (double)struBarData.TradeVol);
 			struBarData.OpenInt = tick.OpenInt;
 			struBarData.BuyPrice1 = tick.BuyPrice1;
 			struBarData.BuyVol1 = tick.BuyVol1;
@@ -722,7 +725,8 @@ public partial class mdlRunFormula2
 			struBarData.ClosePrice = tick.ClosePrice;
 			struBarData.TradeVol += tick.TradeVol;
 			struBarData.Amount += tick.AveragePrice * tick.TradeVol;
-			struBarData.AveragePrice = (float)(struBarData.Amount / (double)struBarData.TradeVol);
+			if (struBarData.TradeVol != 0)
+				struBarData.AveragePrice = (float)(struBarData.Amount / (double)struBarData.TradeVol);
 			struBarData.OpenInt = tick.OpenInt;
 			struBarData.BuyPrice1 = tick.BuyPrice1;
 			struBarData.BuyVol1 = tick.BuyVol1;
@@ -820,7 +824,8 @@ public partial class mdlRunFormula2
 			struBarData.ClosePrice = tick.ClosePrice;
 			struBarData.TradeVol += tick.TradeVol;
 			struBarData.Amount += tick.AveragePrice * tick.TradeVol;
-			struBarData.AveragePrice = (float)(struBarData.Amount / (double)struBarData.TradeVol);
+			if (struBarData.TradeVol != 0)
+				struBarData.AveragePrice = (float)(struBarData.Amount / (double)struBarData.TradeVol);
 			struBarData.OpenInt = tick.OpenInt;
 			struBarData.BuyPrice1 = tick.BuyPrice1;
 			struBarData.BuyVol1 = tick.BuyVol1;
