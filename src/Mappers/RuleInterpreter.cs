@@ -350,7 +350,7 @@ namespace mentor.Mappers
         /// </summary>
         private float? CustomizeIssuer(List<struBarData> last, List<struBarData> pred)
         {
-            double l1 = 0, l2 = 0, m = 0;
+            double l1 = 0, l2 = 0;
             int i = 0;
             int j1 = 0, j2 = 0;
             while (j1 < last.Count && j2< pred.Count)
@@ -360,7 +360,6 @@ namespace mentor.Mappers
                     i++;
                     l1 += last[j1].ClosePrice;
                     l2 += pred[j2].ClosePrice;
-                    m += last[j1].ClosePrice * pred[j2].ClosePrice;
                     j1++;
                     j2++;
                 }
@@ -378,7 +377,6 @@ namespace mentor.Mappers
                         i++;
                         l1 += last[j1].ClosePrice;
                         l2 += pred[j2].ClosePrice;
-                        m += last[j1].ClosePrice * pred[j2].ClosePrice;
                         j1++;
                         j2++;
                     }
@@ -393,7 +391,6 @@ namespace mentor.Mappers
                         i++;
                         l1 += last[j1].ClosePrice;
                         l2 += pred[j2].ClosePrice;
-                        m += last[j1].ClosePrice * pred[j2].ClosePrice;
                         j1++;
                         j2++;
                     }
@@ -405,7 +402,6 @@ namespace mentor.Mappers
             if (i < 10) return null;
             double f1 = l1 / i;
             double f2 = l2 / i;
-            double f3 = m / i;
             double j3 = 0, j4 = 0, j5 = 0;
             j1 = 0;
             j2 = 0;
