@@ -27,8 +27,8 @@ namespace mentor.Configurations
         internal ToolStripButton m_CancelTag;
 
         /// <summary>
-        /// Kinds of the seven line buttons, in button order; RuleMapperStrategy.3 draws each kind
-        /// in its own colour.
+        /// Kinds of the seven line buttons, in button order; RuleMapperStrategy.LevelLineHitTest
+        /// draws each kind in its own colour.
         /// </summary>
         private static readonly int[] m_KindTag = new int[] { 636, 672, 702, 734, 762, 790, 818 };
 
