@@ -326,19 +326,15 @@ namespace mentor.Resolver
 					// One source shows its name and two show both names joined. No source leaves the
 					// text empty. Any other count shows the first name and the total; for example,
 					// five sources give the first name followed by 5.
-					if (strs.Count == 0)
-					{
-						str = "";
-					}
-					else if (strs.Count == 1)
+					if (strs.Count == 1)
 					{
 						str = strs[0];
 					}
-					else if (strs.Count != 2)
+					else if (strs.Count > 2)
 					{
 						str = string.Concat(strs[0], PublisherConsumer.CollectWrapper(-1770866582 ^ -561830015 ^ 1223801065), strs.Count.ToString(), PublisherConsumer.CollectWrapper(651230404 ^ 651221966));
 					}
-					else
+					else if (strs.Count == 2)
 					{
 						str = string.Concat(strs[0], PublisherConsumer.CollectWrapper(unchecked(-(-1093534897)) ^ 1093534189), strs[1]);
 					}
@@ -465,15 +461,11 @@ namespace mentor.Resolver
 					string str2 ="";
 					// Same one / two / other-count rule as the first tab, written as a conditional
 					// expression.
-					if (strs1.Count == 0)
-					{
-						str2 = "";
-					}
-					else if (strs1.Count != 1)
+					if (strs1.Count > 1)
 					{
 						str2 = ((strs1.Count != 2 ? string.Concat(strs1[0], PublisherConsumer.CollectWrapper(-1360532851 ^ -1360540273), strs1.Count.ToString(), PublisherConsumer.CollectWrapper(1538621723 ^ 1538631185)) : string.Concat(strs1[0], PublisherConsumer.CollectWrapper(unchecked(-(1867027060)) ^ -1867028272), strs1[1])));
 					}
-					else
+					else if (strs1.Count == 1)
 					{
 						str2 = strs1[0];
 					}
@@ -628,19 +620,15 @@ namespace mentor.Resolver
 			}
 			// One name, two names joined, or the first name plus the count, as in the full fill.
 			string str = "";
-			if (strs.Count == 0)
-			{
-				str = "";
-			}
-			else if (strs.Count == 1)
+			if (strs.Count == 1)
 			{
 				str = strs[0];
 			}
-			else if (strs.Count != 2)
+			else if (strs.Count > 2)
 			{
 				str = string.Concat(strs[0], PublisherConsumer.CollectWrapper(206613625 ^ 970834986 ^ 898453329), strs.Count.ToString(), PublisherConsumer.CollectWrapper(-1445545121 ^ -1828325916 ^ 986933681));
 			}
-			else
+			else if (strs.Count == 2)
 			{
 				str = string.Concat(strs[0], PublisherConsumer.CollectWrapper(651230404 ^ 651229592), strs[1]);
 			}
@@ -1072,19 +1060,15 @@ namespace mentor.Resolver
 							}
 						}
 						string str1 ="";
-						if (strs.Count == 0)
-						{
-							str1 = "";
-						}
-						else if (strs.Count == 1)
+						if (strs.Count == 1)
 						{
 							str1 = strs[0];
 						}
-						else if (strs.Count != 2)
+						else if (strs.Count > 2)
 						{
 							str1 = string.Concat(strs[0], PublisherConsumer.CollectWrapper(-1335212145 ^ -1335205747), strs.Count.ToString(), PublisherConsumer.CollectWrapper(-1747715642 ^ -1747722548));
 						}
-						else
+						else if (strs.Count == 2)
 						{
 							str1 = string.Concat(strs[0], PublisherConsumer.CollectWrapper(-59042519 ^ -2109609422 ^ 2117794375), strs[1]);
 						}
@@ -1376,19 +1360,15 @@ namespace mentor.Resolver
 							}
 						}
 						string str = "";
-						if (strs.Count == 0)
-						{
-							str = "";
-						}
-						else if (strs.Count == 1)
+						if (strs.Count == 1)
 						{
 							str = strs[0];
 						}
-						else if (strs.Count != 2)
+						else if (strs.Count > 2)
 						{
 							str = string.Concat(strs[0], PublisherConsumer.CollectWrapper(~-1265185017 ^ 1265178618), strs.Count.ToString(), PublisherConsumer.CollectWrapper(-28374064 ^ -28365606));
 						}
-						else
+						else if (strs.Count == 2)
 						{
 							str = string.Concat(strs[0], PublisherConsumer.CollectWrapper(654081944 ^ 654080708), strs[1]);
 						}
