@@ -630,17 +630,21 @@ namespace mentor.Composer
             {
                 return;
             }
-            mentor.Visitors.StubBridgeVisitor tVar = (cont.Error == null) ? (mentor.Visitors.StubBridgeVisitor)cont.Result : default(mentor.Visitors.StubBridgeVisitor);
-            // Only combinations that produced finish records are kept.
-            if (tVar.definitionError != null && tVar.definitionError.Count > 0)
+            // A combination whose worker failed has no result; it still counts as done below.
+            if (cont.Error == null)
             {
-                this.configParam.Add(tVar);
-            }
-            // Rows line up with utilsPrototype because StartParam added one row per parameter in
-            // that order.
-            for (int i = 0; tVar.m_PrinterError != null && i < tVar.m_PrinterError.Length; i++)
-            {
-                this._UtilsParam.Rows[i].Cells[mentor.Definitions.PublisherConsumer.CollectWrapper(-815998929 ^ -816024137)].Value = tVar.m_PrinterError[i].m_IteratorError;
+                mentor.Visitors.StubBridgeVisitor tVar = (mentor.Visitors.StubBridgeVisitor)cont.Result;
+                // Only combinations that produced finish records are kept.
+                if (tVar.definitionError.Count > 0)
+                {
+                    this.configParam.Add(tVar);
+                }
+                // Rows line up with utilsPrototype because StartParam added one row per parameter in
+                // that order.
+                for (int i = 0; i < tVar.m_PrinterError.Length; i++)
+                {
+                    this._UtilsParam.Rows[i].Cells[mentor.Definitions.PublisherConsumer.CollectWrapper(-815998929 ^ -816024137)].Value = tVar.m_PrinterError[i].m_IteratorError;
+                }
             }
             this.candidateParam++;
             this.m_WatcherParam++;
