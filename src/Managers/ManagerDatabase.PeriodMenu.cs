@@ -354,18 +354,17 @@ namespace mentor.Managers
         }
         j = CalculateDatabase(ivk);
         k = (long)DateTime.Now.TimeOfDay.TotalMilliseconds;
+        // A start time of day later than now means the clock has passed midnight since the start,
+        // so the start anchor moves back one day (86,400,000 ms) before the delay is computed.
+        if (mentor.Visitors.AdapterContainer.modelContainer > k)
+        {
+            mentor.Visitors.AdapterContainer.modelContainer -= 24 * 3600000;
+        }
         // Delay in milliseconds until ivk is due. The session time elapsed since the run started
         // is divided by _PageCode and added to the wall-clock start time, then the current time of
         // day is subtracted. Example: start at 36,000,000 ms (10:00), serviceContainer 0, j
         // 60,000, _PageCode 1 and now 36,030,000 leave 30,000 ms to wait.
         l = (int)((j - mentor.Visitors.AdapterContainer.serviceContainer) / mentor.Mappers.ServerMappingMapper._PageCode + mentor.Visitors.AdapterContainer.modelContainer - k);
-        // A start time of day later than now means the clock has passed midnight since the start,
-        // so the start anchor moves back one day (86,400,000 ms). This runs after l is computed,
-        // so it only affects later calls.
-        if (mentor.Visitors.AdapterContainer.modelContainer > k)
-        {
-            mentor.Visitors.AdapterContainer.modelContainer -= 24 * 3600000;
-        }
         if (l <= 0)
         {
             return 0;//立即计算
