@@ -770,9 +770,6 @@ namespace mentor.Consumers
                             // Margin = price × lots × multiplier × margin ratio. Example: 4000 × 2
                             // × 10 × 0.1 = 8000.
                             struOptimizeHold5.MarginAmount = (float)(struOptimizeHold5.HldPrice * (double)struOptimizeHold5.HldQty * (double)mdlRunFormula2.Product[productIndex5].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex5].MarginRatio);
-                            // The peak is measured over the holdings already in the list. This new
-                            // holding is appended below.
-                            UpdateIdentifier();
                             // The entry fee is charged to the realised total at open; closes later
                             // charge only their exit part.
                             tagParser -= struOptimizeHold5.EntryFeeAmount * classParser;
@@ -781,6 +778,9 @@ namespace mentor.Consumers
                             struOptimizeCmm6.CmmQty = 0;
                             databaseParser[i] = struOptimizeCmm6;
                             composerParser.Add(struOptimizeHold5);
+                            // The peak is measured after the new holding is appended, so it
+                            // includes this holding's margin.
+                            UpdateIdentifier();
                             IncludeIdentifier(struOptimizeHold5.InstrumentID, _ReponseParser[config_Low]._CreatorParser);
                         }
                     }
@@ -805,12 +805,12 @@ namespace mentor.Consumers
                         struOptimizeHold6.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex6, true, true) + mdlRunFormula2.getChargeRatio(productIndex6, true, true) * (float)struOptimizeHold6.HldPrice * mdlRunFormula2.getContractSize(productIndex6)) * (float)struOptimizeHold6.HldQty), 2);
                         struOptimizeHold6.OriginEntryPrice = databaseParser[i].OriginPrice;
                         struOptimizeHold6.MarginAmount = (float)(struOptimizeHold6.HldPrice * (double)struOptimizeHold6.HldQty * (double)mdlRunFormula2.Product[productIndex6].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex6].MarginRatio);
-                        UpdateIdentifier();
                         tagParser -= struOptimizeHold6.EntryFeeAmount * classParser;
                         struOptimizeCmm struOptimizeCmm7 = databaseParser[i];
                         struOptimizeCmm7.CmmQty = 0;
                         databaseParser[i] = struOptimizeCmm7;
                         composerParser.Add(struOptimizeHold6);
+                        UpdateIdentifier();
                         IncludeIdentifier(struOptimizeHold6.InstrumentID, _ReponseParser[config_Low]._CreatorParser);
                     }
                 }
@@ -1150,12 +1150,12 @@ namespace mentor.Consumers
                             struOptimizeHold5.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex5, true, true) + mdlRunFormula2.getChargeRatio(productIndex5, true, true) * (float)struOptimizeHold5.HldPrice * mdlRunFormula2.getContractSize(productIndex5)) * (float)struOptimizeHold5.HldQty), 2);
                             struOptimizeHold5.OriginEntryPrice = databaseParser[i].OriginPrice;
                             struOptimizeHold5.MarginAmount = (float)(struOptimizeHold5.HldPrice * (double)struOptimizeHold5.HldQty * (double)mdlRunFormula2.Product[productIndex5].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex5].MarginRatio);
-                            UpdateIdentifier();
                             tagParser -= struOptimizeHold5.EntryFeeAmount * classParser;
                             struOptimizeCmm struOptimizeCmm6 = databaseParser[i];
                             struOptimizeCmm6.CmmQty = 0;
                             databaseParser[i] = struOptimizeCmm6;
                             composerParser.Add(struOptimizeHold5);
+                            UpdateIdentifier();
                             IncludeIdentifier(struOptimizeHold5.InstrumentID, _ReponseParser[setup_ID]._CreatorParser);
                         }
                     }
@@ -1185,12 +1185,12 @@ namespace mentor.Consumers
                             struOptimizeHold6.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex6, true, true) + mdlRunFormula2.getChargeRatio(productIndex6, true, true) * (float)struOptimizeHold6.HldPrice * mdlRunFormula2.getContractSize(productIndex6)) * (float)struOptimizeHold6.HldQty), 2);
                             struOptimizeHold6.OriginEntryPrice = databaseParser[i].OriginPrice;
                             struOptimizeHold6.MarginAmount = (float)(struOptimizeHold6.HldPrice * (double)struOptimizeHold6.HldQty * (double)mdlRunFormula2.Product[productIndex6].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex6].MarginRatio);
-                            UpdateIdentifier();
                             tagParser -= struOptimizeHold6.EntryFeeAmount * classParser;
                             struOptimizeCmm struOptimizeCmm7 = databaseParser[i];
                             struOptimizeCmm7.CmmQty = 0;
                             databaseParser[i] = struOptimizeCmm7;
                             composerParser.Add(struOptimizeHold6);
+                            UpdateIdentifier();
                             IncludeIdentifier(struOptimizeHold6.InstrumentID, _ReponseParser[setup_ID]._CreatorParser);
                         }
                     }
@@ -1525,12 +1525,12 @@ namespace mentor.Consumers
                             struOptimizeHold5.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex5, true, true) + mdlRunFormula2.getChargeRatio(productIndex5, true, true) * (float)struOptimizeHold5.HldPrice * mdlRunFormula2.getContractSize(productIndex5)) * (float)struOptimizeHold5.HldQty), 2);
                             struOptimizeHold5.OriginEntryPrice = databaseParser[i].OriginPrice;
                             struOptimizeHold5.MarginAmount = (float)(struOptimizeHold5.HldPrice * (double)struOptimizeHold5.HldQty * (double)mdlRunFormula2.Product[productIndex5].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex5].MarginRatio);
-                            UpdateIdentifier();
                             tagParser -= struOptimizeHold5.EntryFeeAmount * classParser;
                             struOptimizeCmm struOptimizeCmm6 = databaseParser[i];
                             struOptimizeCmm6.CmmQty = 0;
                             databaseParser[i] = struOptimizeCmm6;
                             composerParser.Add(struOptimizeHold5);
+                            UpdateIdentifier();
                         }
                     }
                     else
@@ -1559,12 +1559,12 @@ namespace mentor.Consumers
                             struOptimizeHold6.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex6, true, true) + mdlRunFormula2.getChargeRatio(productIndex6, true, true) * (float)struOptimizeHold6.HldPrice * mdlRunFormula2.getContractSize(productIndex6)) * (float)struOptimizeHold6.HldQty), 2);
                             struOptimizeHold6.OriginEntryPrice = databaseParser[i].OriginPrice;
                             struOptimizeHold6.MarginAmount = (float)(struOptimizeHold6.HldPrice * (double)struOptimizeHold6.HldQty * (double)mdlRunFormula2.Product[productIndex6].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex6].MarginRatio);
-                            UpdateIdentifier();
                             tagParser -= struOptimizeHold6.EntryFeeAmount * classParser;
                             struOptimizeCmm struOptimizeCmm7 = databaseParser[i];
                             struOptimizeCmm7.CmmQty = 0;
                             databaseParser[i] = struOptimizeCmm7;
                             composerParser.Add(struOptimizeHold6);
+                            UpdateIdentifier();
                         }
                     }
                 }
@@ -1886,12 +1886,12 @@ namespace mentor.Consumers
                             struOptimizeHold5.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex5, true, true) + mdlRunFormula2.getChargeRatio(productIndex5, true, true) * (float)struOptimizeHold5.HldPrice * mdlRunFormula2.getContractSize(productIndex5)) * (float)struOptimizeHold5.HldQty), 2);
                             struOptimizeHold5.OriginEntryPrice = databaseParser[i].OriginPrice;
                             struOptimizeHold5.MarginAmount = (float)(struOptimizeHold5.HldPrice * (double)struOptimizeHold5.HldQty * (double)mdlRunFormula2.Product[productIndex5].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex5].MarginRatio);
-                            UpdateIdentifier();
                             tagParser -= struOptimizeHold5.EntryFeeAmount * classParser;
                             struOptimizeCmm struOptimizeCmm6 = databaseParser[i];
                             struOptimizeCmm6.CmmQty = 0;
                             databaseParser[i] = struOptimizeCmm6;
                             composerParser.Add(struOptimizeHold5);
+                            UpdateIdentifier();
                             IncludeIdentifier(struOptimizeHold5.InstrumentID, _ReponseParser[previous_reference]._CreatorParser);
                         }
                     }
@@ -1917,12 +1917,12 @@ namespace mentor.Consumers
                         struOptimizeHold6.EntryFeeAmount = (float)Math.Round((double)((float)(mdlRunFormula2.getChargeAmount(productIndex6, true, true) + mdlRunFormula2.getChargeRatio(productIndex6, true, true) * (float)struOptimizeHold6.HldPrice * mdlRunFormula2.getContractSize(productIndex6)) * (float)struOptimizeHold6.HldQty), 2);
                         struOptimizeHold6.OriginEntryPrice = databaseParser[i].OriginPrice;
                         struOptimizeHold6.MarginAmount = (float)(struOptimizeHold6.HldPrice * (double)struOptimizeHold6.HldQty * (double)mdlRunFormula2.Product[productIndex6].VolumeMultiple * (double)mdlRunFormula2.Product[productIndex6].MarginRatio);
-                        UpdateIdentifier();
                         tagParser -= struOptimizeHold6.EntryFeeAmount * classParser;
                         struOptimizeCmm struOptimizeCmm7 = databaseParser[i];
                         struOptimizeCmm7.CmmQty = 0;
                         databaseParser[i] = struOptimizeCmm7;
                         composerParser.Add(struOptimizeHold6);
+                        UpdateIdentifier();
                         IncludeIdentifier(struOptimizeHold6.InstrumentID, _ReponseParser[previous_reference]._CreatorParser);
                     }
                 }
