@@ -14,7 +14,7 @@ namespace mentor.Managers
 	internal class MessageBridgeManager
 	{
 		/// <summary>
-		/// Returns a copy of param; the two lists it rebuilds below are new instances, so adding to
+		/// Returns a copy of param; the four lists it rebuilds below are new instances, so adding to
 		/// or removing from them leaves param's lists unchanged.
 		/// </summary>
 		internal static ReaderPrototype NewIdentifier(ReaderPrototype param)
@@ -29,6 +29,20 @@ namespace mentor.Managers
 			Result._ModelPrototype = param._ModelPrototype;
 			Result.servicePrototype = param.servicePrototype;
 
+			Result._AccountPrototype = new List<ProxyPrototype>();
+
+			for (int i = 0; i < param._AccountPrototype.Count; i++)
+			{
+				ProxyPrototype Temp;
+
+				Temp = default(ProxyPrototype);
+
+				Temp.m_ComparatorPrototype = param._AccountPrototype[i].m_ComparatorPrototype;
+				Temp._FieldPrototype = param._AccountPrototype[i]._FieldPrototype;
+
+				Result._AccountPrototype.Add(Temp);
+			}
+
 			// Each entry is copied field by field into a new struct before it is added.
 			Result._RegPrototype = new List<ProcessIssuerComp>();
 
@@ -42,6 +56,20 @@ namespace mentor.Managers
 				Temp.workerPrototype = param._RegPrototype[i].workerPrototype;
 
 				Result._RegPrototype.Add(Temp);
+			}
+
+			Result.m_AttrPrototype = new List<ProcessIssuerComp>();
+
+			for (int i = 0; i < param.m_AttrPrototype.Count; i++)
+			{
+				ProcessIssuerComp Temp;
+
+				Temp = default(ProcessIssuerComp);
+
+				Temp.m_BroadcasterPrototype = param.m_AttrPrototype[i].m_BroadcasterPrototype;
+				Temp.workerPrototype = param.m_AttrPrototype[i].workerPrototype;
+
+				Result.m_AttrPrototype.Add(Temp);
 			}
 
 			Result.m_ProcessPrototype = new List<mentor.Serialization.ImporterPrototype>();

@@ -190,7 +190,9 @@ namespace mentor.Tests
             {
                 m_InstancePrototype = "job1", m_MethodPrototype = "m", advisorPrototype = "a",
                 _ModelPrototype = 2.5f, servicePrototype = 3, _MockPrototype = start, messagePrototype = start.AddDays(1),
+                _AccountPrototype = new List<ProxyPrototype> { new ProxyPrototype { m_ComparatorPrototype = "c", _FieldPrototype = "f" } },
                 _RegPrototype = new List<ProcessIssuerComp> { new ProcessIssuerComp { m_BroadcasterPrototype = "w", workerPrototype = 1.5 } },
+                m_AttrPrototype = new List<ProcessIssuerComp> { new ProcessIssuerComp { m_BroadcasterPrototype = "t", workerPrototype = 2.5 } },
                 m_ProcessPrototype = new List<ImporterPrototype> { new ImporterPrototype { _CallbackPrototype = "p", configurationPrototype = start } },
             };
 
@@ -198,11 +200,17 @@ namespace mentor.Tests
             copy._RegPrototype[0] = new ProcessIssuerComp { m_BroadcasterPrototype = "changed" };
             copy._RegPrototype.Add(new ProcessIssuerComp());
             copy.m_ProcessPrototype.Clear();
+            Assert.Equal(("c", "f"), (Assert.Single(copy._AccountPrototype).m_ComparatorPrototype, copy._AccountPrototype[0]._FieldPrototype));
+            Assert.Equal(("t", 2.5), (Assert.Single(copy.m_AttrPrototype).m_BroadcasterPrototype, copy.m_AttrPrototype[0].workerPrototype));
+            copy._AccountPrototype.Clear();
+            copy.m_AttrPrototype.Clear();
 
             Assert.Equal(("job1", "m", "a", 2.5f, (byte)3, start, start.AddDays(1)),
                 (copy.m_InstancePrototype, copy.m_MethodPrototype, copy.advisorPrototype, copy._ModelPrototype, copy.servicePrototype, copy._MockPrototype, copy.messagePrototype));
             Assert.Equal("w", Assert.Single(job._RegPrototype).m_BroadcasterPrototype);
             Assert.Equal("p", Assert.Single(job.m_ProcessPrototype)._CallbackPrototype);
+            Assert.Single(job._AccountPrototype);
+            Assert.Single(job.m_AttrPrototype);
         }
 
         [Fact]
