@@ -462,7 +462,8 @@ namespace mentor.Configurations
         /// <summary>
         /// Opening line of the 0xd2c4 block, which opens when the line stands alone. Otherwise the
         /// second token must be one of two keywords in any case, which picks the output prefix, and
-        /// the rest is checked as a 0x6d8a-kind expression.
+        /// the rest is checked as a 0x6d8a-kind expression. If that check fails, its error is
+        /// returned and nothing is pushed.
         /// </summary>
         private static ManagerListenerConsumer ViewAttribute(string[] param)
         {
@@ -489,7 +490,8 @@ namespace mentor.Configurations
                 {
                     watcherRetval.m_PrinterValue = param[1].ToUpper() == PublisherConsumer.CollectWrapper(0xce5cc) ? PublisherConsumer.CollectWrapper(0xd4152) : PublisherConsumer.CollectWrapper(0xd413e);
 
-                    // With param.Length 2 this is an empty array, handed to FlushTemplate as is.
+                    // With param.Length 2 this is an empty array, handed to FlushTemplate as is,
+                    // which rejects it.
                     string[] m = new string[param.Length - 2];
                     Array.Copy(param, 2, m, 0, m.Length);
                     ManagerListenerConsumer o = FlushTemplate(m, PublisherConsumer.CollectWrapper(0x6d8a));
@@ -499,6 +501,10 @@ namespace mentor.Configurations
                         Array.Resize(ref _MappingError, z + 1);
                         _MappingError[z] = PublisherConsumer.CollectWrapper(0xd2c4);
                         watcherRetval.m_PrinterValue = watcherRetval.m_PrinterValue + PublisherConsumer.CollectWrapper(0x8e) + o.m_PrinterValue;
+                    }
+                    else
+                    {
+                        watcherRetval = o;
                     }
                 }
                 else

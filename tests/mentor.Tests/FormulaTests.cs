@@ -72,6 +72,12 @@ namespace mentor.Tests
                 Assert.Equal(31, r._TokenValue);
                 Assert.Equal(1, r.m_DecoratorValue);
                 Assert.Equal("nothing" + W(866368), r.m_InitializerValue);
+                // A block opener whose expression fails stops at its own line with the expression's
+                // code, not at the closing line after it.
+                string b = W(142);
+                r = CollectionListenerConfig.CheckTemplate(W(53956) + b + W(845260) + b + "f" + b + W(33698) + b + W(43366) + "\n" + W(53944), "", "");
+                Assert.Equal(20, r._TokenValue);
+                Assert.Equal(1, r.m_DecoratorValue);
                 // A read script with an end marker before a comment's start marker: the comment is
                 // cut and the stray end marker stays as text, which here lacks the terminator.
                 r = CollectionListenerConfig.CheckTemplate(W(870844) + W(870836) + W(870844), W(28192), "");
