@@ -477,9 +477,10 @@ namespace mentor.Configurations
       string[] list = new string[lenIdent - 3];
       Array.Copy(ident, 2, list, 0, list.Length);
 
-      // A negative index means no separator was found inside the brackets.
+      // A negative index means the separator comes first, and the last index means no separator
+      // was found inside the brackets.
       int array = InterruptAttribute(list, 0);
-      if (array < 0)
+      if (array < 0 || array == list.Length - 1)
       {
         result._TokenValue = 14;
         result.m_InitializerValue = ident[0] + PublisherConsumer.CollectWrapper(869512);

@@ -94,6 +94,14 @@ namespace mentor.Tests
             Assert.Equal(20, r._TokenValue);
         }
 
+        [Fact]
+        public void InitAttribute_BracketsWithoutTheSeparatorAreAnError()
+        {
+            var r = (ManagerListenerConsumer)Call(typeof(CollectionListenerConfig), null, "InitAttribute", new[] { "x", W(1378), "a", W(1384) }, "R");
+            Assert.Equal(14, r._TokenValue);
+            Assert.Equal("x" + W(869512), r.m_InitializerValue);
+        }
+
         // Pane formula dialog: a switch parameter stored as "false" shows unchecked.
         [Fact]
         public void PaneFormulaDialog_ShowsAStoredFalseSwitchUnchecked()
