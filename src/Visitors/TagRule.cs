@@ -147,9 +147,8 @@ namespace mentor.Visitors
 				return;
 			}
 			string tag = "";
-			// Both loops stop at Columns.Count - 1, so the last column in the grid is never
-			// copied.
-			for (int item = 0; item < this.containerRule.Columns.Count - 1; item++)
+			// Both loops run to the last column, so the memo is copied too.
+			for (int item = 0; item < this.containerRule.Columns.Count; item++)
 			{
 				tag = tag + this.containerRule.Columns[item].HeaderText + PublisherConsumer.CollectWrapper(unchecked(-(1655371632)) ^ -1655328172);
 			}
@@ -158,7 +157,7 @@ namespace mentor.Visitors
 				// Each data row starts with this separator before its cells, so the header text
 				// stays first.
 				tag += PublisherConsumer.CollectWrapper(206613625 ^ 970834986 ^ 898451863);
-				for (int entry = 0; entry < this.containerRule.Columns.Count - 1; entry++)
+				for (int entry = 0; entry < this.containerRule.Columns.Count; entry++)
 				{
 					tag = tag + this.containerRule.Rows[pool].Cells[entry].Value.ToString() + PublisherConsumer.CollectWrapper(-774542018 << 6 ^ 1968960836);
 				}

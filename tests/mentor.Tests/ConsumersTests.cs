@@ -143,6 +143,19 @@ namespace mentor.Tests
             }
         }
 
+        // Result browser, trade list, Copy: the clipboard text holds every column, the memo last.
+        [Fact]
+        public void TradeListCopyTakesTheMemoColumnToo()
+        {
+            using (var list = new mentor.Visitors.TagRule())
+            {
+                var grid = list.containerRule;
+                grid.Rows.Add(grid.Columns.Cast<DataGridViewColumn>().Select(c => (object)(c.Index == grid.Columns.Count - 1 ? "memo" : "x")).ToArray());
+                typeof(mentor.Visitors.TagRule).GetMethod("CopyMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+                Assert.Contains("memo", Clipboard.GetText());
+            }
+        }
+
         // Per-product fees: picking a product shows its values (ratios per ten thousand, margin in
         // percent); a flag box edits only the product shown. The list is set as Load would set it.
         [Fact]
