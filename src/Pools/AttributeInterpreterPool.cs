@@ -674,7 +674,8 @@ namespace mentor.Pools
         }
 
         /// <summary>
-        /// After a cancel nothing is published. Otherwise results go back through TestSerializer,
+        /// After a cancel nothing is published. A failed replay shows its message and publishes
+        /// nothing; Stop then ends it. Otherwise results go back through TestSerializer,
         /// and _RefDescriptor starts at most once if any collection entry has _DecoratorPrototype
         /// 1.
         /// </summary>
@@ -682,6 +683,11 @@ namespace mentor.Pools
         {
             if (this.cancelRequested)
             {
+                return;
+            }
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
                 return;
             }
             this.connectionSerializer._SchemaPrototype = InfoParser._RepositoryParser;
