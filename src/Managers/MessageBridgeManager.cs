@@ -29,19 +29,7 @@ namespace mentor.Managers
 			Result._ModelPrototype = param._ModelPrototype;
 			Result.servicePrototype = param.servicePrototype;
 
-			Result._AccountPrototype = new List<ProxyPrototype>();
-
-			for (int i = 0; i < param._AccountPrototype.Count; i++)
-			{
-				ProxyPrototype Temp;
-
-				Temp = default(ProxyPrototype);
-
-				Temp.m_ComparatorPrototype = param._AccountPrototype[i].m_ComparatorPrototype;
-				Temp._FieldPrototype = param._AccountPrototype[i]._FieldPrototype;
-
-				Result._AccountPrototype.Add(Temp);
-			}
+			Result._AccountPrototype = new List<ProxyPrototype>(param._AccountPrototype);
 
 			// Each entry is copied field by field into a new struct before it is added.
 			Result._RegPrototype = new List<ProcessIssuerComp>();
@@ -58,19 +46,7 @@ namespace mentor.Managers
 				Result._RegPrototype.Add(Temp);
 			}
 
-			Result.m_AttrPrototype = new List<ProcessIssuerComp>();
-
-			for (int i = 0; i < param.m_AttrPrototype.Count; i++)
-			{
-				ProcessIssuerComp Temp;
-
-				Temp = default(ProcessIssuerComp);
-
-				Temp.m_BroadcasterPrototype = param.m_AttrPrototype[i].m_BroadcasterPrototype;
-				Temp.workerPrototype = param.m_AttrPrototype[i].workerPrototype;
-
-				Result.m_AttrPrototype.Add(Temp);
-			}
+			Result.m_AttrPrototype = new List<ProcessIssuerComp>(param.m_AttrPrototype);
 
 			Result.m_ProcessPrototype = new List<mentor.Serialization.ImporterPrototype>();
 
